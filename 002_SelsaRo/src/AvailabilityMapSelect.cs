@@ -1,0 +1,81 @@
+using System;
+using SelsaRo.My;
+
+namespace SelsaRo
+{
+    public partial class AvailabilityMapSelect
+    {
+        /// <summary>
+        /// Set this before the form loads, because Load reads the driver's excluded maps.
+        /// </summary>
+        public TypeDriver Driver;
+
+        public System.Collections.Generic.List<int> RESULT;
+
+        public AvailabilityMapSelect()
+        {
+            Load += AvailabilityMapSelect_Load;
+            RESULT = new System.Collections.Generic.List<int>();
+            InitializeComponent();
+        }
+
+        private void AvailabilityMapSelect_Load(object sender, EventArgs e)
+        {
+            Icon = My.Resources.Resources.icon;
+            panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
+            panMainMenu.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            Panel1.BackColor = BETRIEB.B_ColorLighter;
+            listMaps.BackColor = BETRIEB.B_ColorLighter;
+            Label1.ForeColor = BETRIEB.B_ColorLightText;
+            if (Form1.Setting_DarkMode)
+            {
+                lblHead.ForeColor = BETRIEB.B_Color1;
+                Label2.ForeColor = BETRIEB.B_Color2;
+            }
+
+            listMaps.Items.Clear();
+            var loopTo = MyProject.Forms.Form1.MapList.Count - 1;
+            int i;
+            for (i = 0; i <= loopTo; i = System.Convert.ToInt32(i + 1))
+            {
+                // A map starts checked unless its ID is in Driver.ExcludedMaps, so an empty list
+                // leaves every map checked.
+                bool Selection = true;
+                var loopTo1 = Driver.ExcludedMaps.Count - 1;
+                int j;
+                for (j = 0; j <= loopTo1; j = System.Convert.ToInt32(j + 1))
+                {
+                    if (Driver.ExcludedMaps[j] == System.Convert.ToDouble(MyProject.Forms.Form1.MapList[i].ID))
+                        Selection = false;
+                }
+
+                listMaps.Items.Add(MyProject.Forms.Form1.MapList[i].Name, Selection);
+            }
+        }
+
+        private void linkSave_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        {
+            // RESULT ends up holding the IDs of the unchecked maps. This relies on the rows being
+            // in MapList order, which is how Load adds them.
+            RESULT.Clear();
+            var loopTo = MyProject.Forms.Form1.MapList.Count - 1;
+            int i;
+            for (i = 0; i <= loopTo; i = System.Convert.ToInt32(i + 1))
+            {
+                RESULT.Add(System.Convert.ToInt32(MyProject.Forms.Form1.MapList[i].ID));
+            }
+
+            var loopTo1 = listMaps.CheckedIndices.Count - 1;
+            // Remove from the highest checked index down so earlier removals don't shift later
+            // ones. With IDs 10, 20, 30 and rows 0 and 2 checked, 30 then 10 go and RESULT is
+            // [20].
+            for (i = System.Convert.ToInt32(loopTo1); i >= 0; i = System.Convert.ToInt32(i + -1))
+            {
+                RESULT.RemoveAt(listMaps.CheckedIndices[System.Convert.ToInt32(i)]);
+            }
+
+            DialogResult = System.Windows.Forms.DialogResult.OK;
+            Close();
+        }
+    }
+}
