@@ -34,7 +34,7 @@ namespace SelsaRo
         {
             this.Icon = SelsaRo.My.Resources.Resources.icon;
             this.panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 this.chkPercentageLimit.ForeColor = BETRIEB.B_Color2;
                 this.lblHead.ForeColor = BETRIEB.B_Color2;
@@ -136,14 +136,14 @@ namespace SelsaRo
                 if (administration > 1)
                 {
                     administrationstr = Conversions.ToString(administration) + " Rechte";
-                    administrationcol = Form1.Setting_DarkMode ? BETRIEB.B_Color1 : BETRIEB.B_Color1_Dark;
+                    administrationcol = BETRIEB.Setting_DarkMode ? BETRIEB.B_Color1 : BETRIEB.B_Color1_Dark;
                 }
                 else
                 {
                     if (administration == 1)
                     {
                         administrationstr = "1 Recht";
-                        administrationcol = Form1.Setting_DarkMode ? BETRIEB.B_Color1 : BETRIEB.B_Color1_Dark;
+                        administrationcol = BETRIEB.Setting_DarkMode ? BETRIEB.B_Color1 : BETRIEB.B_Color1_Dark;
                     }
                 }
 

@@ -47,7 +47,7 @@ namespace SelsaRo
 
             // In dark mode the labels use B_Color2, otherwise B_Color1_Dark. The granted-right
             // markers below follow the same rule, so both places must change together.
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 Label1.ForeColor = BETRIEB.B_Color2;
                 Label2.ForeColor = BETRIEB.B_Color2;
@@ -68,7 +68,7 @@ namespace SelsaRo
             // AdministrationRights needs at least ten entries, or this indexing throws.
             if (CurrentStaff.AdministrationRights[0])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right0.ForeColor = BETRIEB.B_Color2;
                 }
@@ -80,7 +80,7 @@ namespace SelsaRo
             else { right0.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[1])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right1.ForeColor = BETRIEB.B_Color2;
                 }
@@ -92,7 +92,7 @@ namespace SelsaRo
             else { right1.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[2])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right2.ForeColor = BETRIEB.B_Color2;
                 }
@@ -104,7 +104,7 @@ namespace SelsaRo
             else { right2.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[3])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right3.ForeColor = BETRIEB.B_Color2;
                 }
@@ -116,7 +116,7 @@ namespace SelsaRo
             else { right3.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[4])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right4.ForeColor = BETRIEB.B_Color2;
                 }
@@ -128,7 +128,7 @@ namespace SelsaRo
             else { right4.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[5])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right5.ForeColor = BETRIEB.B_Color2;
                 }
@@ -140,7 +140,7 @@ namespace SelsaRo
             else { right5.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[6])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right6.ForeColor = BETRIEB.B_Color2;
                 }
@@ -152,7 +152,7 @@ namespace SelsaRo
             else { right6.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[7])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right7.ForeColor = BETRIEB.B_Color2;
                 }
@@ -164,7 +164,7 @@ namespace SelsaRo
             else { right7.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[8])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right8.ForeColor = BETRIEB.B_Color2;
                 }
@@ -176,7 +176,7 @@ namespace SelsaRo
             else { right8.ForeColor = BETRIEB.B_ColorLightText; }
             if (CurrentStaff.AdministrationRights[9])
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     right9.ForeColor = BETRIEB.B_Color2;
                 }

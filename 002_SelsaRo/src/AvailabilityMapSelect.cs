@@ -27,7 +27,7 @@ namespace SelsaRo
             Panel1.BackColor = BETRIEB.B_ColorLighter;
             listMaps.BackColor = BETRIEB.B_ColorLighter;
             Label1.ForeColor = BETRIEB.B_ColorLightText;
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 lblHead.ForeColor = BETRIEB.B_Color1;
                 Label2.ForeColor = BETRIEB.B_Color2;

@@ -39,7 +39,7 @@ namespace SelsaRo
             Icon = My.Resources.Resources.icon;
             panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             panMainMenu.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 lblHead.ForeColor = BETRIEB.B_Color1;
                 Label1.ForeColor = BETRIEB.B_Color2;

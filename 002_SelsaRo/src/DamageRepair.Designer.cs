@@ -83,7 +83,7 @@ namespace SelsaRo
 			//Label2
 			//
 			this.Label2.AutoSize = true;
-			if (Form1.Setting_DarkMode) {
+			if (BETRIEB.Setting_DarkMode) {
 				this.Label2.ForeColor = BETRIEB.B_Color1;
 			} else {
 				this.Label2.ForeColor = BETRIEB.B_Color1_Dark;
@@ -140,7 +140,7 @@ namespace SelsaRo
 			//Label1
 			//
 			this.Label1.AutoSize = true;
-			if (Form1.Setting_DarkMode) {
+			if (BETRIEB.Setting_DarkMode) {
 				this.Label1.ForeColor = BETRIEB.B_Color1;
 			} else {
 				this.Label1.ForeColor = BETRIEB.B_Color1_Dark;
@@ -173,7 +173,7 @@ namespace SelsaRo
 			//
 			this.lblHead.AutoSize = true;
 			this.lblHead.Font = new Font("Microsoft Sans Serif", 12.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			if (Form1.Setting_DarkMode) {
+			if (BETRIEB.Setting_DarkMode) {
 				this.lblHead.ForeColor = BETRIEB.B_Color1;
 			} else {
 				this.lblHead.ForeColor = BETRIEB.B_Color1_Dark;

@@ -55,7 +55,7 @@ namespace SelsaRo
 		    Label5.ForeColor = BETRIEB.B_ColorLightText;
 		    txtPW1.BackColor = BETRIEB.B_ColorLighter;
 		    txtPW2.BackColor = BETRIEB.B_ColorLighter;
-		    if (Form1.Setting_DarkMode)
+		    if (BETRIEB.Setting_DarkMode)
 		    {
 			    lblHead.ForeColor = BETRIEB.B_Color2;
 			    Label1.ForeColor = BETRIEB.B_Color2;

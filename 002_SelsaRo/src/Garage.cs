@@ -48,7 +48,7 @@ namespace SelsaRo
 
             panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
 
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 GroupBox1.ForeColor = BETRIEB.B_Color1;
                 lblHead.ForeColor = BETRIEB.B_Color1;

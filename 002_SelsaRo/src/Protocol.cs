@@ -22,7 +22,7 @@ namespace SelsaRo
         {
             panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             lblCount.ForeColor = BETRIEB.B_ColorLightText;
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 lblHead.ForeColor = BETRIEB.B_Color2;
                 grpFilter.ForeColor = BETRIEB.B_Color2;
@@ -347,7 +347,7 @@ namespace SelsaRo
         {
             if (((CheckBox)sender).Checked == true)
             {
-                if (Form1.Setting_DarkMode)
+                if (BETRIEB.Setting_DarkMode)
                 {
                     ((CheckBox)sender).ForeColor = BETRIEB.B_Color1;
                 }

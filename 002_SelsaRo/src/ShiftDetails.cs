@@ -51,7 +51,7 @@ public class ShiftDetails : System.Windows.Forms.Form
             this.Label17.ForeColor = BETRIEB.B_ColorLightText;
             this.txtDetails.BackColor = BETRIEB.B_Color1;
             this.lblID.BackColor = BETRIEB.B_ColorLighter;
-            if (SelsaRo.Form1.Setting_DarkMode )
+            if (BETRIEB.Setting_DarkMode )
             {
                 this.panReport.BackColor = BETRIEB.B_Color2;
                 this.lblID.BackColor = BETRIEB.B_Color3;

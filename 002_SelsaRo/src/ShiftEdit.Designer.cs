@@ -637,7 +637,7 @@ namespace SelsaRo
 			this.txtDescription.BackColor = BETRIEB.B_Color1;
 			this.txtDetails.BackColor = BETRIEB.B_Color1;
 			this.txtLine.BackColor = BETRIEB.B_Color1;
-			if (Form1.Setting_DarkMode)
+			if (BETRIEB.Setting_DarkMode)
 			{
 				this.Panel1.BackColor = BETRIEB.B_Color3;
 				this.lblHead.ForeColor = BETRIEB.B_Color1;

@@ -123,7 +123,7 @@ namespace SelsaRo
             panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             lblPlanExists.BackColor = BETRIEB.B_ColorLighter;
             lblNotExists.BackColor = BETRIEB.B_ColorLighter;
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 lblHead.ForeColor = BETRIEB.B_Color1;
                 Label1.ForeColor = BETRIEB.B_Color2;

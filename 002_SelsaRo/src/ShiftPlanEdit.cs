@@ -74,8 +74,8 @@ namespace SelsaRo
             // Holidays always use the Sunday templates, whatever the weekday.
             if (IsHoliday) day = "sunday";
 
-            Form1.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_shift_template.php", "post", "action=load&day=" + day, 0) }, true);
-            if (Form1.ServerDialog.ReturningValues[0] == "DENIED" | !Form1.ServerDialog.ReturningValues[0].StartsWith("<?xml "))
+            My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_shift_template.php", "post", "action=load&day=" + day, 0) }, true);
+            if (My.MyProject.Forms.ServerDialog.ReturningValues[0] == "DENIED" | !My.MyProject.Forms.ServerDialog.ReturningValues[0].StartsWith("<?xml "))
             {
                 Interaction.MsgBox("Abruf der Daten gescheitert.", MsgBoxStyle.OkOnly, null);
                 Close();
@@ -83,7 +83,7 @@ namespace SelsaRo
             try
             {
                 XmlDocument xdoc = new XmlDocument();
-                xdoc.LoadXml(Form1.ServerDialog.ReturningValues[0]);
+                xdoc.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
                 var xrootTemplates = xdoc.DocumentElement;
                 // Template shifts are appended to the list, not swapped in for it, so loading
                 // twice adds every template twice.
@@ -162,7 +162,7 @@ namespace SelsaRo
                                                                                                     "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
                         }
 
-                        Form1.ServerDialog.ContactServer(Jobs, true);
+                        My.MyProject.Forms.ServerDialog.ContactServer(Jobs, true);
                         MessageBox.Show("Die vorgenommenen Änderungen wurden erfolgreich übermittelt.", "Übermittlung beendet", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
@@ -189,7 +189,7 @@ namespace SelsaRo
                             }
                         }
 
-                        Form1.ServerDialog.ContactServer(Jobs, true);
+                        My.MyProject.Forms.ServerDialog.ContactServer(Jobs, true);
                         MessageBox.Show("Die vorgenommenen Änderungen wurden erfolgreich übermittelt.", "Übermittlung beendet", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }  
                     break;
@@ -220,7 +220,7 @@ namespace SelsaRo
             Label6.ForeColor = BETRIEB.B_ColorLightText;
             lblDutyConfirmed.BackColor = BETRIEB.B_ColorLighter;
 
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 lblHead.ForeColor = BETRIEB.B_Color1;
                 ListView1.BackColor = BETRIEB.B_Color1_Dark;
@@ -239,9 +239,9 @@ namespace SelsaRo
             }
 
             ListView1.Items.Clear();
-            Form1.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_drivers_get.php", "post", "namesonly=true", 0) }, true);
+            My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_drivers_get.php", "post", "namesonly=true", 0) }, true);
             XmlDocument xdoc = new XmlDocument();
-            xdoc.LoadXml(Form1.ServerDialog.ReturningValues[0]);
+            xdoc.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
             var xrootDrivers = xdoc.DocumentElement;
             // Create mode always starts from an empty shift list, whatever the plan object already
             // held.
@@ -411,9 +411,9 @@ namespace SelsaRo
         {
             // The dialog gets the list entry itself, not a copy. Changes is set whatever the
             // dialog returned.
-            Form1.ShiftEdit.EditShift = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]];
-            Form1.ShiftEdit.CurrentMode = ShiftEdit.Modus.Edit;
-            Form1.ShiftEdit.ShowDialog();
+            My.MyProject.Forms.ShiftEdit.EditShift = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]];
+            My.MyProject.Forms.ShiftEdit.CurrentMode = ShiftEdit.Modus.Edit;
+            My.MyProject.Forms.ShiftEdit.ShowDialog();
             Changes = true;
             UpdateList();
         }
@@ -424,9 +424,9 @@ namespace SelsaRo
         /// </summary>
         private void linkNewShift_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Form1.ShiftEdit.EditShift = null;
-            Form1.ShiftEdit.CurrentMode = ShiftEdit.Modus.Create;
-            Form1.ShiftEdit.ShowDialog();
+            My.MyProject.Forms.ShiftEdit.EditShift = null;
+            My.MyProject.Forms.ShiftEdit.CurrentMode = ShiftEdit.Modus.Create;
+            My.MyProject.Forms.ShiftEdit.ShowDialog();
             Changes = true;
             UpdateList();
         }
@@ -467,7 +467,7 @@ namespace SelsaRo
                 for (int i = 0; i <= loopTo; i++)
                     Jobs2[i] = Jobs[i];
             }
-            Form1.ServerDialog.ContactServer(Jobs2, true);
+            My.MyProject.Forms.ServerDialog.ContactServer(Jobs2, true);
 
         }
 
@@ -493,12 +493,12 @@ namespace SelsaRo
 
         private void linkChangeBus_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Form1.ShiftSelectionVehicle.PresetID = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].Wagennummer;
-            Form1.ShiftSelectionVehicle.ShowDialog();
+            My.MyProject.Forms.ShiftSelectionVehicle.PresetID = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].Wagennummer;
+            My.MyProject.Forms.ShiftSelectionVehicle.ShowDialog();
             // The vehicle is only replaced when the selection dialog returns OK.
-            if (Form1.ShiftSelectionVehicle.DialogResult == System.Windows.Forms.DialogResult.OK)
+            if (My.MyProject.Forms.ShiftSelectionVehicle.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].Wagennummer = Form1.ShiftSelectionVehicle.RESULT;
+                CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].Wagennummer = My.MyProject.Forms.ShiftSelectionVehicle.RESULT;
                 Changes = true;
                 UpdateList();
             }
@@ -506,15 +506,15 @@ namespace SelsaRo
 
         private void linkChangeDriver_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Form1.ShiftSelectionDriver.PresetID = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].DriverID;
-            Form1.ShiftSelectionDriver.ShiftIndex = ListView1.SelectedIndices[0];
-            Form1.ShiftSelectionDriver.ShowDialog();
+            My.MyProject.Forms.ShiftSelectionDriver.PresetID = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].DriverID;
+            My.MyProject.Forms.ShiftSelectionDriver.ShiftIndex = ListView1.SelectedIndices[0];
+            My.MyProject.Forms.ShiftSelectionDriver.ShowDialog();
 
-            if (Form1.ShiftSelectionDriver.DialogResult == DialogResult.OK)
+            if (My.MyProject.Forms.ShiftSelectionDriver.DialogResult == DialogResult.OK)
             {
                 // Driver and real-time flag are taken together from the same selection.
-                CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].DriverID = Form1.ShiftSelectionDriver.RESULT_ID;
-                CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].RealTime = Form1.ShiftSelectionDriver.RESULT_REALTIME;
+                CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].DriverID = My.MyProject.Forms.ShiftSelectionDriver.RESULT_ID;
+                CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].RealTime = My.MyProject.Forms.ShiftSelectionDriver.RESULT_REALTIME;
                 Changes = true;
                 UpdateList();
             }

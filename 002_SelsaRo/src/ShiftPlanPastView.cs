@@ -87,7 +87,7 @@ namespace SelsaRo {
             lblNotDone.BackColor = BETRIEB.B_ColorLighter;
             lblDone.BackColor = BETRIEB.B_ColorLighter;
             // Dark mode runs after the theme colours, so it overrides the list background.
-            if (Form1.Setting_DarkMode) {
+            if (BETRIEB.Setting_DarkMode) {
                 ListView1.BackColor = BETRIEB.B_Color1_Dark;
                 lblHead.ForeColor = BETRIEB.B_Color1;
             }

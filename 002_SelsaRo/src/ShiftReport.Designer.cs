@@ -749,7 +749,7 @@ namespace SelsaRo
             this.listDamages.BackColor = BETRIEB.B_Color1;
             this.Label6.ForeColor = BETRIEB.B_ColorLightText;
             this.listAccidents.BackColor = BETRIEB.B_Color1;
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 this.panMainMenu.BackColor = BETRIEB.B_Color1_Dark;
                 this.lblHead.ForeColor = BETRIEB.B_Color1;

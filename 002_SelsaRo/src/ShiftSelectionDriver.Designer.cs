@@ -1015,7 +1015,7 @@ namespace SelsaRo
 			this.Label12.ForeColor = BETRIEB.B_ColorLightText;
 			this.Label13.ForeColor = BETRIEB.B_ColorLightText;
 			this.Label2.ForeColor = BETRIEB.B_ColorLightText;
-			if (Form1.Setting_DarkMode)
+			if (BETRIEB.Setting_DarkMode)
 			{
 				this.lblHead.ForeColor = BETRIEB.B_Color1;
 				this.ListView1.ForeColor = BETRIEB.B_Color2;

@@ -209,7 +209,7 @@ namespace SelsaRo
 
 			ListView1.BackColor = BETRIEB.B_Color1;
 			Label1.ForeColor = BETRIEB.B_ColorLightText;
-			if (Form1.Setting_DarkMode)
+			if (BETRIEB.Setting_DarkMode)
 			{
 				lblHead.ForeColor = BETRIEB.B_Color1;
 				ListView1.ForeColor = BETRIEB.B_Color2;

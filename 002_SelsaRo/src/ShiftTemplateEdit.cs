@@ -577,7 +577,7 @@ namespace SelsaRo
             chkAutoSunday.ForeColor = BETRIEB.B_ColorLightText;
             chkKeepOpen.ForeColor = BETRIEB.B_ColorLightText;
 
-            if (Form1.Setting_DarkMode)
+            if (BETRIEB.Setting_DarkMode)
             {
                 Panel1.BackColor = BETRIEB.B_Color3;
                 GroupBox1.ForeColor = BETRIEB.B_Color2;
@@ -711,7 +711,7 @@ namespace SelsaRo
 
             try
             {
-                MapID = My.MyProject.Forms.Form1.MapList[cboMap.SelectedIndex].ID;
+                MapID = Conversions.ToInteger(My.MyProject.Forms.Form1.MapList[cboMap.SelectedIndex].ID);
             }
             catch (Exception ex) { ProjectData.SetProjectError(ex); MessageBox.Show("Bitte wählen Sie eine Map aus. Neue Maps können Sie in der Administrationsoberfläche hinzufügen.", "Map auswählen", MessageBoxButtons.OK, MessageBoxIcon.Hand); ProjectData.ClearProjectError(); return; }
 

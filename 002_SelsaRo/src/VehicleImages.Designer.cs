@@ -65,7 +65,7 @@ namespace SelsaRo {
             // 
             this.lblHead.AutoSize = true;
             this.lblHead.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            if (Form1.Setting_DarkMode) {
+            if (BETRIEB.Setting_DarkMode) {
                 this.lblHead.ForeColor = SelsaRo.BETRIEB.B_Color1;
             }
             else {
@@ -134,7 +134,7 @@ namespace SelsaRo {
             // 
             // lblFile
             // 
-            if (Form1.Setting_DarkMode) {
+            if (BETRIEB.Setting_DarkMode) {
                 this.lblFile.ForeColor = SelsaRo.BETRIEB.B_Color1;
             }
             else {
@@ -166,7 +166,7 @@ namespace SelsaRo {
             // 
             this.Label1.AutoSize = true;
             this.Label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            if (Form1.Setting_DarkMode) {
+            if (BETRIEB.Setting_DarkMode) {
                 this.Label1.ForeColor = SelsaRo.BETRIEB.B_Color1;
             }
             else {

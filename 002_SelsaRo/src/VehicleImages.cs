@@ -32,7 +32,7 @@ namespace SelsaRo {
         private void ShiftSelectionVehicle_Load(object sender, EventArgs e) {
             Icon = Resources.icon;
             panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
-            if(Form1.Setting_DarkMode) {
+            if(BETRIEB.Setting_DarkMode) {
                 panImages.BackColor = BETRIEB.B_Color1_Dark;
             }
             else {
@@ -79,7 +79,7 @@ namespace SelsaRo {
                 panImages.Controls.Add(thumb_image);
                 var t = new Label();
                 t.Font = new Font("Microsoft Sans Serif", 11);
-                if(Form1.Setting_DarkMode) {
+                if(BETRIEB.Setting_DarkMode) {
                     t.ForeColor = BETRIEB.B_Color1;
                 }
                 else {

@@ -43,7 +43,7 @@ namespace SelsaRo
 		private void CustomizeComponent()
 		{
 			lblCreateHint.ForeColor = BETRIEB.B_ColorLightText;
-			if (!Form1.Setting_DarkMode)
+			if (!BETRIEB.Setting_DarkMode)
 			{
 				BackColor = BETRIEB.B_Color1;
 				lblHead.ForeColor = BETRIEB.B_Color1_Dark;

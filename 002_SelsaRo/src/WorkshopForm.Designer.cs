@@ -51,7 +51,7 @@ namespace SelsaRo
 		
 		private void WorkshopForm_Load(object sender, EventArgs e)
 		{
-			if (Form1.Setting_DarkMode)
+			if (BETRIEB.Setting_DarkMode)
 			{
 				BackColor = BETRIEB.B_Color1_Dark;
 				panel1.BackColor = BETRIEB.B_Color1_Dark;
@@ -116,7 +116,7 @@ namespace SelsaRo
 				Label lblHead = new Label();
 				lblHead.Font = new Font("Microsoft Sans Serif", 12);
 
-				if (Form1.Setting_DarkMode)
+				if (BETRIEB.Setting_DarkMode)
 				{
 					lblHead.ForeColor = BETRIEB.B_Color1;
 				}
@@ -135,7 +135,7 @@ namespace SelsaRo
 
 				Label lblType = new Label();
 				lblType.Font = new Font("Microsoft Sans Serif", 9);
-				if (Form1.Setting_DarkMode)
+				if (BETRIEB.Setting_DarkMode)
 				{
 					lblType.ForeColor = BETRIEB.B_Color1;
 				}
@@ -152,7 +152,7 @@ namespace SelsaRo
 
 				Label lblAuthor = new Label();
 				lblAuthor.Font = new Font("Microsoft Sans Serif", 9);
-				if (Form1.Setting_DarkMode)
+				if (BETRIEB.Setting_DarkMode)
 				{
 					lblAuthor.ForeColor = BETRIEB.B_Color1;
 				}

@@ -1,0 +1,10 @@
+namespace SelsaRo
+{
+    // An accident of a driver.
+    public class TypeCrash
+    {
+        public string DateString;
+        public string ResponsibleDriver;
+        public string Description;
+    }
+}
