@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -48,6 +49,11 @@ namespace StandIn
         {
             string here = AppDomain.CurrentDomain.BaseDirectory;
             Db = XElement.Load(Path.Combine(here, "seed.xml"));
+            foreach (XElement dated in Db.Descendants().Where(e => e.Attribute("offset") != null).ToList())
+            {
+                dated.Value = DateTime.Today.AddDays((int)dated.Attribute("offset")).ToString((string)dated.Attribute("format") ?? "yyyy-MM-dd", CultureInfo.InvariantCulture);
+                dated.RemoveAttributes();
+            }
             DataFolder = dataFolder ?? Path.Combine(here, "data");
         }
 
@@ -110,7 +116,7 @@ namespace StandIn
                 lock (Db)
                 {
                     request.User = Db.Element("Users").Elements("User").FirstOrDefault(u =>
-                        (string)u.Element("Name") == request["username"] && (string)u.Element("PasswordHash") == request["password"]);
+                        (string)u.Element("Name") == request["username"] && (string)u.Element("PasswordHash") == request["password"] && (string)u.Element("LaidOff") != "1");
                     text = request.User == null ? "DENIED" : (string)script.Invoke(this, new object[] { request });
                 }
                 ctx.Response.ContentType = text.StartsWith("<?xml ") ? "text/xml; charset=utf-8" : "text/html; charset=utf-8";
