@@ -36,7 +36,7 @@ namespace RalvoLor
                 catch (Exception ex) { Console.WriteLine("Exception: " + ex.Message); Thread.Sleep(10000); }
 
 
-                client.DownloadFile("https://updates.example/updater/latest.zip", "_tmp.zip");
+                client.DownloadFile(args.Length > 0 ? args[0] : "https://updates.example/updater/latest.zip", "_tmp.zip");
                 ZipFile.ExtractToDirectory(@".\_tmp.zip", @".\");
                 if (File.Exists(@".\_tmp.zip")) { File.Delete(@"_tmp.zip"); }
 
