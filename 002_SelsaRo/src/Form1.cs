@@ -23,6 +23,7 @@ namespace SelsaRo
         {
             this.Load += this.Form1_Load;
             InitializeComponent();
+            AddLink("Betriebs-Protokoll", () => new Protocol().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)

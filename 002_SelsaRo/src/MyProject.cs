@@ -38,6 +38,8 @@ namespace SelsaRo.My
             public AvailabilityMapSelect AvailabilityMapSelect => GetInstance(ref _AvailabilityMapSelect);
             private AvailabilityTimeSelect _AvailabilityTimeSelect;
             public AvailabilityTimeSelect AvailabilityTimeSelect => GetInstance(ref _AvailabilityTimeSelect);
+            private ClearProtocol _ClearProtocol;
+            public ClearProtocol ClearProtocol => GetInstance(ref _ClearProtocol);
             private DamageRepair _DamageRepair;
             public DamageRepair DamageRepair => GetInstance(ref _DamageRepair);
             private SelectPrinter _SelectPrinter;
