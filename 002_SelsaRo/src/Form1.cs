@@ -23,6 +23,8 @@ namespace SelsaRo
         {
             this.Load += this.Form1_Load;
             InitializeComponent();
+            AddLink("Workshop", () => new WorkshopForm().ShowDialog());
+            AddLink("Workshop-Eintrag hinzufügen", () => new WorkshopEdit { CurrentMode = WorkshopEdit.Modus.Create }.ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)

@@ -179,6 +179,14 @@ namespace SelsaRo
 				linkWorkshopLink.LinkBehavior = LinkBehavior.HoverUnderline;
 				linkWorkshopLink.LinkClicked += SubscribeWSItem;
 				panel1.Controls.Add(linkWorkshopLink);
+
+				LinkLabel linkEdit = new LinkLabel();
+				linkEdit.Text = "Bearbeiten";
+				linkEdit.Tag = wsItem;
+				linkEdit.Location = new Point(280, lastPos + 60);
+				linkEdit.Size = new Size(100, 20);
+				linkEdit.LinkClicked += EditWSItem;
+				panel1.Controls.Add(linkEdit);
 				
 				
 				Label seperator1 = new Label();
@@ -209,6 +217,17 @@ namespace SelsaRo
 				
 			}
 			
+		}
+
+		private void EditWSItem(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			WorkshopEdit editForm = new WorkshopEdit();
+			editForm.CurrentMode = WorkshopEdit.Modus.Edit;
+			editForm.EditWorkshop = (TypeWorkshop) ((LinkLabel) sender).Tag;
+			if (editForm.ShowDialog() == DialogResult.OK)
+			{
+				UpdateList();
+			}
 		}
 
 		//HINWEIS: Die folgende Prozedur wird vom Windows Form-Designer benötigt.
