@@ -64,30 +64,26 @@ namespace SelsaRo.Tests
             if (error != null) throw new Exception("UI test failed", error);
         }
 
-        private static bool busy;
+        // Forms whose handler is still running; a window they open meanwhile is answered too.
+        private static readonly HashSet<Form> Handling = new HashSet<Form>();
 
         private static void AnswerModals()
         {
-            if (busy) return;
-            busy = true;
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !Handling.Contains(f));
+            if (form == null) return;
+            var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (text != null)
+            {
+                Messages.Add((string)text.GetValue(form));
+                form.Close();
+                return;
+            }
+            Handling.Add(form);
             try
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).Reverse().ToList())
-                {
-                    var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null)
-                    {
-                        Messages.Add((string)text.GetValue(form));
-                        form.Close();
-                    }
-                    else if (!Handlers.Any(h => h(form)))
-                    {
-                        form.Close();
-                    }
-                    break;
-                }
+                if (!Handlers.Any(h => h(form))) form.Close();
             }
-            finally { busy = false; }
+            finally { Handling.Remove(form); }
         }
 
         public static T Find<T>(Control root, string name) where T : Control
