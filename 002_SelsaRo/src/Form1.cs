@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
+using Microsoft.VisualBasic;
 
 namespace SelsaRo
 {
@@ -23,6 +24,9 @@ namespace SelsaRo
         {
             this.Load += this.Form1_Load;
             InitializeComponent();
+            AddLink("Meine Dienstzeiten", OpenAvailability);
+            AddLink("Urlaubsantrag", () => new HolidayRequestSend { DriverID = IsDriver ? ActiveUserID : "" }.ShowDialog());
+            AddLink("Passwort ändern", () => new DriverChangePW().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -80,6 +84,29 @@ namespace SelsaRo
             panMain.Visible = true;
             UpdateVehicleView();
             ActivateCurrentShiftView(CurrentShiftId != "");
+
+            // The password reminder, as long as it is switched on in DriverChangePW (default on).
+            if (Convert.ToBoolean(Interaction.GetSetting(BETRIEB.B_RegistryKey, "Settings", "PWReminder", "True")))
+            {
+                new DriverChangePW().ShowDialog();
+            }
+        }
+
+        // Loads the user's own record into the Availability default instance, which
+        // AvailabilityTimeSelect writes back through, and opens it.
+        private void OpenAvailability()
+        {
+            My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_drivers_get.php", "post", "id=" + ActiveUserID, 0) }, true);
+            string answer = My.MyProject.Forms.ServerDialog.ReturningValues[0];
+            if (answer == "DENIED" | !answer.StartsWith("<?xml "))
+            {
+                MessageBox.Show("Abruf der Daten gescheitert.");
+                return;
+            }
+            var xdoc = new XmlDocument();
+            xdoc.LoadXml(answer);
+            My.MyProject.Forms.Availability.CurrentDriver = GetDriver.CreateVBDriverFromXMLNode((XmlElement)xdoc.DocumentElement.ChildNodes[0]);
+            My.MyProject.Forms.Availability.ShowDialog();
         }
 
         public void UpdateVehicleView()
