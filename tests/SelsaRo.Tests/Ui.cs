@@ -22,6 +22,8 @@ namespace SelsaRo.Tests
         // Texts of the message boxes closed since the last Run.
         public static readonly List<string> Messages = new List<string>();
         private static readonly List<Func<Form, bool>> Handlers = new List<Func<Form, bool>>();
+        // The button a test presses in message boxes (Yes to confirm); None (the default) just closes them.
+        public static DialogResult MessageAnswer;
 
         static Ui()
         {
@@ -49,6 +51,7 @@ namespace SelsaRo.Tests
                 {
                     Messages.Clear();
                     Handlers.Clear();
+                    MessageAnswer = DialogResult.None;
                     Handlers.AddRange(handlers);
                     var timer = new System.Windows.Forms.Timer { Interval = 150 };
                     timer.Tick += (s, e) => AnswerModals();
@@ -78,7 +81,8 @@ namespace SelsaRo.Tests
                     if (text != null)
                     {
                         Messages.Add((string)text.GetValue(form));
-                        form.Close();
+                        if (MessageAnswer != DialogResult.None) form.DialogResult = MessageAnswer;
+                        else form.Close();
                     }
                     else if (!Handlers.Any(h => h(form)))
                     {
