@@ -23,6 +23,8 @@ namespace SelsaRo
         {
             this.Load += this.Form1_Load;
             InitializeComponent();
+            AddLink("Werkstatt", () => new Garage().ShowDialog());
+            AddLink("Vorschaubilder", () => new VehicleImages().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)
