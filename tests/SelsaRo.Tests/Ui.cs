@@ -22,6 +22,8 @@ namespace SelsaRo.Tests
         // Texts of the message boxes closed since the last Run.
         public static readonly List<string> Messages = new List<string>();
         private static readonly List<Func<Form, bool>> Handlers = new List<Func<Form, bool>>();
+        // The answer given to message boxes (Yes for a confirmation); None closes them. Reset by Run.
+        public static DialogResult Answer;
 
         static Ui()
         {
@@ -48,6 +50,7 @@ namespace SelsaRo.Tests
                 Queue.Add(() =>
                 {
                     Messages.Clear();
+                    Answer = DialogResult.None;
                     Handlers.Clear();
                     Handlers.AddRange(handlers);
                     var timer = new System.Windows.Forms.Timer { Interval = 150 };
@@ -64,30 +67,32 @@ namespace SelsaRo.Tests
             if (error != null) throw new Exception("UI test failed", error);
         }
 
-        private static bool busy;
+        // Forms being answered. A form is answered outside the timer's tick, so that the timer
+        // keeps ticking for the modal windows its handler opens.
+        private static readonly HashSet<Form> busy = new HashSet<Form>();
 
         private static void AnswerModals()
         {
-            if (busy) return;
-            busy = true;
-            try
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (form == null || !busy.Add(form)) return;
+            form.BeginInvoke(new Action(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).Reverse().ToList())
+                try
                 {
                     var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
                         Messages.Add((string)text.GetValue(form));
+                        form.DialogResult = Answer;
                         form.Close();
                     }
                     else if (!Handlers.Any(h => h(form)))
                     {
                         form.Close();
                     }
-                    break;
                 }
-            }
-            finally { busy = false; }
+                finally { busy.Remove(form); }
+            }));
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -98,7 +103,11 @@ namespace SelsaRo.Tests
         // Clicks the link with this text, as a user would.
         public static void Click(Control root, string text)
         {
-            LinkLabel link = All(root).OfType<LinkLabel>().First(l => l.Text == text);
+            Click(All(root).OfType<LinkLabel>().First(l => l.Text == text));
+        }
+
+        public static void Click(LinkLabel link)
+        {
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
         }
