@@ -60,7 +60,7 @@ namespace SelsaRo
             this.lblStatus = Value("lblStatus", 170);
             this.txtDetails = new TextBox();
             this.listDamages = List("listDamages", 40, 340, new[] { "Datum", "Schilderung des Schadens", "Zustand" }, new[] { 75, 195, 65 });
-            this.listShifts = List("listShifts", 400, 360, new[] { "Datum", "Zeit", "Karte", "Linie", "Dienst" }, new[] { 75, 85, 70, 40, 85 });
+            this.listShifts = List("listShifts", 400, 400, new[] { "Datum", "Zeit", "Karte", "Linie", "Dienst" }, new[] { 75, 95, 80, 40, 105 });
             this.panMainMenu.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -112,7 +112,7 @@ namespace SelsaRo
             // 
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.White;
-            this.ClientSize = new Size(800, 600);
+            this.ClientSize = new Size(840, 600);
             this.Controls.Add(this.panMainMenu);
             this.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
