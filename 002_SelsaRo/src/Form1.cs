@@ -30,6 +30,8 @@ namespace SelsaRo
             AddLink("Meine Dienstzeiten", OpenAvailability);
             AddLink("Urlaubsantrag", () => new HolidayRequestSend { DriverID = IsDriver ? ActiveUserID : "" }.ShowDialog());
             AddLink("Passwort ändern", () => new DriverChangePW().ShowDialog());
+            AddLink("Werkstatt", () => new Garage().ShowDialog());
+            AddLink("Vorschaubilder", () => new VehicleImages().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)

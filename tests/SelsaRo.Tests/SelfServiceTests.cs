@@ -90,7 +90,7 @@ namespace SelsaRo.Tests
             Ui.Run(() =>
             {
                 Form1 main = Ui.Login("Fahrer", "fahrer123");
-                Ui.MessageAnswer = DialogResult.Yes;
+                Ui.Answer = DialogResult.Yes;
                 Ui.Click(main, "Urlaubsantrag");
                 Ui.Click(main, "Urlaubsantrag");
                 Assert.Equal(3, Ui.Messages.Count);

@@ -22,8 +22,8 @@ namespace SelsaRo.Tests
         // Texts of the message boxes closed since the last Run.
         public static readonly List<string> Messages = new List<string>();
         private static readonly List<Func<Form, bool>> Handlers = new List<Func<Form, bool>>();
-        // The button a test presses in message boxes (Yes to confirm); None (the default) just closes them.
-        public static DialogResult MessageAnswer;
+        // The answer given to message boxes (Yes for a confirmation); None closes them. Reset by Run.
+        public static DialogResult Answer;
 
         static Ui()
         {
@@ -50,8 +50,8 @@ namespace SelsaRo.Tests
                 Queue.Add(() =>
                 {
                     Messages.Clear();
+                    Answer = DialogResult.None;
                     Handlers.Clear();
-                    MessageAnswer = DialogResult.None;
                     Handlers.AddRange(handlers);
                     var timer = new System.Windows.Forms.Timer { Interval = 150 };
                     timer.Tick += (s, e) => AnswerModals();
@@ -67,27 +67,32 @@ namespace SelsaRo.Tests
             if (error != null) throw new Exception("UI test failed", error);
         }
 
-        // Forms whose handler is still running; a window they open meanwhile is answered too.
-        private static readonly HashSet<Form> Handling = new HashSet<Form>();
+        // Forms being answered. A form is answered outside the timer's tick, so that the timer
+        // keeps ticking for the modal windows its handler opens.
+        private static readonly HashSet<Form> busy = new HashSet<Form>();
 
         private static void AnswerModals()
         {
-            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !Handling.Contains(f));
-            if (form == null) return;
-            var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (text != null)
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (form == null || !busy.Add(form)) return;
+            form.BeginInvoke(new Action(() =>
             {
-                Messages.Add((string)text.GetValue(form));
-                if (MessageAnswer != DialogResult.None) form.DialogResult = MessageAnswer;
-                else form.Close();
-                return;
-            }
-            Handling.Add(form);
-            try
-            {
-                if (!Handlers.Any(h => h(form))) form.Close();
-            }
-            finally { Handling.Remove(form); }
+                try
+                {
+                    var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        Messages.Add((string)text.GetValue(form));
+                        form.DialogResult = Answer;
+                        form.Close();
+                    }
+                    else if (!Handlers.Any(h => h(form)))
+                    {
+                        form.Close();
+                    }
+                }
+                finally { busy.Remove(form); }
+            }));
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -98,7 +103,11 @@ namespace SelsaRo.Tests
         // Clicks the link with this text, as a user would.
         public static void Click(Control root, string text)
         {
-            LinkLabel link = All(root).OfType<LinkLabel>().First(l => l.Text == text);
+            Click(All(root).OfType<LinkLabel>().First(l => l.Text == text));
+        }
+
+        public static void Click(LinkLabel link)
+        {
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
         }
