@@ -195,6 +195,7 @@ namespace SelsaRo
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(AccountsAdminRights));
             resources.ApplyResources(panMainMenu, "panMainMenu");
+            resources.ApplyResources(Label1, "Label1");
             resources.ApplyResources(Label2, "Label2");
             resources.ApplyResources(
             lblHead, "lblHead");

@@ -23,6 +23,7 @@ namespace SelsaRo
         {
             this.Load += this.Form1_Load;
             InitializeComponent();
+            AddLink("Mitarbeiter verwalten", () => new Accounts().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)
