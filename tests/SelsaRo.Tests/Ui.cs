@@ -21,6 +21,8 @@ namespace SelsaRo.Tests
         private static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
         // Texts of the message boxes closed since the last Run.
         public static readonly List<string> Messages = new List<string>();
+        // The answer given to the message boxes of the next Run (a question's Yes); none just closes them.
+        public static DialogResult Reply = DialogResult.None;
         private static readonly List<Func<Form, bool>> Handlers = new List<Func<Form, bool>>();
 
         static Ui()
@@ -57,6 +59,7 @@ namespace SelsaRo.Tests
                     catch (Exception ex) { error = ex; }
                     timer.Dispose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    Reply = DialogResult.None;
                     done.Set();
                 });
                 done.Wait();
@@ -78,7 +81,7 @@ namespace SelsaRo.Tests
                     if (text != null)
                     {
                         Messages.Add((string)text.GetValue(form));
-                        form.Close();
+                        if (Reply != DialogResult.None) form.DialogResult = Reply; else form.Close();
                     }
                     else if (!Handlers.Any(h => h(form)))
                     {
