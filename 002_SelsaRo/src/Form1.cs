@@ -32,6 +32,7 @@ namespace SelsaRo
             AddLink("Passwort ändern", () => new DriverChangePW().ShowDialog());
             AddLink("Werkstatt", () => new Garage().ShowDialog());
             AddLink("Vorschaubilder", () => new VehicleImages().ShowDialog());
+            AddLink("Mitarbeiter verwalten", () => new Accounts().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)

@@ -26,6 +26,7 @@ namespace SelsaRo.Tests
                 Ui.Click(main, "Betriebs-Protokoll");
             }, form =>
             {
+                if (!(form is Protocol)) return false;
                 var user = Ui.Find<ComboBox>(form, "cboUser");
                 var logins = Ui.Find<CheckBox>(form, "chkLOGINTRIES");
                 var limit = Ui.Find<ComboBox>(form, "cboLimit");
@@ -65,6 +66,7 @@ namespace SelsaRo.Tests
                 Ui.Click(Ui.Login("Admin", "admin123"), "Betriebs-Protokoll");
             }, form =>
             {
+                if (!(form is Protocol || form is ClearProtocol)) return false;
                 if (form is ClearProtocol)
                 {
                     Ui.Find<NumericUpDown>(form, "numDays").Value = 30;

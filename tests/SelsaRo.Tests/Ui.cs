@@ -22,8 +22,11 @@ namespace SelsaRo.Tests
         // Texts of the message boxes closed since the last Run.
         public static readonly List<string> Messages = new List<string>();
         private static readonly List<Func<Form, bool>> Handlers = new List<Func<Form, bool>>();
-        // The answer given to message boxes (Yes for a confirmation); None closes them. Reset by Run.
+        // The answer given to message boxes (Yes for a confirmation); None closes them. Set before
+        // or in a Run, reset after it.
         public static DialogResult Answer;
+        // The first error of a handler in this Run: it fails the test.
+        private static Exception handlerError;
 
         static Ui()
         {
@@ -50,7 +53,7 @@ namespace SelsaRo.Tests
                 Queue.Add(() =>
                 {
                     Messages.Clear();
-                    Answer = DialogResult.None;
+                    handlerError = null;
                     Handlers.Clear();
                     Handlers.AddRange(handlers);
                     var timer = new System.Windows.Forms.Timer { Interval = 150 };
@@ -60,9 +63,14 @@ namespace SelsaRo.Tests
                     catch (Exception ex) { error = ex; }
                     timer.Dispose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    error = error ?? handlerError;
+                    Answer = DialogResult.None;
                     done.Set();
                 });
-                done.Wait();
+                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                {
+                    throw new TimeoutException("UI test hangs: a modal window was not answered");
+                }
             }
             if (error != null) throw new Exception("UI test failed", error);
         }
@@ -90,6 +98,11 @@ namespace SelsaRo.Tests
                     {
                         form.Close();
                     }
+                }
+                catch (Exception ex)
+                {
+                    handlerError = handlerError ?? ex;
+                    form.Close();
                 }
                 finally { busy.Remove(form); }
             }));

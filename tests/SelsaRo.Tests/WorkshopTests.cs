@@ -19,6 +19,7 @@ namespace SelsaRo.Tests
             string subscribed = null;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Workshop"), form =>
             {
+                if (!(form is WorkshopForm)) return false;
                 Label name = Ui.All(form).OfType<Label>().First(l => l.Text == "Stadtwerke-Gelenkbus");
                 seededWithImage = Ui.All(form).OfType<PictureBox>().Any(p => p.Top == name.Top && p.Image != null);
                 subscribed = (string)Ui.All(form).OfType<LinkLabel>().First(l => l.Text == "Abonnieren").Tag;
@@ -38,6 +39,7 @@ namespace SelsaRo.Tests
             bool refusedWithoutLink = false;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Workshop-Eintrag hinzufügen"), form =>
             {
+                if (!(form is WorkshopEdit)) return false;
                 if (Ui.Find<TextBox>(form, "txtItemName").Text == "")
                 {
                     Ui.Find<TextBox>(form, "txtItemName").Text = name;
