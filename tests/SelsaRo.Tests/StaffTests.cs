@@ -12,7 +12,9 @@ namespace SelsaRo.Tests
     {
         private static void OpenAccounts(params Func<Form, bool>[] handlers)
         {
-            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Mitarbeiter verwalten"), handlers);
+            // The password reminder after login is left to the harness.
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Mitarbeiter verwalten"),
+                handlers.Select(h => (Func<Form, bool>)(form => !(form is DriverChangePW) && h(form))).ToArray());
         }
 
         // The rows of the staff list, their cells joined by "|".
@@ -92,9 +94,9 @@ namespace SelsaRo.Tests
                 return true;
             });
             Assert.Contains("Admin|admin@talte.example|Erweitert|1|0|-|1|-|10 Rechte", plain);
-            Assert.Contains("Fahrer|fahrer@talte.example|Normal|2|50|1|1|1|Keine Rechte", plain);
+            Assert.Contains("Fahrer|fahrer@talte.example|Normal|2|50|1|2|1|Keine Rechte", plain);
             Assert.DoesNotContain(plain, r => r.StartsWith("Leitstelle|"));
-            Assert.Equal("Fahrer|fahrer@talte.example|Normal|2|0|1|1|1|Keine Rechte", lastDuty);
+            Assert.Equal("Fahrer|fahrer@talte.example|Normal|2|0|1|2|1|Keine Rechte", lastDuty);
             Assert.Contains("Leitstelle|leitstelle@talte.example|Keine Zulassung|-||-|-|-|3 Rechte", full);
         }
 

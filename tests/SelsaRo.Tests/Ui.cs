@@ -8,16 +8,24 @@ using System.Windows.Forms;
 using SelsaRo;
 using StandIn;
 using Xunit;
+using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: SelsaRo.Tests.FreshServer]
 
 namespace SelsaRo.Tests
 {
+    // Each test starts with a fresh stand-in server.
+    public class FreshServerAttribute : BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo methodUnderTest) => Ui.FreshServer();
+    }
+
     // Runs every test on one UI thread against a stand-in server started in-process, and answers
     // the modal windows (message boxes, dialogs) that the forms open while a test runs.
     public static class Ui
     {
-        public static readonly StandInServer Server;
+        public static StandInServer Server { get; private set; }
         private static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
         // Texts of the message boxes closed since the last Run.
         public static readonly List<string> Messages = new List<string>();
@@ -34,9 +42,16 @@ namespace SelsaRo.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            INISettings.InitializeConfiguration();
+            FreshServer();
+        }
+
+        // A stand-in server with the seed data alone, so that no test sees what another changed.
+        public static void FreshServer()
+        {
+            Server?.Stop();
             Server = new StandInServer();
             Server.Start(new Random().Next(20000, 60000));
-            INISettings.InitializeConfiguration();
             INISettings.EditConfiguration("ServerURL", Server.Url);
         }
 

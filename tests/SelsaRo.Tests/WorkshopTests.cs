@@ -69,6 +69,7 @@ namespace SelsaRo.Tests
             bool opened = false, edited = false, shown = false;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Workshop"), form =>
             {
+                if (form is DriverChangePW) return false;
                 if (form is WorkshopEdit && !edited)
                 {
                     edited = true;
