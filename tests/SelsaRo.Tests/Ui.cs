@@ -8,20 +8,33 @@ using System.Windows.Forms;
 using SelsaRo;
 using StandIn;
 using Xunit;
+using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: SelsaRo.Tests.FreshServer]
 
 namespace SelsaRo.Tests
 {
+    // Each test starts with a fresh stand-in server.
+    public class FreshServerAttribute : BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo methodUnderTest) => Ui.FreshServer();
+    }
+
     // Runs every test on one UI thread against a stand-in server started in-process, and answers
     // the modal windows (message boxes, dialogs) that the forms open while a test runs.
     public static class Ui
     {
-        public static readonly StandInServer Server;
+        public static StandInServer Server { get; private set; }
         private static readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
         // Texts of the message boxes closed since the last Run.
         public static readonly List<string> Messages = new List<string>();
         private static readonly List<Func<Form, bool>> Handlers = new List<Func<Form, bool>>();
+        // The answer given to message boxes (Yes for a confirmation); None closes them. Set before
+        // or in a Run, reset after it.
+        public static DialogResult Answer;
+        // The first error of a handler in this Run: it fails the test.
+        private static Exception handlerError;
 
         static Ui()
         {
@@ -29,9 +42,16 @@ namespace SelsaRo.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            INISettings.InitializeConfiguration();
+            FreshServer();
+        }
+
+        // A stand-in server with the seed data alone, so that no test sees what another changed.
+        public static void FreshServer()
+        {
+            Server?.Stop();
             Server = new StandInServer();
             Server.Start(new Random().Next(20000, 60000));
-            INISettings.InitializeConfiguration();
             INISettings.EditConfiguration("ServerURL", Server.Url);
         }
 
@@ -48,6 +68,7 @@ namespace SelsaRo.Tests
                 Queue.Add(() =>
                 {
                     Messages.Clear();
+                    handlerError = null;
                     Handlers.Clear();
                     Handlers.AddRange(handlers);
                     var timer = new System.Windows.Forms.Timer { Interval = 150 };
@@ -57,37 +78,49 @@ namespace SelsaRo.Tests
                     catch (Exception ex) { error = ex; }
                     timer.Dispose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    error = error ?? handlerError;
+                    Answer = DialogResult.None;
                     done.Set();
                 });
-                done.Wait();
+                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                {
+                    throw new TimeoutException("UI test hangs: a modal window was not answered");
+                }
             }
             if (error != null) throw new Exception("UI test failed", error);
         }
 
-        private static bool busy;
+        // Forms being answered. A form is answered outside the timer's tick, so that the timer
+        // keeps ticking for the modal windows its handler opens.
+        private static readonly HashSet<Form> busy = new HashSet<Form>();
 
         private static void AnswerModals()
         {
-            if (busy) return;
-            busy = true;
-            try
+            Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+            if (form == null || !busy.Add(form)) return;
+            form.BeginInvoke(new Action(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).Reverse().ToList())
+                try
                 {
                     var text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
                         Messages.Add((string)text.GetValue(form));
+                        form.DialogResult = Answer;
                         form.Close();
                     }
                     else if (!Handlers.Any(h => h(form)))
                     {
                         form.Close();
                     }
-                    break;
                 }
-            }
-            finally { busy = false; }
+                catch (Exception ex)
+                {
+                    handlerError = handlerError ?? ex;
+                    form.Close();
+                }
+                finally { busy.Remove(form); }
+            }));
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -98,7 +131,11 @@ namespace SelsaRo.Tests
         // Clicks the link with this text, as a user would.
         public static void Click(Control root, string text)
         {
-            LinkLabel link = All(root).OfType<LinkLabel>().First(l => l.Text == text);
+            Click(All(root).OfType<LinkLabel>().First(l => l.Text == text));
+        }
+
+        public static void Click(LinkLabel link)
+        {
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
         }
