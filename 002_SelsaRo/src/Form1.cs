@@ -33,6 +33,7 @@ namespace SelsaRo
             AddLink("Werkstatt", () => new Garage().ShowDialog());
             AddLink("Vorschaubilder", () => new VehicleImages().ShowDialog());
             AddLink("Mitarbeiter verwalten", () => new Accounts().ShowDialog());
+            AddLink("Dienstpläne", () => My.MyProject.Forms.ShiftPlans.ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)

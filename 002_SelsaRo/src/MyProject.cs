@@ -46,6 +46,16 @@ namespace SelsaRo.My
             public SelectPrinter SelectPrinter => GetInstance(ref _SelectPrinter);
             private ShiftReport _ShiftReport;
             public ShiftReport ShiftReport => GetInstance(ref _ShiftReport);
+            private ShiftEdit _ShiftEdit;
+            public ShiftEdit ShiftEdit => GetInstance(ref _ShiftEdit);
+            private ShiftPlanEdit _ShiftPlanEdit;
+            public ShiftPlanEdit ShiftPlanEdit => GetInstance(ref _ShiftPlanEdit);
+            private ShiftPlans _ShiftPlans;
+            public ShiftPlans ShiftPlans => GetInstance(ref _ShiftPlans);
+            private ShiftSelectionDriver _ShiftSelectionDriver;
+            public ShiftSelectionDriver ShiftSelectionDriver => GetInstance(ref _ShiftSelectionDriver);
+            private ShiftSelectionVehicle _ShiftSelectionVehicle;
+            public ShiftSelectionVehicle ShiftSelectionVehicle => GetInstance(ref _ShiftSelectionVehicle);
         }
     }
 }

@@ -662,7 +662,7 @@ namespace SelsaRo
 				this.cboMap.SelectedItem = RuntimeHelpers.GetObjectValue(this.cboMap.Items[0]);
 				this.txtLine.Text = "";
 				this.txtDescription.Text = "";
-				this.txtTimeFrom.Text = Conversions.ToString(new DateTime(DateAndTime.Today.Year, DateAndTime.Today.Month, DateAndTime.Today.Day, 0, 0, 0));
+				this.txtTimeFrom.Value = new DateTime(DateAndTime.Today.Year, DateAndTime.Today.Month, DateAndTime.Today.Day, 0, 0, 0);
 				this.txtTimeTo.Value = new DateTime(DateAndTime.Today.Year, DateAndTime.Today.Month, DateAndTime.Today.Day, 0, 0, 0);
 				this.txtDetails.Text = "";
 				this.txtLine.SelectAll();
@@ -675,7 +675,7 @@ namespace SelsaRo
 				this.cboMap.SelectedItem = GetMapName.GetMapNameString(this.EditShift.MapID);
 				this.txtLine.Text = this.EditShift.Line;
 				this.txtDescription.Text = this.EditShift.Description;
-				this.txtTimeFrom.Text = Conversions.ToString(new DateTime(DateAndTime.Today.Year, DateAndTime.Today.Month, DateAndTime.Today.Day, Conversions.ToInteger(this.EditShift.TimeFrom.Substring(0, 2)), Conversions.ToInteger(this.EditShift.TimeFrom.Substring(3, 2)), 0));
+				this.txtTimeFrom.Value = new DateTime(DateAndTime.Today.Year, DateAndTime.Today.Month, DateAndTime.Today.Day, Conversions.ToInteger(this.EditShift.TimeFrom.Substring(0, 2)), Conversions.ToInteger(this.EditShift.TimeFrom.Substring(3, 2)), 0);
 				this.txtTimeTo.Value = new DateTime(DateAndTime.Today.Year, DateAndTime.Today.Month, DateAndTime.Today.Day, Conversions.ToInteger(this.EditShift.TimeTo.Substring(0, 2)), Conversions.ToInteger(this.EditShift.TimeTo.Substring(3, 2)), 0);
 				this.txtDetails.Text = this.EditShift.Details;
 				this.txtLine.SelectAll();

@@ -1244,7 +1244,7 @@ namespace SelsaRo
 			{
 				this.linkDetails.Enabled = true;
 				this.linkMaps.Enabled = true;
-				if (!this.ListView1.Items[this.ListView1.SelectedIndices[0]].Font.Strikeout)
+				if (!this.ListView1.Items[this.ListView1.SelectedIndices[0]].SubItems[1].Font.Strikeout)
 				{
 					this.linkSet.Enabled = true;
 				}

@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+
+namespace SelsaRo.Tests
+{
+    public class ShiftPlanTests
+    {
+        private static ListViewItem Row(Form form, Func<ListViewItem, bool> which)
+        {
+            return Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().First(which);
+        }
+
+        private static XElement PlanOn(DateTime date)
+        {
+            return Ui.Server.Db.Element("Plans").Elements("Plan").FirstOrDefault(p => (string)p.Element("Date") == date.ToString("yyyy-MM-dd"));
+        }
+
+        [Fact]
+        public void APlanFromTheWeekdaysTemplatesWithAnAddedDutyVehicleAndDriverIsSavedAsOneBatch()
+        {
+            // The first coming weekday without a plan: its templates run from 06:00, when Admin
+            // is available and Fahrer is not.
+            int index = Enumerable.Range(0, 15).First(i => DateTime.Today.AddDays(i + 1).DayOfWeek != DayOfWeek.Saturday
+                && DateTime.Today.AddDays(i + 1).DayOfWeek != DayOfWeek.Sunday && PlanOn(DateTime.Today.AddDays(i + 1)) == null);
+            DateTime day = DateTime.Today.AddDays(index + 1);
+            int templates = Ui.Server.Db.Element("Templates").Elements("Template")
+                .Count(t => (string)t.Element("Active") == "1" && (string)t.Element("Auto" + day.DayOfWeek) == "1");
+            bool outOfServiceRefused = false, struckDriverRefused = false;
+            int listed = -1, plansShown = 0;
+            Ui.Answer = DialogResult.Yes;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                form => form is ShiftPlans && plansShown++ == 0 && Do(() => Ui.Click(form, "Neuer Dienstplan")),
+                form => form is ShiftPlans && Do(() =>
+                {
+                    listed = int.Parse(Row(form, r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).SubItems[1].Text);
+                    form.Close();
+                }),
+                form => form is ShiftPlanDateSelect && Do(() =>
+                {
+                    Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = index;
+                    Ui.Click(form, "Dienstplan erstellen");
+                }),
+                form => form is ShiftPlanEdit && Do(() =>
+                {
+                    Ui.Click(form, "Nach Wochenplan");
+                    Ui.Click(form, "Außerplanmäßigen Dienst hinzufügen");
+                    Row(form, r => true).Selected = true;
+                    Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeBus"));
+                    Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeDriver"));
+                    form.Close();
+                }),
+                form => form is ShiftEdit && Do(() =>
+                {
+                    Ui.Find<TextBox>(form, "txtDescription").Text = "Sonderfahrt";
+                    Ui.Find<DateTimePicker>(form, "txtTimeFrom").Value = day.AddHours(9);
+                    Ui.Find<DateTimePicker>(form, "txtTimeTo").Value = day.AddHours(11);
+                    Ui.Click(form, "Übernehmen");
+                }),
+                form => form is ShiftSelectionVehicle && Do(() =>
+                {
+                    Row(form, r => r.Text == "103").Selected = true;
+                    outOfServiceRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
+                    Row(form, r => r.Text == "103").Selected = false;
+                    Row(form, r => r.Text == "101").Selected = true;
+                    Ui.Click(form, "Markierten Wagen einsetzen");
+                }),
+                form => form is ShiftSelectionDriver && Do(() =>
+                {
+                    Ui.Find<CheckBox>(form, "chkAVOnly").Checked = false;
+                    Row(form, r => r.SubItems[1].Text == "Fahrer").Selected = true;
+                    struckDriverRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
+                    Row(form, r => r.Text == "1").Selected = true;
+                    Ui.Click(form, "Markierten Fahrer einsetzen");
+                }));
+
+            Assert.True(outOfServiceRefused);
+            Assert.True(struckDriverRefused);
+            Assert.Equal(templates + 1, listed);
+            XElement first = PlanOn(day).Element("Shifts").Elements("Shift").First();
+            Assert.Equal(new[] { "101", "1" }, new[] { (string)first.Element("AssignedWagennummer"), (string)first.Element("AssignedDriverID") });
+            Assert.Contains(PlanOn(day).Descendants("Description"), d => d.Value == "Sonderfahrt");
+        }
+
+        [Fact]
+        public void AComingPlanReopensWithItsDutiesTakesAChangeAndASecondPlanForItsDayIsRefused()
+        {
+            DateTime day = DateTime.Today.AddDays(3);
+            int plansShown = 0;
+            string duty = null;
+            bool refused = false;
+            Ui.Answer = DialogResult.Yes;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                form => form is ShiftPlans && Do(() =>
+                {
+                    switch (plansShown++)
+                    {
+                        case 0:
+                            Row(form, r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).Selected = true;
+                            Ui.Click(form, "Dienstplan öffnen");
+                            break;
+                        case 1:
+                            Ui.Click(form, "Neuer Dienstplan");
+                            break;
+                        default:
+                            form.Close();
+                            break;
+                    }
+                }),
+                form => form is ShiftPlanDateSelect && Do(() =>
+                {
+                    Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = 2;
+                    refused = !Ui.Find<LinkLabel>(form, "linkCreate").Enabled && Ui.Find<Label>(form, "lblPlanExists").Visible;
+                    form.Close();
+                }),
+                form => form is ShiftPlanEdit && Do(() =>
+                {
+                    duty = Row(form, r => true).SubItems[2].Text;
+                    Row(form, r => true).Selected = true;
+                    Ui.Click(form, "Dienstinformationen");
+                    form.Close();
+                }),
+                form => form is ShiftEdit && Do(() =>
+                {
+                    Ui.Find<TextBox>(form, "txtLine").Text = "55";
+                    Ui.Click(form, "Übernehmen");
+                }));
+
+            Assert.Equal("Spätdienst Linie 5", duty);
+            Assert.Equal("55", (string)PlanOn(day).Element("Shifts").Element("Shift").Element("Line"));
+            Assert.True(refused);
+        }
+
+        private static bool Do(Action act)
+        {
+            act();
+            return true;
+        }
+    }
+}
