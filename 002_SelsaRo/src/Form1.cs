@@ -201,7 +201,7 @@ namespace SelsaRo
             panMain.Name = "panMain";
             panMain.BackColor = Color.Transparent;
             panMain.Location = new Point(12, 60);
-            panMain.Size = new Size(396, 380);
+            panMain.Size = new Size(396, 480);
             panMain.Visible = false;
             panMain.Controls.AddRange(new Control[] { lblName, lblVehicle, lblShift, flowLinks });
             lblName.Name = "lblName";
@@ -217,10 +217,10 @@ namespace SelsaRo
             flowLinks.Name = "flowLinks";
             flowLinks.FlowDirection = FlowDirection.TopDown;
             flowLinks.Location = new Point(0, 84);
-            flowLinks.Size = new Size(396, 290);
+            flowLinks.Size = new Size(396, 390);
 
             AcceptButton = null;
-            ClientSize = new Size(420, 450);
+            ClientSize = new Size(420, 550);
             Controls.Add(panMainMenu);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
