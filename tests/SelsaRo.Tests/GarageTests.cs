@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Xunit;
 
 namespace SelsaRo.Tests
@@ -126,38 +125,24 @@ namespace SelsaRo.Tests
         public void AVehicleIsTakenOutAndASecondTakeOutIsRefused()
         {
             string shown = null;
-            try
+            Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    Form1 main = Ui.Login("Admin", "admin123");
-                    Ui.Click(main, "Werkstatt");
-                    shown = Ui.Find<Label>(main, "lblVehicle").Text;
-                    Ui.Click(main, "Werkstatt");
-                },
-                f =>
-                {
-                    if (!(f is Garage g)) return false;
-                    Select(g, "listVehicles", i => i.Text == (shown == null ? "106" : "104"));
-                    Ui.Click(g, "Aus der Werkstatt fahren");
-                    g.Close();
-                    return true;
-                });
-                Assert.Equal("Aktuelles Fahrzeug: 106", shown);
-                Assert.StartsWith("Gehe nun auf den Betriebshof", Ui.Messages[0]);
-                Assert.StartsWith("Du fährst derzeit noch ein anderes Fahrzeug.", Ui.Messages[1]);
-            }
-            finally
+                Form1 main = Ui.Login("Admin", "admin123");
+                Ui.Click(main, "Werkstatt");
+                shown = Ui.Find<Label>(main, "lblVehicle").Text;
+                Ui.Click(main, "Werkstatt");
+            },
+            f =>
             {
-                // Other tests log in as Admin without a vehicle.
-                lock (Ui.Server.Db)
-                {
-                    Ui.Server.Db.Element("Users").Elements("User").First(u => (string)u.Element("ID") == "1").SetElementValue("CurrentVehicleID", "");
-                    XElement vehicle = Ui.Server.Db.Element("Vehicles").Elements("Vehicle").First(v => (string)v.Element("ID") == "106");
-                    vehicle.SetElementValue("Status", "3");
-                    vehicle.SetElementValue("CurrentDriver", "");
-                }
-            }
+                if (!(f is Garage g)) return false;
+                Select(g, "listVehicles", i => i.Text == (shown == null ? "106" : "104"));
+                Ui.Click(g, "Aus der Werkstatt fahren");
+                g.Close();
+                return true;
+            });
+            Assert.Equal("Aktuelles Fahrzeug: 106", shown);
+            Assert.StartsWith("Gehe nun auf den Betriebshof", Ui.Messages[0]);
+            Assert.StartsWith("Du fährst derzeit noch ein anderes Fahrzeug.", Ui.Messages[1]);
         }
     }
 }

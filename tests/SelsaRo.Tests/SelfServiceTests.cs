@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Microsoft.VisualBasic;
 using Xunit;
 
@@ -31,49 +30,40 @@ namespace SelsaRo.Tests
         [Fact]
         public void AvailabilityIsSavedAndShownAgain()
         {
-            XElement fahrer = Ui.Server.Db.Element("Users").Elements("User").First(u => (string)u.Element("Name") == "Fahrer");
-            var seed = new XElement(fahrer);
             bool tooShortRefused = false;
-            try
+            Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    Form1 main = Ui.Login("Fahrer", "fahrer123");
-                    Ui.Click(main, "Meine Dienstzeiten");
-                    Ui.Click(main, "Meine Dienstzeiten");
-                },
-                Each<Availability>(av =>
-                {
-                    Ui.Find<RadioButton>(av, "rad6No").Checked = true;
-                    Ui.Find<CheckBox>(av, "chkShiftCars").Checked = true;
-                    Ui.Click(Ui.Find<Panel>(av, "Panel1"), "Von 8:00 bis 16:00");
-                    Ui.Click(av, "Dienst auf bestimmte Karten beschränken");
-                    Ui.Click(av, "Meine Änderungen speichern");
-                }),
-                Each<AvailabilityTimeSelect>(ts =>
-                {
-                    Ui.Find<ComboBox>(ts, "cboTo").SelectedItem = "8:20";
-                    tooShortRefused = !Ui.Find<LinkLabel>(ts, "linkSave").Enabled && Ui.Find<Label>(ts, "lblTooShort").Visible;
-                    Ui.Find<ComboBox>(ts, "cboTo").SelectedItem = "17:30";
-                    Ui.Click(ts, "Übernehmen");
-                }),
-                Each<AvailabilityMapSelect>(ms =>
-                {
-                    Ui.Find<CheckedListBox>(ms, "listMaps").SetItemChecked(1, false);
-                    Ui.Find<CheckedListBox>(ms, "listMaps").SetItemChecked(2, true);
-                    Ui.Click(ms, "Übernehmen");
-                }));
-                Assert.True(tooShortRefused);
-                TypeDriver reloaded = My.MyProject.Forms.Availability.CurrentDriver;
-                Assert.Equal(new[] { 17, 30 }, new[] { reloaded.Availability[0].ToHour, reloaded.Availability[0].ToMinute });
-                Assert.False(reloaded.Availability[6].IsSet);
-                Assert.True(reloaded.GearShift);
-                Assert.Equal(new[] { 2 }, reloaded.ExcludedMaps);
-            }
-            finally
+                Form1 main = Ui.Login("Fahrer", "fahrer123");
+                Ui.Click(main, "Meine Dienstzeiten");
+                Ui.Click(main, "Meine Dienstzeiten");
+            },
+            Each<Availability>(av =>
             {
-                fahrer.ReplaceWith(seed);
-            }
+                Ui.Find<RadioButton>(av, "rad6No").Checked = true;
+                Ui.Find<CheckBox>(av, "chkShiftCars").Checked = true;
+                Ui.Click(Ui.Find<Panel>(av, "Panel1"), "Von 8:00 bis 16:00");
+                Ui.Click(av, "Dienst auf bestimmte Karten beschränken");
+                Ui.Click(av, "Meine Änderungen speichern");
+            }),
+            Each<AvailabilityTimeSelect>(ts =>
+            {
+                Ui.Find<ComboBox>(ts, "cboTo").SelectedItem = "8:20";
+                tooShortRefused = !Ui.Find<LinkLabel>(ts, "linkSave").Enabled && Ui.Find<Label>(ts, "lblTooShort").Visible;
+                Ui.Find<ComboBox>(ts, "cboTo").SelectedItem = "17:30";
+                Ui.Click(ts, "Übernehmen");
+            }),
+            Each<AvailabilityMapSelect>(ms =>
+            {
+                Ui.Find<CheckedListBox>(ms, "listMaps").SetItemChecked(1, false);
+                Ui.Find<CheckedListBox>(ms, "listMaps").SetItemChecked(2, true);
+                Ui.Click(ms, "Übernehmen");
+            }));
+            Assert.True(tooShortRefused);
+            TypeDriver reloaded = My.MyProject.Forms.Availability.CurrentDriver;
+            Assert.Equal(new[] { 17, 30 }, new[] { reloaded.Availability[0].ToHour, reloaded.Availability[0].ToMinute });
+            Assert.False(reloaded.Availability[6].IsSet);
+            Assert.True(reloaded.GearShift);
+            Assert.Equal(new[] { 2 }, reloaded.ExcludedMaps);
         }
 
         private static void Request(HolidayRequestSend form, int from, int to)

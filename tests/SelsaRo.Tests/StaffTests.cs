@@ -36,18 +36,18 @@ namespace SelsaRo.Tests
         }
 
         // A fresh driver in the stand-in's data (a copy of Fahrer without vehicle), with one duty
-        // tomorrow until Unplan; Dispose removes both again.
-        private sealed class Member : IDisposable
+        // tomorrow until Unplan.
+        private sealed class Member
         {
             public readonly string Name = "Test" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            private readonly XElement user, plan;
+            private readonly XElement plan;
 
             public Member()
             {
                 XElement db = Ui.Server.Db;
                 lock (db)
                 {
-                    user = new XElement(db.Element("Users").Elements("User").First(u => (string)u.Element("Name") == "Fahrer"));
+                    var user = new XElement(db.Element("Users").Elements("User").First(u => (string)u.Element("Name") == "Fahrer"));
                     string id = (db.Element("Users").Elements("User").Max(u => (int)u.Element("ID")) + 1).ToString();
                     user.SetElementValue("ID", id);
                     user.SetElementValue("Name", Name);
@@ -65,15 +65,6 @@ namespace SelsaRo.Tests
             public void Unplan()
             {
                 lock (Ui.Server.Db) plan.Remove();
-            }
-
-            public void Dispose()
-            {
-                lock (Ui.Server.Db)
-                {
-                    if (plan.Parent != null) plan.Remove();
-                    user.Remove();
-                }
             }
         }
 
@@ -135,34 +126,32 @@ namespace SelsaRo.Tests
         [Fact]
         public void LicenceChangeShowsInTheListAndIsNotWithdrawnWhileDutiesArePlanned()
         {
-            using (var member = new Member())
+            var member = new Member();
+            int tries = 0;
+            string row = null;
+            Ui.Answer = DialogResult.Yes;
+            OpenAccounts(form =>
             {
-                int tries = 0;
-                string row = null;
-                Ui.Answer = DialogResult.Yes;
-                OpenAccounts(form =>
+                if (form is AccountsDrivingLicense)
                 {
-                    if (form is AccountsDrivingLicense)
-                    {
-                        Ui.Find<ComboBox>(form, "cboLicense").SelectedIndex = tries++ == 0 ? 0 : 2;
-                        Later(form, "Speichern");
-                    }
-                    else if (tries == 0)
-                    {
-                        Select(Ui.Find<ListView>(form, "ListView1"), member.Name);
-                        Later(form, "Fahrerzulassung");
-                    }
-                    else
-                    {
-                        row = Rows(form).First(r => r.StartsWith(member.Name + "|"));
-                        form.Close();
-                    }
-                    return true;
-                });
-                Assert.Contains(Ui.Messages, m => m.StartsWith("Dieser Fahrer ist noch für kommende Dienstpläne eingeteilt. Die Fahrerzulassung"));
-                Assert.Equal(2, tries);
-                Assert.StartsWith(member.Name + "|fahrer@talte.example|Erweitert|", row);
-            }
+                    Ui.Find<ComboBox>(form, "cboLicense").SelectedIndex = tries++ == 0 ? 0 : 2;
+                    Later(form, "Speichern");
+                }
+                else if (tries == 0)
+                {
+                    Select(Ui.Find<ListView>(form, "ListView1"), member.Name);
+                    Later(form, "Fahrerzulassung");
+                }
+                else
+                {
+                    row = Rows(form).First(r => r.StartsWith(member.Name + "|"));
+                    form.Close();
+                }
+                return true;
+            });
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Dieser Fahrer ist noch für kommende Dienstpläne eingeteilt. Die Fahrerzulassung"));
+            Assert.Equal(2, tries);
+            Assert.StartsWith(member.Name + "|fahrer@talte.example|Erweitert|", row);
         }
 
         [Fact]
@@ -247,33 +236,31 @@ namespace SelsaRo.Tests
         [Fact]
         public void DismissalIsRefusedWhileDutiesArePlannedAndThenRemovesTheMember()
         {
-            using (var member = new Member())
+            var member = new Member();
+            int tries = 0;
+            string[] rows = null;
+            Ui.Answer = DialogResult.Yes;
+            OpenAccounts(form =>
             {
-                int tries = 0;
-                string[] rows = null;
-                Ui.Answer = DialogResult.Yes;
-                OpenAccounts(form =>
+                if (tries < 2)
                 {
-                    if (tries < 2)
+                    if (tries++ == 1)
                     {
-                        if (tries++ == 1)
-                        {
-                            member.Unplan();
-                        }
-                        Select(Ui.Find<ListView>(form, "ListView1"), member.Name);
-                        Later(form, "Mitarbeiter entlassen");
+                        member.Unplan();
                     }
-                    else
-                    {
-                        rows = Rows(form);
-                        form.Close();
-                    }
-                    return true;
-                });
-                Assert.Contains(Ui.Messages, m => m.StartsWith("Dieser Fahrer ist noch für kommende Dienstpläne eingeteilt, er kann somit noch nicht entlassen werden."));
-                Assert.Equal("Der Fahrer wurde entlassen. Die Kündigung wurde ihm per E-Mail zugestellt.", Ui.Messages.Last());
-                Assert.DoesNotContain(rows, r => r.StartsWith(member.Name + "|"));
-            }
+                    Select(Ui.Find<ListView>(form, "ListView1"), member.Name);
+                    Later(form, "Mitarbeiter entlassen");
+                }
+                else
+                {
+                    rows = Rows(form);
+                    form.Close();
+                }
+                return true;
+            });
+            Assert.Contains(Ui.Messages, m => m.StartsWith("Dieser Fahrer ist noch für kommende Dienstpläne eingeteilt, er kann somit noch nicht entlassen werden."));
+            Assert.Equal("Der Fahrer wurde entlassen. Die Kündigung wurde ihm per E-Mail zugestellt.", Ui.Messages.Last());
+            Assert.DoesNotContain(rows, r => r.StartsWith(member.Name + "|"));
         }
     }
 }
