@@ -232,7 +232,7 @@ public class ShiftDetails : System.Windows.Forms.Form
             My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_start_shift.php", "post", string.Concat(new string[]
             {
                 "current_wagennummer=",
-                My.MyProject.Forms.Form1.CurrentVehicleId_Array,
+                My.MyProject.Forms.Form1.CurrentVehicleId,
                 "&user_id=",
                 My.MyProject.Forms.Form1.ActiveUserID,
                 "&shift_id=",
