@@ -1,0 +1,178 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelsaRo.Tests
+{
+    public class DutyViewTests
+    {
+        private static ListViewItem Row(Form form, string list, Func<ListViewItem, bool> which)
+        {
+            return Ui.Find<ListView>(form, list).Items.Cast<ListViewItem>().First(which);
+        }
+
+        // Opens the plan of that day from the plans list, and closes the list when it shows again.
+        private static Func<Form, bool> OpenPlan(DateTime day)
+        {
+            int shown = 0;
+            return form => form is ShiftPlans && Do(() =>
+            {
+                if (shown++ == 0)
+                {
+                    Row(form, "ListView1", r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).Selected = true;
+                    Ui.Click(form, "Dienstplan öffnen");
+                }
+                else
+                {
+                    form.Close();
+                }
+            });
+        }
+
+        // Selects the duty with this description in the plan view.
+        private static void SelectDuty(Form form, string description)
+        {
+            Row(form, "ListView1", r => r.SubItems[2].Text == description).Selected = true;
+        }
+
+        [Fact]
+        public void TodaysPlanShowsItsDutiesStatesAndItsRefreshClearsTheSelection()
+        {
+            string title = null;
+            Color[] colours = null;
+            bool refreshOffered = false, inProgress = false, inProgressAfterRefresh = true;
+            int rowsAfterRefresh = 0;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                OpenPlan(DateTime.Today),
+                form => form is ShiftPlanPastView && Do(() =>
+                {
+                    title = form.Text;
+                    colours = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.BackColor).ToArray();
+                    refreshOffered = Ui.Find<LinkLabel>(form, "linkUpdate").Visible;
+                    SelectDuty(form, "Tagesdienst Linie 7");
+                    inProgress = Ui.Find<Label>(form, "lblInProgress").Visible;
+                    Ui.Click(form, "Aktualisieren");
+                    rowsAfterRefresh = Ui.Find<ListView>(form, "ListView1").Items.Count;
+                    inProgressAfterRefresh = Ui.Find<Label>(form, "lblInProgress").Visible;
+                    form.Close();
+                }));
+            Assert.Equal("Heutigen Dienstplan ansehen", title);
+            Assert.Equal(new[] { Color.Cyan, Color.Yellow }, colours);
+            Assert.True(refreshOffered);
+            Assert.True(inProgress);
+            Assert.Equal(2, rowsAfterRefresh);
+            Assert.False(inProgressAfterRefresh);
+        }
+
+        [Fact]
+        public void APastPlanShowsDoneNotDoneAndIncompleteDutiesAndOffersOnlyTheDoneOnesReport()
+        {
+            string title = null;
+            Color[] colours = null;
+            bool refreshOffered = true, incomplete = false, reportOfDone = false, reportOfNotDone = true;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                OpenPlan(DateTime.Today.AddDays(-2)),
+                form => form is ShiftPlanPastView && Do(() =>
+                {
+                    title = form.Text;
+                    colours = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.BackColor).ToArray();
+                    refreshOffered = Ui.Find<LinkLabel>(form, "linkUpdate").Visible;
+                    SelectDuty(form, "Frühdienst Linie 12");
+                    reportOfDone = Ui.Find<LinkLabel>(form, "linkReport").Enabled;
+                    SelectDuty(form, "Spätdienst Linie 5");
+                    reportOfNotDone = Ui.Find<LinkLabel>(form, "linkReport").Enabled;
+                    SelectDuty(form, "Schulbus Bergdorf");
+                    incomplete = Ui.Find<Label>(form, "lblIncomplete").Visible;
+                    form.Close();
+                }));
+            Assert.Equal("Zurückliegenden Dienstplan ansehen", title);
+            Assert.Equal(new[] { Color.Chartreuse, Color.Yellow, Color.Orange }, colours);
+            Assert.False(refreshOffered);
+            Assert.True(reportOfDone);
+            Assert.False(reportOfNotDone);
+            Assert.True(incomplete);
+        }
+
+        [Fact]
+        public void ADutysDetailsShowItsDataAndOpenItsVehicle()
+        {
+            string[] shown = null;
+            bool reportOffered = true;
+            string vehicle = null;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                OpenPlan(DateTime.Today),
+                form => form is ShiftPlanPastView && Do(() =>
+                {
+                    SelectDuty(form, "Bergdorf-Runde");
+                    Ui.Click(form, "Details zum Dienst");
+                    form.Close();
+                }),
+                form => form is ShiftDetails && Do(() =>
+                {
+                    shown = new[] { "lblID", "lblDate", "lblStatus", "lblDriver", "lblMap", "lblLine", "lblTimeFrom", "lblTimeTo" }
+                        .Select(name => Ui.Find<Label>(form, name).Text.Trim()).Concat(new[] { Ui.Find<TextBox>(form, "txtDetails").Text }).ToArray();
+                    reportOffered = Ui.Find<Panel>(form, "panReport").Visible;
+                    Ui.Click(form, "101");
+                    form.Close();
+                }),
+                form => form is VehicleDetails && Do(() =>
+                {
+                    vehicle = Ui.Find<Label>(form, "lblHead").Text + "|" + Ui.Find<Label>(form, "lblVehType").Text;
+                    form.Close();
+                }));
+            Assert.Equal(new[] { "4", DateTime.Today.ToString("d.M.y"), "Noch nicht ausgeführt.", "Frei zu vergeben", "Bergdorf", "30", "09:00", "13:00",
+                "Offen für erweiterte Zulassung" }, shown);
+            Assert.False(reportOffered);
+            Assert.Equal("Wagen 101|Citaro", vehicle);
+        }
+
+        [Fact]
+        public void TheReportOfAFinishedDutyShowsItsTextDelaysAccidentsAndItsDamageReadOnly()
+        {
+            string text = null, delays = null, accidents = null;
+            bool readOnly = false, repairOffered = true;
+            string damage = null;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                OpenPlan(DateTime.Today.AddDays(-2)),
+                form => form is ShiftPlanPastView && Do(() =>
+                {
+                    SelectDuty(form, "Frühdienst Linie 12");
+                    Ui.Click(form, "Fahrtbericht öffnen");
+                    form.Close();
+                }),
+                form => form is ShiftReport && Do(() =>
+                {
+                    text = Ui.Find<TextBox>(form, "txtRemarks").Text;
+                    delays = string.Join("|", Ui.Find<ListView>(form, "listDelays").Items.Cast<ListViewItem>().Select(i => i.Text));
+                    accidents = string.Join("|", Ui.Find<ListView>(form, "listAccidents").Items.Cast<ListViewItem>().Select(i => i.Text));
+                    ListView damages = Ui.Find<ListView>(form, "listDamages");
+                    Ui.Find<TabControl>(form, "TabControl1").SelectedTab = (TabPage)damages.Parent;
+                    damages.Items[0].Selected = true;
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(damages, new object[] { EventArgs.Empty });
+                    form.Close();
+                }),
+                form => form is DamageRepair && Do(() =>
+                {
+                    damage = Ui.Find<TextBox>(form, "txtDetails").Text + "|" + Ui.Find<TextBox>(form, "txtReparation").Text;
+                    readOnly = Ui.Find<TextBox>(form, "txtReparation").ReadOnly;
+                    repairOffered = Ui.Find<LinkLabel>(form, "linkRepair").Visible;
+                    form.Close();
+                }));
+            Assert.Equal("Fahrt ohne besondere Vorkommnisse, kleiner Rempler am Depot.", text);
+            Assert.Equal("Baustelle Marktplatz, 6 Minuten", delays);
+            Assert.Equal("Spiegel an Lieferwagen gestreift", accidents);
+            Assert.Equal("Kratzer an der Stoßstange|Lackiert", damage);
+            Assert.True(readOnly);
+            Assert.False(repairOffered);
+        }
+
+        private static bool Do(Action act)
+        {
+            act();
+            return true;
+        }
+    }
+}
