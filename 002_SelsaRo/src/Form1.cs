@@ -34,6 +34,7 @@ namespace SelsaRo
             AddLink("Vorschaubilder", () => new VehicleImages().ShowDialog());
             AddLink("Mitarbeiter verwalten", () => new Accounts().ShowDialog());
             AddLink("Dienstpläne", () => My.MyProject.Forms.ShiftPlans.ShowDialog());
+            AddLink("Mein Dienstplan", () => new DriverShiftPlan().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)

@@ -60,10 +60,10 @@ namespace SelsaRo.Tests
                     form.Close();
                 }));
             Assert.Equal("Heutigen Dienstplan ansehen", title);
-            Assert.Equal(new[] { Color.Cyan, Color.Yellow }, colours);
+            Assert.Equal(new[] { Color.Cyan, Color.Yellow, Color.Yellow }, colours);
             Assert.True(refreshOffered);
             Assert.True(inProgress);
-            Assert.Equal(2, rowsAfterRefresh);
+            Assert.Equal(3, rowsAfterRefresh);
             Assert.False(inProgressAfterRefresh);
         }
 

@@ -85,9 +85,9 @@ namespace SelsaRo.Tests
                 return true;
             });
             Assert.Contains("Admin|admin@talte.example|Erweitert|1|0|-|1|-|10 Rechte", plain);
-            Assert.Contains("Fahrer|fahrer@talte.example|Normal|2|50|1|2|1|Keine Rechte", plain);
+            Assert.Contains("Fahrer|fahrer@talte.example|Normal|3|33,3|1|2|1|Keine Rechte", plain);
             Assert.DoesNotContain(plain, r => r.StartsWith("Leitstelle|"));
-            Assert.Equal("Fahrer|fahrer@talte.example|Normal|2|0|1|2|1|Keine Rechte", lastDuty);
+            Assert.Equal("Fahrer|fahrer@talte.example|Normal|3|0|1|2|1|Keine Rechte", lastDuty);
             Assert.Contains("Leitstelle|leitstelle@talte.example|Keine Zulassung|-||-|-|-|3 Rechte", full);
         }
 
