@@ -76,6 +76,11 @@ namespace SelsaRo
             FetchData();
         }
 
+        private void linkTemplates_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new ShiftTemplates().ShowDialog();
+        }
+
         private void linkOpen_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             DayShiftPlan plan = DayShiftList[ListView1.SelectedIndices[0]];
@@ -93,6 +98,7 @@ namespace SelsaRo
         private ListView ListView1;
         private LinkLabel linkNew;
         private LinkLabel linkOpen;
+        private LinkLabel linkTemplates;
 
         private void InitializeComponent()
         {
@@ -101,12 +107,14 @@ namespace SelsaRo
             ListView1 = new ListView();
             linkNew = new LinkLabel();
             linkOpen = new LinkLabel();
+            linkTemplates = new LinkLabel();
             panMainMenu.SuspendLayout();
             SuspendLayout();
             panMainMenu.Controls.Add(lblHead);
             panMainMenu.Controls.Add(ListView1);
             panMainMenu.Controls.Add(linkNew);
             panMainMenu.Controls.Add(linkOpen);
+            panMainMenu.Controls.Add(linkTemplates);
             panMainMenu.Dock = DockStyle.Fill;
             panMainMenu.Name = "panMainMenu";
             lblHead.AutoSize = true;
@@ -138,6 +146,12 @@ namespace SelsaRo
             linkOpen.Name = "linkOpen";
             linkOpen.Text = "Dienstplan öffnen";
             linkOpen.LinkClicked += linkOpen_LinkClicked;
+            linkTemplates.AutoSize = true;
+            linkTemplates.BackColor = Color.Transparent;
+            linkTemplates.Location = new Point(300, 362);
+            linkTemplates.Name = "linkTemplates";
+            linkTemplates.Text = "Dienstvorlagen";
+            linkTemplates.LinkClicked += linkTemplates_LinkClicked;
             ClientSize = new Size(424, 395);
             Controls.Add(panMainMenu);
             FormBorderStyle = FormBorderStyle.FixedSingle;
