@@ -601,7 +601,9 @@ namespace SelsaRo
             SavedChanges = false;
 
             // Items are added in MapList order, so on save SelectedIndex points straight at a
-            // MapList entry. The two lists must stay in the same order.
+            // MapList entry. The two lists must stay in the same order. Clearing drops the
+            // selection, so the map chosen before is kept for "keep open".
+            int iMapIndex = cboMap.SelectedIndex;
             cboMap.Items.Clear();
 
             foreach (TypeIDNameConnect thismap in My.MyProject.Forms.Form1.MapList)
@@ -648,6 +650,7 @@ namespace SelsaRo
                 }
                 else
                 {
+                    cboMap.SelectedIndex = iMapIndex;
                     txtDescription.SelectAll();
                     txtDescription.Focus();
                 }
