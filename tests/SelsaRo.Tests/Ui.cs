@@ -67,6 +67,9 @@ namespace SelsaRo.Tests
             {
                 Queue.Add(() =>
                 {
+                    // A default instance closed as a dialog is hidden, not disposed, and not among
+                    // OpenForms, so an earlier test's is still there: each Run starts with new ones.
+                    foreach (FieldInfo f in typeof(My.MyProject.MyForms).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)) (f.GetValue(My.MyProject.Forms) as Form)?.Dispose();
                     Messages.Clear();
                     handlerError = null;
                     Handlers.Clear();
