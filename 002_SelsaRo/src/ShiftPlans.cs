@@ -90,13 +90,9 @@ namespace SelsaRo
                 My.MyProject.Forms.ShiftPlanEdit.CurrentMode = ShiftPlanEdit.Modus.Edit;
                 My.MyProject.Forms.ShiftPlanEdit.ShowDialog();
             }
-            else if (plan.PlannedDate.Date == DateTime.Today)
-            {
-                new ShiftPlanPastView { CurrentPlan = plan, CurrentMode = ShiftPlanPastView.Modus.Current }.ShowDialog();
-            }
             else
             {
-                new ShiftPlanPastView { CurrentPlan = plan, CurrentMode = ShiftPlanPastView.Modus.Past }.ShowDialog();
+                new ShiftPlanPastView { CurrentPlan = plan, CurrentMode = plan.PlannedDate.Date == DateTime.Today ? ShiftPlanPastView.Modus.Current : ShiftPlanPastView.Modus.Past }.ShowDialog();
             }
             FetchData();
         }

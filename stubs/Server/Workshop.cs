@@ -24,23 +24,11 @@ namespace StandIn
         [Script("client_admin_workshop.php")]
         private string WorkshopAdmin(Request r)
         {
-            XElement item;
+            XElement item = WorkshopItems.Elements("Item").FirstOrDefault(i => Id(i) == r["id"]);
             if (r["action"] == "create")
             {
                 item = new XElement("Item", new XElement("ID", NextId(WorkshopItems.Elements("Item"))), new XElement("Hidden", "1"));
                 WorkshopItems.Add(item);
-            }
-            else if (r["action"] == "edit")
-            {
-                item = WorkshopItems.Elements("Item").FirstOrDefault(i => Id(i) == r["id"]);
-                if (item == null)
-                {
-                    return "NOTFOUND";
-                }
-            }
-            else
-            {
-                return "UNKNOWNACTION";
             }
             item.SetElementValue("WSID", r["item_id"]);
             item.SetElementValue("Name", r["item_name"]);
