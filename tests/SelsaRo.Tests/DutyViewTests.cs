@@ -18,7 +18,7 @@ namespace SelsaRo.Tests
         private static Func<Form, bool> OpenPlan(DateTime day)
         {
             int shown = 0;
-            return form => form is ShiftPlans && Do(() =>
+            return form => form is ShiftPlans && Ui.Do(() =>
             {
                 if (shown++ == 0)
                 {
@@ -47,7 +47,7 @@ namespace SelsaRo.Tests
             int rowsAfterRefresh = 0;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
                 OpenPlan(DateTime.Today),
-                form => form is ShiftPlanPastView && Do(() =>
+                form => form is ShiftPlanPastView && Ui.Do(() =>
                 {
                     title = form.Text;
                     colours = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.BackColor).ToArray();
@@ -75,7 +75,7 @@ namespace SelsaRo.Tests
             bool refreshOffered = true, incomplete = false, reportOfDone = false, reportOfNotDone = true;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
                 OpenPlan(DateTime.Today.AddDays(-2)),
-                form => form is ShiftPlanPastView && Do(() =>
+                form => form is ShiftPlanPastView && Ui.Do(() =>
                 {
                     title = form.Text;
                     colours = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.BackColor).ToArray();
@@ -104,13 +104,13 @@ namespace SelsaRo.Tests
             string vehicle = null;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
                 OpenPlan(DateTime.Today),
-                form => form is ShiftPlanPastView && Do(() =>
+                form => form is ShiftPlanPastView && Ui.Do(() =>
                 {
                     SelectDuty(form, "Bergdorf-Runde");
                     Ui.Click(form, "Details zum Dienst");
                     form.Close();
                 }),
-                form => form is ShiftDetails && Do(() =>
+                form => form is ShiftDetails && Ui.Do(() =>
                 {
                     shown = new[] { "lblID", "lblDate", "lblStatus", "lblDriver", "lblMap", "lblLine", "lblTimeFrom", "lblTimeTo" }
                         .Select(name => Ui.Find<Label>(form, name).Text.Trim()).Concat(new[] { Ui.Find<TextBox>(form, "txtDetails").Text }).ToArray();
@@ -118,7 +118,7 @@ namespace SelsaRo.Tests
                     Ui.Click(form, "101");
                     form.Close();
                 }),
-                form => form is VehicleDetails && Do(() =>
+                form => form is VehicleDetails && Ui.Do(() =>
                 {
                     vehicle = Ui.Find<Label>(form, "lblHead").Text + "|" + Ui.Find<Label>(form, "lblVehType").Text;
                     form.Close();
@@ -137,13 +137,13 @@ namespace SelsaRo.Tests
             string damage = null;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
                 OpenPlan(DateTime.Today.AddDays(-2)),
-                form => form is ShiftPlanPastView && Do(() =>
+                form => form is ShiftPlanPastView && Ui.Do(() =>
                 {
                     SelectDuty(form, "Frühdienst Linie 12");
                     Ui.Click(form, "Fahrtbericht öffnen");
                     form.Close();
                 }),
-                form => form is ShiftReport && Do(() =>
+                form => form is ShiftReport && Ui.Do(() =>
                 {
                     text = Ui.Find<TextBox>(form, "txtRemarks").Text;
                     delays = string.Join("|", Ui.Find<ListView>(form, "listDelays").Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -154,7 +154,7 @@ namespace SelsaRo.Tests
                     typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(damages, new object[] { EventArgs.Empty });
                     form.Close();
                 }),
-                form => form is DamageRepair && Do(() =>
+                form => form is DamageRepair && Ui.Do(() =>
                 {
                     damage = Ui.Find<TextBox>(form, "txtDetails").Text + "|" + Ui.Find<TextBox>(form, "txtReparation").Text;
                     readOnly = Ui.Find<TextBox>(form, "txtReparation").ReadOnly;
@@ -169,10 +169,5 @@ namespace SelsaRo.Tests
             Assert.False(repairOffered);
         }
 
-        private static bool Do(Action act)
-        {
-            act();
-            return true;
-        }
     }
 }

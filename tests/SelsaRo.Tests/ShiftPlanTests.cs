@@ -32,18 +32,18 @@ namespace SelsaRo.Tests
             int listed = -1, plansShown = 0;
             Ui.Answer = DialogResult.Yes;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
-                form => form is ShiftPlans && plansShown++ == 0 && Do(() => Ui.Click(form, "Neuer Dienstplan")),
-                form => form is ShiftPlans && Do(() =>
+                form => form is ShiftPlans && plansShown++ == 0 && Ui.Do(() => Ui.Click(form, "Neuer Dienstplan")),
+                form => form is ShiftPlans && Ui.Do(() =>
                 {
                     listed = int.Parse(Row(form, r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).SubItems[1].Text);
                     form.Close();
                 }),
-                form => form is ShiftPlanDateSelect && Do(() =>
+                form => form is ShiftPlanDateSelect && Ui.Do(() =>
                 {
                     Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = index;
                     Ui.Click(form, "Dienstplan erstellen");
                 }),
-                form => form is ShiftPlanEdit && Do(() =>
+                form => form is ShiftPlanEdit && Ui.Do(() =>
                 {
                     Ui.Click(form, "Nach Wochenplan");
                     Ui.Click(form, "Außerplanmäßigen Dienst hinzufügen");
@@ -52,14 +52,14 @@ namespace SelsaRo.Tests
                     Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeDriver"));
                     form.Close();
                 }),
-                form => form is ShiftEdit && Do(() =>
+                form => form is ShiftEdit && Ui.Do(() =>
                 {
                     Ui.Find<TextBox>(form, "txtDescription").Text = "Sonderfahrt";
                     Ui.Find<DateTimePicker>(form, "txtTimeFrom").Value = day.AddHours(9);
                     Ui.Find<DateTimePicker>(form, "txtTimeTo").Value = day.AddHours(11);
                     Ui.Click(form, "Übernehmen");
                 }),
-                form => form is ShiftSelectionVehicle && Do(() =>
+                form => form is ShiftSelectionVehicle && Ui.Do(() =>
                 {
                     Row(form, r => r.Text == "103").Selected = true;
                     outOfServiceRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
@@ -67,7 +67,7 @@ namespace SelsaRo.Tests
                     Row(form, r => r.Text == "101").Selected = true;
                     Ui.Click(form, "Markierten Wagen einsetzen");
                 }),
-                form => form is ShiftSelectionDriver && Do(() =>
+                form => form is ShiftSelectionDriver && Ui.Do(() =>
                 {
                     Ui.Find<CheckBox>(form, "chkAVOnly").Checked = false;
                     Row(form, r => r.SubItems[1].Text == "Fahrer").Selected = true;
@@ -93,7 +93,7 @@ namespace SelsaRo.Tests
             bool refused = false;
             Ui.Answer = DialogResult.Yes;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
-                form => form is ShiftPlans && Do(() =>
+                form => form is ShiftPlans && Ui.Do(() =>
                 {
                     switch (plansShown++)
                     {
@@ -109,20 +109,20 @@ namespace SelsaRo.Tests
                             break;
                     }
                 }),
-                form => form is ShiftPlanDateSelect && Do(() =>
+                form => form is ShiftPlanDateSelect && Ui.Do(() =>
                 {
                     Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = 2;
                     refused = !Ui.Find<LinkLabel>(form, "linkCreate").Enabled && Ui.Find<Label>(form, "lblPlanExists").Visible;
                     form.Close();
                 }),
-                form => form is ShiftPlanEdit && Do(() =>
+                form => form is ShiftPlanEdit && Ui.Do(() =>
                 {
                     duty = Row(form, r => true).SubItems[2].Text;
                     Row(form, r => true).Selected = true;
                     Ui.Click(form, "Dienstinformationen");
                     form.Close();
                 }),
-                form => form is ShiftEdit && Do(() =>
+                form => form is ShiftEdit && Ui.Do(() =>
                 {
                     Ui.Find<TextBox>(form, "txtLine").Text = "55";
                     Ui.Click(form, "Übernehmen");
@@ -133,10 +133,5 @@ namespace SelsaRo.Tests
             Assert.True(refused);
         }
 
-        private static bool Do(Action act)
-        {
-            act();
-            return true;
-        }
     }
 }

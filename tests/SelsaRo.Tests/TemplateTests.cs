@@ -30,20 +30,20 @@ namespace SelsaRo.Tests
         private static void OpenTemplates(Func<Form, bool> templates, Func<Form, bool> edit, params Func<Form, bool>[] more)
         {
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
-                new Func<Form, bool>[] { form => form is ShiftPlans && Do(() => { Ui.Click(form, "Dienstvorlagen"); form.Close(); }), templates, edit }.Concat(more).ToArray());
+                new Func<Form, bool>[] { form => form is ShiftPlans && Ui.Do(() => { Ui.Click(form, "Dienstvorlagen"); form.Close(); }), templates, edit }.Concat(more).ToArray());
         }
 
         [Fact]
         public void TwoTemplatesAreAddedWithTheDialogKeptOpenAndListed()
         {
             string[] listed = null;
-            OpenTemplates(form => form is ShiftTemplates && Do(() =>
+            OpenTemplates(form => form is ShiftTemplates && Ui.Do(() =>
                 {
                     Ui.Click(form, "Neue Vorlage");
                     listed = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.Text + "/" + r.SubItems[2].Text).ToArray();
                     form.Close();
                 }),
-                form => form is ShiftTemplateEdit && Do(() =>
+                form => form is ShiftTemplateEdit && Ui.Do(() =>
                 {
                     Ui.Find<ComboBox>(form, "cboMap").SelectedItem = "Talheim";
                     Ui.Find<TextBox>(form, "txtLine").Text = "61";
@@ -65,14 +65,14 @@ namespace SelsaRo.Tests
         {
             string loaded = null;
             ListViewItem row = null;
-            OpenTemplates(form => form is ShiftTemplates && Do(() =>
+            OpenTemplates(form => form is ShiftTemplates && Ui.Do(() =>
                 {
                     Row(form, r => r.Text == "Spätdienst Linie 5").Selected = true;
                     Ui.Click(form, "Vorlage bearbeiten");
                     row = Row(form, r => r.Text == "Spätdienst Linie 5");
                     form.Close();
                 }),
-                form => form is ShiftTemplateEdit && Do(() =>
+                form => form is ShiftTemplateEdit && Ui.Do(() =>
                 {
                     loaded = Ui.Find<ComboBox>(form, "cboMap").Text + " " + Ui.Find<DateTimePicker>(form, "txtTimeTo").Value.ToString("HH:mm");
                     Ui.Find<TextBox>(form, "txtLine").Text = "6";
@@ -89,8 +89,8 @@ namespace SelsaRo.Tests
         public void ATemplateWithoutMapIsRefused()
         {
             Ui.Answer = DialogResult.Yes;
-            OpenTemplates(form => form is ShiftTemplates && Do(() => { Ui.Click(form, "Neue Vorlage"); form.Close(); }),
-                form => form is ShiftTemplateEdit && Do(() =>
+            OpenTemplates(form => form is ShiftTemplates && Ui.Do(() => { Ui.Click(form, "Neue Vorlage"); form.Close(); }),
+                form => form is ShiftTemplateEdit && Ui.Do(() =>
                 {
                     Ui.Find<ComboBox>(form, "cboMap").SelectedIndex = -1;
                     Ui.Find<TextBox>(form, "txtDescription").Text = "Ohne Map";
@@ -109,9 +109,9 @@ namespace SelsaRo.Tests
             Ui.Answer = DialogResult.Yes;
             try
             {
-                OpenTemplates(form => form is ShiftTemplates && Do(() => { Ui.Click(form, "Neue Vorlage"); form.Close(); }),
-                    form => form is ShiftTemplateEdit && Do(() => { Ui.Click(form, "Import aus Datei"); form.Close(); }),
-                    form => Owner(form) is SaveFileDialog && Do(() =>
+                OpenTemplates(form => form is ShiftTemplates && Ui.Do(() => { Ui.Click(form, "Neue Vorlage"); form.Close(); }),
+                    form => form is ShiftTemplateEdit && Ui.Do(() => { Ui.Click(form, "Import aus Datei"); form.Close(); }),
+                    form => Owner(form) is SaveFileDialog && Ui.Do(() =>
                     {
                         Ui.All(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                         Ui.All(form).OfType<Button>().First(b => b.Text == "Save").PerformClick();
@@ -138,19 +138,19 @@ namespace SelsaRo.Tests
             Ui.Answer = DialogResult.No;
             try
             {
-                OpenTemplates(form => form is ShiftTemplates && Do(() =>
+                OpenTemplates(form => form is ShiftTemplates && Ui.Do(() =>
                     {
                         Ui.Click(form, "Neue Vorlage");
                         listed = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.Text).ToArray();
                         form.Close();
                     }),
-                    form => form is ShiftTemplateEdit && Do(() =>
+                    form => form is ShiftTemplateEdit && Ui.Do(() =>
                     {
                         Ui.Click(form, "Import aus Datei");
                         Ui.Click(form, "Änderungen übernehmen");
                         Ui.Click(form, "Änderungen übernehmen");
                     }),
-                    form => Owner(form) is FolderBrowserDialog d && Do(() =>
+                    form => Owner(form) is FolderBrowserDialog d && Ui.Do(() =>
                     {
                         d.SelectedPath = folder;
                         Ui.All(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
@@ -179,14 +179,14 @@ namespace SelsaRo.Tests
             string[] planned = null;
             Ui.Answer = DialogResult.Yes;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
-                form => form is ShiftPlans && Do(() =>
+                form => form is ShiftPlans && Ui.Do(() =>
                 {
                     Ui.Click(form, "Dienstvorlagen");
                     Ui.Click(form, "Neuer Dienstplan");
                     form.Close();
                 }),
-                form => form is ShiftTemplates && Do(() => { Ui.Click(form, "Neue Vorlage"); form.Close(); }),
-                form => form is ShiftTemplateEdit && Do(() =>
+                form => form is ShiftTemplates && Ui.Do(() => { Ui.Click(form, "Neue Vorlage"); form.Close(); }),
+                form => form is ShiftTemplateEdit && Ui.Do(() =>
                 {
                     Ui.Find<TextBox>(form, "txtDescription").Text = "Marktverkehr";
                     Ui.Find<CheckBox>(form, "chkActive").Checked = true;
@@ -196,12 +196,12 @@ namespace SelsaRo.Tests
                     }
                     Ui.Click(form, "Änderungen übernehmen");
                 }),
-                form => form is ShiftPlanDateSelect && Do(() =>
+                form => form is ShiftPlanDateSelect && Ui.Do(() =>
                 {
                     Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = index;
                     Ui.Click(form, "Dienstplan erstellen");
                 }),
-                form => form is ShiftPlanEdit && Do(() =>
+                form => form is ShiftPlanEdit && Ui.Do(() =>
                 {
                     Ui.Click(form, "Nach Wochenplan");
                     planned = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).ToArray();
@@ -211,10 +211,5 @@ namespace SelsaRo.Tests
             Assert.Contains("Marktverkehr", planned);
         }
 
-        private static bool Do(Action act)
-        {
-            act();
-            return true;
-        }
     }
 }

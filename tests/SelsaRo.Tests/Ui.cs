@@ -126,6 +126,13 @@ namespace SelsaRo.Tests
             }));
         }
 
+        // Runs what a handler does with its window and takes the window (returns true).
+        public static bool Do(Action act)
+        {
+            act();
+            return true;
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).First();
