@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -43,6 +44,9 @@ namespace SelsaRo.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             INISettings.InitializeConfiguration();
+            // The folder VehicleImages' file dialog opens, as a desktop has it: without it Mono's
+            // dialog falls back to the last folder it used, or to a missing Desktop and an error box.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
             FreshServer();
         }
 
