@@ -23,7 +23,7 @@ namespace SelsaRo.My
             }
 
             private Form1 _Form1;
-            public Form1 Form1 { get => GetInstance(ref _Form1); set => _Form1 = value; }
+            public Form1 Form1 => GetInstance(ref _Form1);
             private ServerDialog _ServerDialog;
             public ServerDialog ServerDialog => GetInstance(ref _ServerDialog);
             private AccountsAdd _AccountsAdd;

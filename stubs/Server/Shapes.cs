@@ -1,5 +1,5 @@
-// Stand-in server (see StandInServer.cs): the XML shapes that several scripts answer with
-// (shared/PROTOCOL.md), built from the stored data.
+// Stand-in server (see StandInServer.cs): the XML shapes that several scripts answer with,
+// built from the stored data.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -37,7 +37,8 @@ namespace StandIn
 
         private XElement DamageXml(XElement damage) => new XElement("Damage", damage.Elements());
 
-        // The rate of done duties among the member's duties up to today, the last lim of them when lim is given.
+        // The rate of done duties among the member's duties up to today, the last lim of them when lim is given;
+        // empty for a member without such duties.
         private string ShiftDonePercentage(string userId, string lim)
         {
             var past = AllShifts.Where(s => (string)s.Element("AssignedDriverID") == userId && ShiftDate(s) <= DateTime.Today)
@@ -46,7 +47,11 @@ namespace StandIn
             {
                 past = past.Take(last).ToList();
             }
-            double rate = past.Count == 0 ? 0 : past.Count(s => (string)s.Element("ReportReceived") == "1") * 100.0 / past.Count;
+            if (past.Count == 0)
+            {
+                return "";
+            }
+            double rate = past.Count(s => (string)s.Element("ReportReceived") == "1") * 100.0 / past.Count;
             return rate.ToString("0.#", CultureInfo.InvariantCulture);
         }
 

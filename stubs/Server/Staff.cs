@@ -61,7 +61,7 @@ namespace StandIn
                 int shifts = AllShifts.Count(s => (string)s.Element("AssignedDriverID") == uid && ShiftDate(s) <= DateTime.Today);
                 return new XElement("Member", u.Element("ID"), u.Element("Name"), u.Element("EMail"), u.Element("IsDriver"), u.Element("IsSystemUser"),
                     u.Element("ExtendedLicense"), new XElement("ShiftAmount", shifts),
-                    new XElement("ShiftDonePercentage", shifts == 0 ? "" : ShiftDonePercentage(uid, r["lim"])),
+                    new XElement("ShiftDonePercentage", ShiftDonePercentage(uid, r["lim"])),
                     new XElement("DelayAmount", Db.Element("Delays").Elements("Delay").Count(d => (string)d.Element("ResponsibleDriver") == uid)),
                     new XElement("DamageAmount", Db.Element("Damages").Elements("Damage").Count(d => (string)d.Element("ResponsibleDriver") == uid)),
                     new XElement("CrashAmount", Db.Element("Accidents").Elements("Accident").Count(a => (string)a.Element("DriverID") == uid)),

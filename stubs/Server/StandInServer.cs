@@ -45,7 +45,7 @@ namespace StandIn
             .Where(m => m.GetCustomAttribute<ScriptAttribute>() != null)
             .ToDictionary(m => m.GetCustomAttribute<ScriptAttribute>().Name);
 
-        public StandInServer(string dataFolder = null)
+        public StandInServer()
         {
             string here = AppDomain.CurrentDomain.BaseDirectory;
             Db = XElement.Load(Path.Combine(here, "seed.xml"));
@@ -54,7 +54,7 @@ namespace StandIn
                 dated.Value = DateTime.Today.AddDays((int)dated.Attribute("offset")).ToString((string)dated.Attribute("format") ?? "yyyy-MM-dd", CultureInfo.InvariantCulture);
                 dated.RemoveAttributes();
             }
-            DataFolder = dataFolder ?? Path.Combine(here, "data");
+            DataFolder = Path.Combine(here, "data");
         }
 
         public void Start(int port)

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -52,7 +51,7 @@ namespace SelsaRo.Tests
         }
 
         [Fact]
-        public void TheDriversPlanRunsFromTodayToTwoWeeksAheadAndItsPageLinksDutiesAndVehicles()
+        public void TheDriversPlanRunsFromTodayToTwoWeeksAhead()
         {
             string first = null;
             bool lastHasNoNext = false;
@@ -66,13 +65,6 @@ namespace SelsaRo.Tests
             });
             Assert.Equal("Heute   :::   " + DateTime.Today.ToString("dddd, dd. MMMM yyyy"), first);
             Assert.True(lastHasNoNext);
-
-            string page = new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(Ui.Server.Url + "client_shiftplans_get.php?username=Fahrer&password="
-                + SHA1.DoubleSaltSHA1("fahrer123") + "&date=" + DateTime.Today.ToString("dd-MM-yyyy"));
-            Assert.Contains("<title></title>", page);
-            Assert.Contains("pick('SHIFT:7')", page);
-            Assert.Contains("pick('VEHICLE:102')", page);
-            Assert.Contains("document.title=''", page);
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,11 +8,6 @@ namespace SelsaRo.Tests
 {
     public class DutyViewTests
     {
-        private static ListViewItem Row(Form form, string list, Func<ListViewItem, bool> which)
-        {
-            return Ui.Find<ListView>(form, list).Items.Cast<ListViewItem>().First(which);
-        }
-
         // Opens the plan of that day from the plans list, and closes the list when it shows again.
         private static Func<Form, bool> OpenPlan(DateTime day)
         {
@@ -22,7 +16,7 @@ namespace SelsaRo.Tests
             {
                 if (shown++ == 0)
                 {
-                    Row(form, "ListView1", r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).Selected = true;
+                    Ui.Select(form, "ListView1", r => r.Text.EndsWith(day.ToString("dd.MM.yyyy")));
                     Ui.Click(form, "Dienstplan öffnen");
                 }
                 else
@@ -35,7 +29,7 @@ namespace SelsaRo.Tests
         // Selects the duty with this description in the plan view.
         private static void SelectDuty(Form form, string description)
         {
-            Row(form, "ListView1", r => r.SubItems[2].Text == description).Selected = true;
+            Ui.Select(form, "ListView1", r => r.SubItems[2].Text == description);
         }
 
         [Fact]
@@ -151,7 +145,7 @@ namespace SelsaRo.Tests
                     ListView damages = Ui.Find<ListView>(form, "listDamages");
                     Ui.Find<TabControl>(form, "TabControl1").SelectedTab = (TabPage)damages.Parent;
                     damages.Items[0].Selected = true;
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(damages, new object[] { EventArgs.Empty });
+                    Ui.DoubleClick(damages);
                     form.Close();
                 }),
                 form => form is DamageRepair && Ui.Do(() =>

@@ -17,11 +17,6 @@ namespace SelsaRo.Tests
             return true;
         }
 
-        private static void Select(Form f, string list, Func<ListViewItem, bool> which)
-        {
-            Ui.Find<ListView>(f, list).Items.Cast<ListViewItem>().First(which).Selected = true;
-        }
-
         private static Func<Form, bool> InGarage(Action<Garage> work)
         {
             return f =>
@@ -72,7 +67,7 @@ namespace SelsaRo.Tests
                 },
                 InGarage(g =>
                 {
-                    Select(g, "listVehicles", i => i.Text == "104");
+                    Ui.Select(g, "listVehicles", i => i.Text == "104");
                     Ui.Click(g, "Fahrzeug-Details");
                 }));
             Assert.Equal("Zur Reparatur in der Werkstatt.", status);
@@ -108,13 +103,13 @@ namespace SelsaRo.Tests
                 },
                 InGarage(g =>
                 {
-                    Select(g, "listVehicles", i => i.Text == "104");
+                    Ui.Select(g, "listVehicles", i => i.Text == "104");
                     Ui.Click(g, "Schadensmeldung hinzufügen");
-                    Select(g, "listVehicles", i => i.Text == "104");
-                    Select(g, "listDamages", damage);
+                    Ui.Select(g, "listVehicles", i => i.Text == "104");
+                    Ui.Select(g, "listDamages", damage);
                     Ui.Click(g, "Schaden beheben");
-                    Select(g, "listVehicles", i => i.Text == "104");
-                    Select(g, "listDamages", damage);
+                    Ui.Select(g, "listVehicles", i => i.Text == "104");
+                    Ui.Select(g, "listDamages", damage);
                     Ui.Click(g, "Details zum Schaden");
                 }));
             Assert.True(shownFixed);
@@ -135,7 +130,7 @@ namespace SelsaRo.Tests
             f =>
             {
                 if (!(f is Garage g)) return false;
-                Select(g, "listVehicles", i => i.Text == (shown == null ? "106" : "104"));
+                Ui.Select(g, "listVehicles", i => i.Text == (shown == null ? "106" : "104"));
                 Ui.Click(g, "Aus der Werkstatt fahren");
                 g.Close();
                 return true;

@@ -108,6 +108,7 @@ namespace SelsaRo.Tests
         [Fact]
         public void ReminderOpensAfterLoginUntilSwitchedOff()
         {
+            string before = Interaction.GetSetting(BETRIEB.B_RegistryKey, "Settings", "PWReminder", "True");
             Interaction.SaveSetting(BETRIEB.B_RegistryKey, "Settings", "PWReminder", "True");
             bool openedAgain = false;
             try
@@ -126,7 +127,7 @@ namespace SelsaRo.Tests
             }
             finally
             {
-                Interaction.SaveSetting(BETRIEB.B_RegistryKey, "Settings", "PWReminder", "True");
+                Interaction.SaveSetting(BETRIEB.B_RegistryKey, "Settings", "PWReminder", before);
             }
         }
     }

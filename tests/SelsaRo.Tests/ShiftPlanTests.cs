@@ -8,11 +8,6 @@ namespace SelsaRo.Tests
 {
     public class ShiftPlanTests
     {
-        private static ListViewItem Row(Form form, Func<ListViewItem, bool> which)
-        {
-            return Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().First(which);
-        }
-
         private static XElement PlanOn(DateTime date)
         {
             return Ui.Server.Db.Element("Plans").Elements("Plan").FirstOrDefault(p => (string)p.Element("Date") == date.ToString("yyyy-MM-dd"));
@@ -35,7 +30,7 @@ namespace SelsaRo.Tests
                 form => form is ShiftPlans && plansShown++ == 0 && Ui.Do(() => Ui.Click(form, "Neuer Dienstplan")),
                 form => form is ShiftPlans && Ui.Do(() =>
                 {
-                    listed = int.Parse(Row(form, r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).SubItems[1].Text);
+                    listed = int.Parse(Ui.Row(form, "ListView1", r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).SubItems[1].Text);
                     form.Close();
                 }),
                 form => form is ShiftPlanDateSelect && Ui.Do(() =>
@@ -47,7 +42,7 @@ namespace SelsaRo.Tests
                 {
                     Ui.Click(form, "Nach Wochenplan");
                     Ui.Click(form, "Außerplanmäßigen Dienst hinzufügen");
-                    Row(form, r => true).Selected = true;
+                    Ui.Select(form, "ListView1", r => true);
                     Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeBus"));
                     Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeDriver"));
                     form.Close();
@@ -61,18 +56,18 @@ namespace SelsaRo.Tests
                 }),
                 form => form is ShiftSelectionVehicle && Ui.Do(() =>
                 {
-                    Row(form, r => r.Text == "103").Selected = true;
+                    Ui.Select(form, "ListView1", r => r.Text == "103");
                     outOfServiceRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
-                    Row(form, r => r.Text == "103").Selected = false;
-                    Row(form, r => r.Text == "101").Selected = true;
+                    Ui.Row(form, "ListView1", r => r.Text == "103").Selected = false;
+                    Ui.Select(form, "ListView1", r => r.Text == "101");
                     Ui.Click(form, "Markierten Wagen einsetzen");
                 }),
                 form => form is ShiftSelectionDriver && Ui.Do(() =>
                 {
                     Ui.Find<CheckBox>(form, "chkAVOnly").Checked = false;
-                    Row(form, r => r.SubItems[1].Text == "Fahrer").Selected = true;
+                    Ui.Select(form, "ListView1", r => r.SubItems[1].Text == "Fahrer");
                     struckDriverRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
-                    Row(form, r => r.Text == "1").Selected = true;
+                    Ui.Select(form, "ListView1", r => r.Text == "1");
                     Ui.Click(form, "Markierten Fahrer einsetzen");
                 }));
 
@@ -98,7 +93,7 @@ namespace SelsaRo.Tests
                     switch (plansShown++)
                     {
                         case 0:
-                            Row(form, r => r.Text.EndsWith(day.ToString("dd.MM.yyyy"))).Selected = true;
+                            Ui.Select(form, "ListView1", r => r.Text.EndsWith(day.ToString("dd.MM.yyyy")));
                             Ui.Click(form, "Dienstplan öffnen");
                             break;
                         case 1:
@@ -117,8 +112,8 @@ namespace SelsaRo.Tests
                 }),
                 form => form is ShiftPlanEdit && Ui.Do(() =>
                 {
-                    duty = Row(form, r => true).SubItems[2].Text;
-                    Row(form, r => true).Selected = true;
+                    duty = Ui.Row(form, "ListView1", r => true).SubItems[2].Text;
+                    Ui.Select(form, "ListView1", r => true);
                     Ui.Click(form, "Dienstinformationen");
                     form.Close();
                 }),

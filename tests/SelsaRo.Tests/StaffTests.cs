@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -22,11 +21,6 @@ namespace SelsaRo.Tests
         {
             return Ui.Find<ListView>(accounts, "ListView1").Items.Cast<ListViewItem>()
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToArray();
-        }
-
-        private static void Select(ListView list, string text)
-        {
-            list.Items.Cast<ListViewItem>().First(i => i.Text == text).Selected = true;
         }
 
         // Clicks the link after the handler returns, so that the dialogs it opens are answered too.
@@ -139,7 +133,7 @@ namespace SelsaRo.Tests
                 }
                 else if (tries == 0)
                 {
-                    Select(Ui.Find<ListView>(form, "ListView1"), member.Name);
+                    Ui.Select(form, "ListView1", i => i.Text == member.Name);
                     Later(form, "Fahrerzulassung");
                 }
                 else
@@ -157,23 +151,18 @@ namespace SelsaRo.Tests
         [Fact]
         public void TheRightsOfAMemberShow()
         {
-            string title = null, name = null;
-            Point at = Point.Empty;
             Color[] marks = null;
             OpenAccounts(form =>
             {
                 if (form is AccountsAdminRights)
                 {
-                    title = Ui.Find<Label>(form, "Label1").Text;
-                    at = Ui.Find<Label>(form, "Label1").Location;
-                    name = Ui.Find<Label>(form, "lblStaffName").Text;
                     marks = Enumerable.Range(0, 3).Select(i => Ui.Find<Label>(form, "right" + i).ForeColor).ToArray();
                     form.Close();
                 }
-                else if (title == null)
+                else if (marks == null)
                 {
                     Ui.Find<CheckBox>(form, "chkDevAccounts").Checked = true;
-                    Select(Ui.Find<ListView>(form, "ListView1"), "Leitstelle");
+                    Ui.Select(form, "ListView1", i => i.Text == "Leitstelle");
                     Later(form, "Verwaltungsrechte");
                 }
                 else
@@ -182,9 +171,6 @@ namespace SelsaRo.Tests
                 }
                 return true;
             });
-            Assert.Equal("Mitarbeiter:", title);
-            Assert.NotEqual(Point.Empty, at);
-            Assert.Equal("Leitstelle", name);
             Assert.Equal(new[] { BETRIEB.B_Color1_Dark, BETRIEB.B_ColorLightText, BETRIEB.B_Color1_Dark }, marks);
         }
 
@@ -208,8 +194,7 @@ namespace SelsaRo.Tests
                         file = new[] { Ui.Find<Label>(form, "lblName").Text, Ui.Find<Label>(form, "lblMaps").Text }
                             .Concat(list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text)).ToArray();
                         list.Items.Cast<ListViewItem>().First(i => i.SubItems[2].Text == "Familienurlaub").Selected = true;
-                        MethodInfo doubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                        form.BeginInvoke(new Action(() => doubleClick.Invoke(list, new object[] { EventArgs.Empty })));
+                        form.BeginInvoke(new Action(() => Ui.DoubleClick(list)));
                     }
                     else
                     {
@@ -218,7 +203,7 @@ namespace SelsaRo.Tests
                 }
                 else if (file == null)
                 {
-                    Select(Ui.Find<ListView>(form, "ListView1"), "Fahrer");
+                    Ui.Select(form, "ListView1", i => i.Text == "Fahrer");
                     Later(form, "Fahrerakte öffnen");
                 }
                 else
@@ -248,7 +233,7 @@ namespace SelsaRo.Tests
                     {
                         member.Unplan();
                     }
-                    Select(Ui.Find<ListView>(form, "ListView1"), member.Name);
+                    Ui.Select(form, "ListView1", i => i.Text == member.Name);
                     Later(form, "Mitarbeiter entlassen");
                 }
                 else

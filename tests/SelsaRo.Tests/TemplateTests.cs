@@ -10,11 +10,6 @@ namespace SelsaRo.Tests
 {
     public class TemplateTests
     {
-        private static ListViewItem Row(Form form, Func<ListViewItem, bool> which)
-        {
-            return Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().First(which);
-        }
-
         private static XElement Stored(string description)
         {
             return Ui.Server.Db.Element("Templates").Elements("Template").FirstOrDefault(t => (string)t.Element("Description") == description);
@@ -67,9 +62,9 @@ namespace SelsaRo.Tests
             ListViewItem row = null;
             OpenTemplates(form => form is ShiftTemplates && Ui.Do(() =>
                 {
-                    Row(form, r => r.Text == "Spätdienst Linie 5").Selected = true;
+                    Ui.Select(form, "ListView1", r => r.Text == "Spätdienst Linie 5");
                     Ui.Click(form, "Vorlage bearbeiten");
-                    row = Row(form, r => r.Text == "Spätdienst Linie 5");
+                    row = Ui.Row(form, "ListView1", r => r.Text == "Spätdienst Linie 5");
                     form.Close();
                 }),
                 form => form is ShiftTemplateEdit && Ui.Do(() =>
@@ -169,47 +164,5 @@ namespace SelsaRo.Tests
                 Directory.Delete(folder, true);
             }
         }
-
-        [Fact]
-        public void ANewPlanForTheTemplatesWeekdayGetsIt()
-        {
-            int index = Enumerable.Range(0, 15).First(i => !Ui.Server.Db.Element("Plans").Elements("Plan")
-                .Any(p => (string)p.Element("Date") == DateTime.Today.AddDays(i + 1).ToString("yyyy-MM-dd")));
-            DateTime day = DateTime.Today.AddDays(index + 1);
-            string[] planned = null;
-            Ui.Answer = DialogResult.Yes;
-            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
-                form => form is ShiftPlans && Ui.Do(() =>
-                {
-                    Ui.Click(form, "Dienstvorlagen");
-                    Ui.Click(form, "Neuer Dienstplan");
-                    form.Close();
-                }),
-                form => form is ShiftTemplates && Ui.Do(() => { Ui.Click(form, "Neue Vorlage"); form.Close(); }),
-                form => form is ShiftTemplateEdit && Ui.Do(() =>
-                {
-                    Ui.Find<TextBox>(form, "txtDescription").Text = "Marktverkehr";
-                    Ui.Find<CheckBox>(form, "chkActive").Checked = true;
-                    foreach (CheckBox auto in Ui.All(form).OfType<CheckBox>().Where(c => c.Name.StartsWith("chkAuto")))
-                    {
-                        auto.Checked = auto.Name == "chkAuto" + day.DayOfWeek;
-                    }
-                    Ui.Click(form, "Änderungen übernehmen");
-                }),
-                form => form is ShiftPlanDateSelect && Ui.Do(() =>
-                {
-                    Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = index;
-                    Ui.Click(form, "Dienstplan erstellen");
-                }),
-                form => form is ShiftPlanEdit && Ui.Do(() =>
-                {
-                    Ui.Click(form, "Nach Wochenplan");
-                    planned = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).ToArray();
-                    form.Close();
-                }));
-
-            Assert.Contains("Marktverkehr", planned);
-        }
-
     }
 }

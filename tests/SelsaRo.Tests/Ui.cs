@@ -142,6 +142,24 @@ namespace SelsaRo.Tests
             return (T)root.Controls.Find(name, true).First();
         }
 
+        // The first row of the list that fits.
+        public static ListViewItem Row(Control root, string list, Func<ListViewItem, bool> which)
+        {
+            return Find<ListView>(root, list).Items.Cast<ListViewItem>().First(which);
+        }
+
+        // Selects the first row of the list that fits, as a user's click does.
+        public static void Select(Control root, string list, Func<ListViewItem, bool> which)
+        {
+            Row(root, list, which).Selected = true;
+        }
+
+        // Double-clicks the control, as a user would.
+        public static void DoubleClick(Control control)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         // Clicks the link with this text, as a user would.
         public static void Click(Control root, string text)
         {
