@@ -172,6 +172,7 @@ namespace SelsaRo
 		private void mapsSelect_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
             My.MyProject.Forms.AvailabilityMapSelect.Driver = CurrentDriver;
+            My.MyProject.Forms.AvailabilityMapSelect.DialogResult = DialogResult.None;
             My.MyProject.Forms.AvailabilityMapSelect.ShowDialog();
 
             if (My.MyProject.Forms.AvailabilityMapSelect.DialogResult != DialogResult.OK)

@@ -158,8 +158,10 @@ namespace SelsaRo
         private void EnableGroupBox(bool Enabled)
         {
             // Clearing before the early return keeps a disabled box from showing the previous
-            // vehicle's damages.
+            // vehicle's damages; with no damage selected, its links are off.
             listDamages.Items.Clear();
+            linkDmgDetails.Enabled = false;
+            linkDmgRepair.Enabled = false;
             GroupBox1.Enabled = Enabled;
 
             if (!Enabled)
@@ -248,6 +250,7 @@ namespace SelsaRo
         private void linkDmgRepair_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             My.MyProject.Forms.DamageRepair.RepairMode = true;
+            My.MyProject.Forms.DamageRepair.DialogResult = DialogResult.None;
             My.MyProject.Forms.DamageRepair.ShowDialog();
 
             if (My.MyProject.Forms.DamageRepair.DialogResult == DialogResult.OK)

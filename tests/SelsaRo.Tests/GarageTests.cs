@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace SelsaRo.Tests
@@ -77,9 +78,10 @@ namespace SelsaRo.Tests
         }
 
         [Fact]
-        public void ADamageIsAddedAndRepairedWithAComment()
+        public void ADamageIsAddedAndRepairedWithACommentAndACancelledRepairLeavesAnotherOpen()
         {
             string description = "Spiegel gebrochen " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int repairs = 0;
             bool shownFixed = false;
             string shownComment = null;
             Func<ListViewItem, bool> damage = i => i.SubItems[1].Text == description;
@@ -88,7 +90,11 @@ namespace SelsaRo.Tests
                 f =>
                 {
                     if (!(f is DamageRepair r)) return false;
-                    if (r.RepairMode)
+                    if (r.RepairMode && repairs++ > 0)
+                    {
+                        r.Close();
+                    }
+                    else if (r.RepairMode)
                     {
                         r.txtReparation.Text = "Spiegel ersetzt";
                         Ui.Click(r, "Schaden jetzt beheben");
@@ -111,9 +117,31 @@ namespace SelsaRo.Tests
                     Ui.Select(g, "listVehicles", i => i.Text == "104");
                     Ui.Select(g, "listDamages", damage);
                     Ui.Click(g, "Details zum Schaden");
+                    Ui.Select(g, "listVehicles", i => i.Text == "104");
+                    Ui.Select(g, "listDamages", i => i.SubItems[1].Text == "Tür klemmt");
+                    Ui.Click(g, "Schaden beheben");
                 }));
             Assert.True(shownFixed);
             Assert.Equal("Spiegel ersetzt", shownComment);
+            Assert.Equal(2, repairs);
+            Assert.Equal("0", (string)Ui.Server.Db.Element("Damages").Elements("Damage").First(d => (string)d.Element("ID") == "2").Element("Fixed"));
+        }
+
+        [Fact]
+        public void AfterAReloadAnotherVehicleOffersNoDamageLinks()
+        {
+            bool[] enabled = null;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Werkstatt"),
+                f => Input(f, "Schadensmeldung hinzufügen", "Delle im Heck"),
+                InGarage(g =>
+                {
+                    Ui.Select(g, "listVehicles", i => i.Text == "104");
+                    Ui.Select(g, "listDamages", i => true);
+                    Ui.Click(g, "Schadensmeldung hinzufügen");
+                    Ui.Select(g, "listVehicles", i => i.Text == "106");
+                    enabled = new[] { Ui.Find<LinkLabel>(g, "linkDmgDetails").Enabled, Ui.Find<LinkLabel>(g, "linkDmgRepair").Enabled };
+                }));
+            Assert.Equal(new[] { false, false }, enabled);
         }
 
         [Fact]
