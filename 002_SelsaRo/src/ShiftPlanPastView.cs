@@ -44,10 +44,11 @@ namespace SelsaRo {
 
             this.ListView1.Items.Clear();
             MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] {
-                new ServerContactJob("client_admin_drivers_get.php","post","namesonly=true&mode=full_and_laidoff_list", 0)
+                new ServerContactJob("client_admin_drivers_get.php","post","namesonly=true&mode=full_and_laidoff_list", 0),
+                new ServerContactJob("client_admin_dayshiftplans_get.php","post","", 0)
             }, true);
             var doc = new XmlDocument();
-            // ReturningValues[0] is the answer to the first and only job in the array above, so
+            // ReturningValues[0] is the answer to the first job in the array above, so
             // the index must follow the job order.
             doc.LoadXml(MyProject.Forms.ServerDialog.ReturningValues[0]);
             XmlElement docroot = doc.DocumentElement;
@@ -60,6 +61,13 @@ namespace SelsaRo {
                 driver.ID = xn["ID"].InnerText;
                 driver.Name = xn["Name"].InnerText;
                 this.DriverList.Add(driver);
+            }
+            // This plan as the server now has it, so that a refresh shows the duties' current states.
+            doc.LoadXml(MyProject.Forms.ServerDialog.ReturningValues[1]);
+            foreach (XmlElement xplan in doc.DocumentElement.ChildNodes) {
+                if (xplan["ID"].InnerText == CurrentPlan.ID) {
+                    CurrentPlan = GetDayShiftPlan.CreateVBDayShiftPlanFromXMLNode(xplan);
+                }
             }
             // CurrentPlan must be set before the form loads. An unset CurrentMode (0) gets the
             // "today" title here but no update link in Load.

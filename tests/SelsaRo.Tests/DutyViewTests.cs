@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,11 +35,24 @@ namespace SelsaRo.Tests
             Ui.Select(form, "ListView1", r => r.SubItems[2].Text == description);
         }
 
+        // Starts the duty as Fahrer's client does, in his vehicle 102, and returns the answer.
+        private static string StartAsFahrer(string id)
+        {
+            using (var web = new WebClient())
+            {
+                return Encoding.UTF8.GetString(web.UploadValues(Ui.Server.Url + "client_start_shift.php", new NameValueCollection
+                {
+                    { "current_wagennummer", "102" }, { "user_id", "2" }, { "shift_id", id }, { "username", "Fahrer" }, { "password", SHA1.DoubleSaltSHA1("fahrer123") }
+                }));
+            }
+        }
+
         [Fact]
         public void TodaysPlanShowsItsDutiesStatesAndItsRefreshClearsTheSelection()
         {
-            string title = null;
+            string title = null, started = null;
             Color[] colours = null;
+            Color startedAfterRefresh = Color.Empty;
             bool refreshOffered = false, inProgress = false, inProgressAfterRefresh = true;
             int rowsAfterRefresh = 0;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
@@ -48,8 +64,10 @@ namespace SelsaRo.Tests
                     refreshOffered = Ui.Find<LinkLabel>(form, "linkUpdate").Visible;
                     SelectDuty(form, "Tagesdienst Linie 7");
                     inProgress = Ui.Find<Label>(form, "lblInProgress").Visible;
+                    started = StartAsFahrer("7");
                     Ui.Click(form, "Aktualisieren");
                     rowsAfterRefresh = Ui.Find<ListView>(form, "ListView1").Items.Count;
+                    startedAfterRefresh = Ui.Row(form, "ListView1", r => r.SubItems[2].Text == "Abenddienst Linie 7").BackColor;
                     inProgressAfterRefresh = Ui.Find<Label>(form, "lblInProgress").Visible;
                     form.Close();
                 }));
@@ -57,7 +75,9 @@ namespace SelsaRo.Tests
             Assert.Equal(new[] { Color.Cyan, Color.Yellow, Color.Yellow }, colours);
             Assert.True(refreshOffered);
             Assert.True(inProgress);
+            Assert.Equal("DONE", started);
             Assert.Equal(3, rowsAfterRefresh);
+            Assert.Equal(Color.Cyan, startedAfterRefresh);
             Assert.False(inProgressAfterRefresh);
         }
 
