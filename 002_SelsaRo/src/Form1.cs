@@ -24,17 +24,6 @@ namespace SelsaRo
         {
             this.Load += this.Form1_Load;
             InitializeComponent();
-            AddLink("Betriebs-Protokoll", () => new Protocol().ShowDialog());
-            AddLink("Workshop", () => new WorkshopForm().ShowDialog());
-            AddLink("Workshop-Eintrag hinzufügen", () => new WorkshopEdit { CurrentMode = WorkshopEdit.Modus.Create }.ShowDialog());
-            AddLink("Meine Dienstzeiten", OpenAvailability);
-            AddLink("Urlaubsantrag", () => new HolidayRequestSend { DriverID = IsDriver ? ActiveUserID : "" }.ShowDialog());
-            AddLink("Passwort ändern", () => new DriverChangePW().ShowDialog());
-            AddLink("Werkstatt", () => new Garage().ShowDialog());
-            AddLink("Vorschaubilder", () => new VehicleImages().ShowDialog());
-            AddLink("Mitarbeiter verwalten", () => new Accounts().ShowDialog());
-            AddLink("Dienstpläne", () => My.MyProject.Forms.ShiftPlans.ShowDialog());
-            AddLink("Mein Dienstplan", () => new DriverShiftPlan().ShowDialog());
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -42,21 +31,13 @@ namespace SelsaRo
             this.Icon = My.Resources.Resources.icon;
             this.panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
             Color textColor = BETRIEB.Setting_DarkMode ? BETRIEB.B_Color2 : BETRIEB.B_Color3_Dark;
-            foreach (Control control in new Control[] { lblHead, lblUser, lblPassword, lblName })
-            {
-                control.ForeColor = textColor;
-            }
+            lblHead.ForeColor = textColor;
+            lblUser.ForeColor = textColor;
+            lblPassword.ForeColor = textColor;
+            lblName.ForeColor = textColor;
             lblVehicle.ForeColor = BETRIEB.B_ColorLightText;
             lblShift.ForeColor = BETRIEB.B_ColorLightText;
             txtUsername.Select();
-        }
-
-        // Adds a link to the main window that opens a part of the program.
-        private void AddLink(string Text, Action Open)
-        {
-            var link = new LinkLabel { AutoSize = true, Text = Text, Margin = new Padding(3, 6, 3, 6) };
-            link.LinkClicked += (sender, e) => Open();
-            flowLinks.Controls.Add(link);
         }
 
         private void linkLogin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -100,9 +81,24 @@ namespace SelsaRo
             }
         }
 
+        private void linkProtocol_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new Protocol().ShowDialog();
+        }
+
+        private void linkWorkshop_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new WorkshopForm().ShowDialog();
+        }
+
+        private void linkWorkshopAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new WorkshopEdit { CurrentMode = WorkshopEdit.Modus.Create }.ShowDialog();
+        }
+
         // Loads the user's own record into the Availability default instance, which
         // AvailabilityTimeSelect writes back through, and opens it.
-        private void OpenAvailability()
+        private void linkAvailability_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_drivers_get.php", "post", "id=" + ActiveUserID, 0) }, true);
             string answer = My.MyProject.Forms.ServerDialog.ReturningValues[0];
@@ -115,6 +111,41 @@ namespace SelsaRo
             xdoc.LoadXml(answer);
             My.MyProject.Forms.Availability.CurrentDriver = GetDriver.CreateVBDriverFromXMLNode((XmlElement)xdoc.DocumentElement.ChildNodes[0]);
             My.MyProject.Forms.Availability.ShowDialog();
+        }
+
+        private void linkHoliday_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new HolidayRequestSend { DriverID = IsDriver ? ActiveUserID : "" }.ShowDialog();
+        }
+
+        private void linkChangePW_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new DriverChangePW().ShowDialog();
+        }
+
+        private void linkGarage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new Garage().ShowDialog();
+        }
+
+        private void linkVehicleImages_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new VehicleImages().ShowDialog();
+        }
+
+        private void linkAccounts_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new Accounts().ShowDialog();
+        }
+
+        private void linkShiftPlans_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            My.MyProject.Forms.ShiftPlans.ShowDialog();
+        }
+
+        private void linkDriverShiftPlan_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new DriverShiftPlan().ShowDialog();
         }
 
         public void UpdateVehicleView()
@@ -141,6 +172,17 @@ namespace SelsaRo
         private Label lblVehicle;
         private Label lblShift;
         private FlowLayoutPanel flowLinks;
+        private LinkLabel linkProtocol;
+        private LinkLabel linkWorkshop;
+        private LinkLabel linkWorkshopAdd;
+        private LinkLabel linkAvailability;
+        private LinkLabel linkHoliday;
+        private LinkLabel linkChangePW;
+        private LinkLabel linkGarage;
+        private LinkLabel linkVehicleImages;
+        private LinkLabel linkAccounts;
+        private LinkLabel linkShiftPlans;
+        private LinkLabel linkDriverShiftPlan;
 
         private void InitializeComponent()
         {
@@ -157,72 +199,276 @@ namespace SelsaRo
             lblVehicle = new Label();
             lblShift = new Label();
             flowLinks = new FlowLayoutPanel();
+            linkProtocol = new LinkLabel();
+            linkWorkshop = new LinkLabel();
+            linkWorkshopAdd = new LinkLabel();
+            linkAvailability = new LinkLabel();
+            linkHoliday = new LinkLabel();
+            linkChangePW = new LinkLabel();
+            linkGarage = new LinkLabel();
+            linkVehicleImages = new LinkLabel();
+            linkAccounts = new LinkLabel();
+            linkShiftPlans = new LinkLabel();
+            linkDriverShiftPlan = new LinkLabel();
             SuspendLayout();
-
-            panMainMenu.Name = "panMainMenu";
-            panMainMenu.Dock = DockStyle.Fill;
+            //
+            //panMainMenu
+            //
             panMainMenu.BackgroundImageLayout = ImageLayout.Stretch;
             panMainMenu.Controls.Add(panMain);
             panMainMenu.Controls.Add(panLogin);
             panMainMenu.Controls.Add(lblHead);
-
-            lblHead.Name = "lblHead";
+            panMainMenu.Dock = DockStyle.Fill;
+            panMainMenu.Name = "panMainMenu";
+            //
+            //lblHead
+            //
             lblHead.AutoSize = true;
             lblHead.BackColor = Color.Transparent;
-            lblHead.Font = new Font("Segoe UI", 15.75F);
+            lblHead.Font = new Font("Microsoft Sans Serif", 12.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             lblHead.Location = new Point(12, 12);
+            lblHead.Name = "lblHead";
             lblHead.Text = BETRIEB.B_Name + " Client Software";
-
-            panLogin.Name = "panLogin";
+            //
+            //panLogin
+            //
             panLogin.BackColor = Color.Transparent;
+            panLogin.Controls.Add(lblUser);
+            panLogin.Controls.Add(txtUsername);
+            panLogin.Controls.Add(lblPassword);
+            panLogin.Controls.Add(txtPassword);
+            panLogin.Controls.Add(linkLogin);
             panLogin.Location = new Point(12, 60);
+            panLogin.Name = "panLogin";
             panLogin.Size = new Size(396, 160);
-            panLogin.Controls.AddRange(new Control[] { lblUser, txtUsername, lblPassword, txtPassword, linkLogin });
-            lblUser.Name = "lblUser";
+            //
+            //lblUser
+            //
             lblUser.AutoSize = true;
             lblUser.Location = new Point(0, 6);
+            lblUser.Name = "lblUser";
             lblUser.Text = "Benutzername:";
-            txtUsername.Name = "txtUsername";
+            //
+            //txtUsername
+            //
             txtUsername.Location = new Point(130, 3);
+            txtUsername.Name = "txtUsername";
             txtUsername.Size = new Size(250, 23);
-            lblPassword.Name = "lblPassword";
+            //
+            //lblPassword
+            //
             lblPassword.AutoSize = true;
             lblPassword.Location = new Point(0, 42);
+            lblPassword.Name = "lblPassword";
             lblPassword.Text = "Passwort:";
-            txtPassword.Name = "txtPassword";
+            //
+            //txtPassword
+            //
             txtPassword.Location = new Point(130, 39);
+            txtPassword.Name = "txtPassword";
             txtPassword.Size = new Size(250, 23);
             txtPassword.UseSystemPasswordChar = true;
-            linkLogin.Name = "linkLogin";
+            //
+            //linkLogin
+            //
+            linkLogin.ActiveLinkColor = Color.DarkOrange;
             linkLogin.AutoSize = true;
+            linkLogin.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkLogin.LinkColor = Color.FromArgb(0, 119, 115);
             linkLogin.Location = new Point(130, 80);
+            linkLogin.Name = "linkLogin";
             linkLogin.Text = "Anmelden";
+            linkLogin.VisitedLinkColor = Color.FromArgb(0, 119, 115);
             linkLogin.LinkClicked += linkLogin_LinkClicked;
-
-            panMain.Name = "panMain";
+            //
+            //panMain
+            //
             panMain.BackColor = Color.Transparent;
+            panMain.Controls.Add(lblName);
+            panMain.Controls.Add(lblVehicle);
+            panMain.Controls.Add(lblShift);
+            panMain.Controls.Add(flowLinks);
             panMain.Location = new Point(12, 60);
+            panMain.Name = "panMain";
             panMain.Size = new Size(396, 480);
             panMain.Visible = false;
-            panMain.Controls.AddRange(new Control[] { lblName, lblVehicle, lblShift, flowLinks });
-            lblName.Name = "lblName";
+            //
+            //lblName
+            //
             lblName.AutoSize = true;
-            lblName.Font = new Font("Segoe UI", 12F, FontStyle.Bold);
+            lblName.Font = new Font("Microsoft Sans Serif", 9.0f, FontStyle.Bold, GraphicsUnit.Point, 0);
             lblName.Location = new Point(0, 0);
-            lblVehicle.Name = "lblVehicle";
+            lblName.Name = "lblName";
+            //
+            //lblVehicle
+            //
             lblVehicle.AutoSize = true;
             lblVehicle.Location = new Point(0, 32);
-            lblShift.Name = "lblShift";
+            lblVehicle.Name = "lblVehicle";
+            //
+            //lblShift
+            //
             lblShift.AutoSize = true;
             lblShift.Location = new Point(0, 54);
-            flowLinks.Name = "flowLinks";
+            lblShift.Name = "lblShift";
+            //
+            //flowLinks
+            //
+            flowLinks.Controls.Add(linkProtocol);
+            flowLinks.Controls.Add(linkWorkshop);
+            flowLinks.Controls.Add(linkWorkshopAdd);
+            flowLinks.Controls.Add(linkAvailability);
+            flowLinks.Controls.Add(linkHoliday);
+            flowLinks.Controls.Add(linkChangePW);
+            flowLinks.Controls.Add(linkGarage);
+            flowLinks.Controls.Add(linkVehicleImages);
+            flowLinks.Controls.Add(linkAccounts);
+            flowLinks.Controls.Add(linkShiftPlans);
+            flowLinks.Controls.Add(linkDriverShiftPlan);
             flowLinks.FlowDirection = FlowDirection.TopDown;
             flowLinks.Location = new Point(0, 84);
+            flowLinks.Name = "flowLinks";
             flowLinks.Size = new Size(396, 390);
-
-            AcceptButton = null;
+            //
+            //linkProtocol
+            //
+            linkProtocol.ActiveLinkColor = Color.DarkOrange;
+            linkProtocol.AutoSize = true;
+            linkProtocol.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkProtocol.LinkColor = Color.FromArgb(0, 119, 115);
+            linkProtocol.Margin = new Padding(3, 6, 3, 6);
+            linkProtocol.Name = "linkProtocol";
+            linkProtocol.Text = "Betriebs-Protokoll";
+            linkProtocol.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkProtocol.LinkClicked += linkProtocol_LinkClicked;
+            //
+            //linkWorkshop
+            //
+            linkWorkshop.ActiveLinkColor = Color.DarkOrange;
+            linkWorkshop.AutoSize = true;
+            linkWorkshop.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkWorkshop.LinkColor = Color.FromArgb(0, 119, 115);
+            linkWorkshop.Margin = new Padding(3, 6, 3, 6);
+            linkWorkshop.Name = "linkWorkshop";
+            linkWorkshop.Text = "Workshop";
+            linkWorkshop.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkWorkshop.LinkClicked += linkWorkshop_LinkClicked;
+            //
+            //linkWorkshopAdd
+            //
+            linkWorkshopAdd.ActiveLinkColor = Color.DarkOrange;
+            linkWorkshopAdd.AutoSize = true;
+            linkWorkshopAdd.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkWorkshopAdd.LinkColor = Color.FromArgb(0, 119, 115);
+            linkWorkshopAdd.Margin = new Padding(3, 6, 3, 6);
+            linkWorkshopAdd.Name = "linkWorkshopAdd";
+            linkWorkshopAdd.Text = "Workshop-Eintrag hinzufügen";
+            linkWorkshopAdd.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkWorkshopAdd.LinkClicked += linkWorkshopAdd_LinkClicked;
+            //
+            //linkAvailability
+            //
+            linkAvailability.ActiveLinkColor = Color.DarkOrange;
+            linkAvailability.AutoSize = true;
+            linkAvailability.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkAvailability.LinkColor = Color.FromArgb(0, 119, 115);
+            linkAvailability.Margin = new Padding(3, 6, 3, 6);
+            linkAvailability.Name = "linkAvailability";
+            linkAvailability.Text = "Meine Dienstzeiten";
+            linkAvailability.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkAvailability.LinkClicked += linkAvailability_LinkClicked;
+            //
+            //linkHoliday
+            //
+            linkHoliday.ActiveLinkColor = Color.DarkOrange;
+            linkHoliday.AutoSize = true;
+            linkHoliday.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkHoliday.LinkColor = Color.FromArgb(0, 119, 115);
+            linkHoliday.Margin = new Padding(3, 6, 3, 6);
+            linkHoliday.Name = "linkHoliday";
+            linkHoliday.Text = "Urlaubsantrag";
+            linkHoliday.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkHoliday.LinkClicked += linkHoliday_LinkClicked;
+            //
+            //linkChangePW
+            //
+            linkChangePW.ActiveLinkColor = Color.DarkOrange;
+            linkChangePW.AutoSize = true;
+            linkChangePW.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkChangePW.LinkColor = Color.FromArgb(0, 119, 115);
+            linkChangePW.Margin = new Padding(3, 6, 3, 6);
+            linkChangePW.Name = "linkChangePW";
+            linkChangePW.Text = "Passwort ändern";
+            linkChangePW.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkChangePW.LinkClicked += linkChangePW_LinkClicked;
+            //
+            //linkGarage
+            //
+            linkGarage.ActiveLinkColor = Color.DarkOrange;
+            linkGarage.AutoSize = true;
+            linkGarage.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkGarage.LinkColor = Color.FromArgb(0, 119, 115);
+            linkGarage.Margin = new Padding(3, 6, 3, 6);
+            linkGarage.Name = "linkGarage";
+            linkGarage.Text = "Werkstatt";
+            linkGarage.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkGarage.LinkClicked += linkGarage_LinkClicked;
+            //
+            //linkVehicleImages
+            //
+            linkVehicleImages.ActiveLinkColor = Color.DarkOrange;
+            linkVehicleImages.AutoSize = true;
+            linkVehicleImages.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkVehicleImages.LinkColor = Color.FromArgb(0, 119, 115);
+            linkVehicleImages.Margin = new Padding(3, 6, 3, 6);
+            linkVehicleImages.Name = "linkVehicleImages";
+            linkVehicleImages.Text = "Vorschaubilder";
+            linkVehicleImages.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkVehicleImages.LinkClicked += linkVehicleImages_LinkClicked;
+            //
+            //linkAccounts
+            //
+            linkAccounts.ActiveLinkColor = Color.DarkOrange;
+            linkAccounts.AutoSize = true;
+            linkAccounts.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkAccounts.LinkColor = Color.FromArgb(0, 119, 115);
+            linkAccounts.Margin = new Padding(3, 6, 3, 6);
+            linkAccounts.Name = "linkAccounts";
+            linkAccounts.Text = "Mitarbeiter verwalten";
+            linkAccounts.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkAccounts.LinkClicked += linkAccounts_LinkClicked;
+            //
+            //linkShiftPlans
+            //
+            linkShiftPlans.ActiveLinkColor = Color.DarkOrange;
+            linkShiftPlans.AutoSize = true;
+            linkShiftPlans.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkShiftPlans.LinkColor = Color.FromArgb(0, 119, 115);
+            linkShiftPlans.Margin = new Padding(3, 6, 3, 6);
+            linkShiftPlans.Name = "linkShiftPlans";
+            linkShiftPlans.Text = "Dienstpläne";
+            linkShiftPlans.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkShiftPlans.LinkClicked += linkShiftPlans_LinkClicked;
+            //
+            //linkDriverShiftPlan
+            //
+            linkDriverShiftPlan.ActiveLinkColor = Color.DarkOrange;
+            linkDriverShiftPlan.AutoSize = true;
+            linkDriverShiftPlan.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkDriverShiftPlan.LinkColor = Color.FromArgb(0, 119, 115);
+            linkDriverShiftPlan.Margin = new Padding(3, 6, 3, 6);
+            linkDriverShiftPlan.Name = "linkDriverShiftPlan";
+            linkDriverShiftPlan.Text = "Mein Dienstplan";
+            linkDriverShiftPlan.VisitedLinkColor = Color.FromArgb(0, 119, 115);
+            linkDriverShiftPlan.LinkClicked += linkDriverShiftPlan_LinkClicked;
+            //
+            //Form1
+            //
+            AutoScaleMode = AutoScaleMode.None;
+            BackColor = Color.White;
             ClientSize = new Size(420, 550);
             Controls.Add(panMainMenu);
+            Font = new Font("Microsoft Sans Serif", 9.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
