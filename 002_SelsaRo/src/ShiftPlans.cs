@@ -100,6 +100,9 @@ namespace SelsaRo
         private Panel panMainMenu;
         private Label lblHead;
         private ListView ListView1;
+        private ColumnHeader ColumnHeader1;
+        private ColumnHeader ColumnHeader2;
+        private ColumnHeader ColumnHeader3;
         private LinkLabel linkNew;
         private LinkLabel linkOpen;
         private LinkLabel linkTemplates;
@@ -109,11 +112,17 @@ namespace SelsaRo
             panMainMenu = new Panel();
             lblHead = new Label();
             ListView1 = new ListView();
+            ColumnHeader1 = new ColumnHeader();
+            ColumnHeader2 = new ColumnHeader();
+            ColumnHeader3 = new ColumnHeader();
             linkNew = new LinkLabel();
             linkOpen = new LinkLabel();
             linkTemplates = new LinkLabel();
             panMainMenu.SuspendLayout();
             SuspendLayout();
+            //
+            //panMainMenu
+            //
             panMainMenu.Controls.Add(lblHead);
             panMainMenu.Controls.Add(ListView1);
             panMainMenu.Controls.Add(linkNew);
@@ -121,15 +130,19 @@ namespace SelsaRo
             panMainMenu.Controls.Add(linkTemplates);
             panMainMenu.Dock = DockStyle.Fill;
             panMainMenu.Name = "panMainMenu";
+            //
+            //lblHead
+            //
             lblHead.AutoSize = true;
             lblHead.BackColor = Color.Transparent;
-            lblHead.Font = new Font("Segoe UI", 15.75F);
+            lblHead.Font = new Font("Microsoft Sans Serif", 12.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             lblHead.Location = new Point(12, 9);
             lblHead.Name = "lblHead";
             lblHead.Text = "Dienstpläne";
-            ListView1.Columns.Add("Datum", 220);
-            ListView1.Columns.Add("Dienste", 70);
-            ListView1.Columns.Add("Bestätigt", 80);
+            //
+            //ListView1
+            //
+            ListView1.Columns.AddRange(new ColumnHeader[] { ColumnHeader1, ColumnHeader2, ColumnHeader3 });
             ListView1.FullRowSelect = true;
             ListView1.HideSelection = false;
             ListView1.Location = new Point(12, 50);
@@ -138,26 +151,68 @@ namespace SelsaRo
             ListView1.Size = new Size(400, 300);
             ListView1.View = View.Details;
             ListView1.SelectedIndexChanged += ListView1_SelectedIndexChanged;
+            //
+            //ColumnHeader1
+            //
+            ColumnHeader1.Text = "Datum";
+            ColumnHeader1.Width = 220;
+            //
+            //ColumnHeader2
+            //
+            ColumnHeader2.Text = "Dienste";
+            ColumnHeader2.Width = 70;
+            //
+            //ColumnHeader3
+            //
+            ColumnHeader3.Text = "Bestätigt";
+            ColumnHeader3.Width = 80;
+            //
+            //linkNew
+            //
+            linkNew.ActiveLinkColor = Color.DarkOrange;
             linkNew.AutoSize = true;
             linkNew.BackColor = Color.Transparent;
+            linkNew.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkNew.LinkColor = Color.FromArgb(0, 119, 115);
             linkNew.Location = new Point(12, 362);
             linkNew.Name = "linkNew";
             linkNew.Text = "Neuer Dienstplan";
+            linkNew.VisitedLinkColor = Color.FromArgb(0, 119, 115);
             linkNew.LinkClicked += linkNew_LinkClicked;
+            //
+            //linkOpen
+            //
+            linkOpen.ActiveLinkColor = Color.DarkOrange;
             linkOpen.AutoSize = true;
             linkOpen.BackColor = Color.Transparent;
+            linkOpen.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkOpen.LinkColor = Color.FromArgb(0, 119, 115);
             linkOpen.Location = new Point(160, 362);
             linkOpen.Name = "linkOpen";
             linkOpen.Text = "Dienstplan öffnen";
+            linkOpen.VisitedLinkColor = Color.FromArgb(0, 119, 115);
             linkOpen.LinkClicked += linkOpen_LinkClicked;
+            //
+            //linkTemplates
+            //
+            linkTemplates.ActiveLinkColor = Color.DarkOrange;
             linkTemplates.AutoSize = true;
             linkTemplates.BackColor = Color.Transparent;
+            linkTemplates.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkTemplates.LinkColor = Color.FromArgb(0, 119, 115);
             linkTemplates.Location = new Point(300, 362);
             linkTemplates.Name = "linkTemplates";
             linkTemplates.Text = "Dienstvorlagen";
+            linkTemplates.VisitedLinkColor = Color.FromArgb(0, 119, 115);
             linkTemplates.LinkClicked += linkTemplates_LinkClicked;
+            //
+            //ShiftPlans
+            //
+            AutoScaleMode = AutoScaleMode.None;
+            BackColor = Color.White;
             ClientSize = new Size(424, 395);
             Controls.Add(panMainMenu);
+            Font = new Font("Microsoft Sans Serif", 9.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             KeyPreview = true;
             MaximizeBox = false;

@@ -106,6 +106,11 @@ namespace SelsaRo
         private Panel panMainMenu;
         private Label lblHead;
         private ListView ListView1;
+        private ColumnHeader ColumnHeader1;
+        private ColumnHeader ColumnHeader2;
+        private ColumnHeader ColumnHeader3;
+        private ColumnHeader ColumnHeader4;
+        private ColumnHeader ColumnHeader5;
         private LinkLabel linkNew;
         private LinkLabel linkEdit;
 
@@ -114,27 +119,37 @@ namespace SelsaRo
             panMainMenu = new Panel();
             lblHead = new Label();
             ListView1 = new ListView();
+            ColumnHeader1 = new ColumnHeader();
+            ColumnHeader2 = new ColumnHeader();
+            ColumnHeader3 = new ColumnHeader();
+            ColumnHeader4 = new ColumnHeader();
+            ColumnHeader5 = new ColumnHeader();
             linkNew = new LinkLabel();
             linkEdit = new LinkLabel();
             panMainMenu.SuspendLayout();
             SuspendLayout();
+            //
+            //panMainMenu
+            //
             panMainMenu.Controls.Add(lblHead);
             panMainMenu.Controls.Add(ListView1);
             panMainMenu.Controls.Add(linkNew);
             panMainMenu.Controls.Add(linkEdit);
             panMainMenu.Dock = DockStyle.Fill;
             panMainMenu.Name = "panMainMenu";
+            //
+            //lblHead
+            //
             lblHead.AutoSize = true;
             lblHead.BackColor = Color.Transparent;
-            lblHead.Font = new Font("Segoe UI", 15.75F);
+            lblHead.Font = new Font("Microsoft Sans Serif", 12.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             lblHead.Location = new Point(12, 9);
             lblHead.Name = "lblHead";
             lblHead.Text = "Dienstvorlagen";
-            ListView1.Columns.Add("Beschreibung", 200);
-            ListView1.Columns.Add("Linie", 50);
-            ListView1.Columns.Add("Map", 110);
-            ListView1.Columns.Add("Zeit", 90);
-            ListView1.Columns.Add("Automatisch", 150);
+            //
+            //ListView1
+            //
+            ListView1.Columns.AddRange(new ColumnHeader[] { ColumnHeader1, ColumnHeader2, ColumnHeader3, ColumnHeader4, ColumnHeader5 });
             ListView1.FullRowSelect = true;
             ListView1.HideSelection = false;
             ListView1.Location = new Point(12, 50);
@@ -143,20 +158,65 @@ namespace SelsaRo
             ListView1.Size = new Size(620, 300);
             ListView1.View = View.Details;
             ListView1.SelectedIndexChanged += ListView1_SelectedIndexChanged;
+            //
+            //ColumnHeader1
+            //
+            ColumnHeader1.Text = "Beschreibung";
+            ColumnHeader1.Width = 200;
+            //
+            //ColumnHeader2
+            //
+            ColumnHeader2.Text = "Linie";
+            ColumnHeader2.Width = 50;
+            //
+            //ColumnHeader3
+            //
+            ColumnHeader3.Text = "Map";
+            ColumnHeader3.Width = 110;
+            //
+            //ColumnHeader4
+            //
+            ColumnHeader4.Text = "Zeit";
+            ColumnHeader4.Width = 90;
+            //
+            //ColumnHeader5
+            //
+            ColumnHeader5.Text = "Automatisch";
+            ColumnHeader5.Width = 150;
+            //
+            //linkNew
+            //
+            linkNew.ActiveLinkColor = Color.DarkOrange;
             linkNew.AutoSize = true;
             linkNew.BackColor = Color.Transparent;
+            linkNew.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkNew.LinkColor = Color.FromArgb(0, 119, 115);
             linkNew.Location = new Point(12, 362);
             linkNew.Name = "linkNew";
             linkNew.Text = "Neue Vorlage";
+            linkNew.VisitedLinkColor = Color.FromArgb(0, 119, 115);
             linkNew.LinkClicked += linkNew_LinkClicked;
+            //
+            //linkEdit
+            //
+            linkEdit.ActiveLinkColor = Color.DarkOrange;
             linkEdit.AutoSize = true;
             linkEdit.BackColor = Color.Transparent;
+            linkEdit.LinkBehavior = LinkBehavior.HoverUnderline;
+            linkEdit.LinkColor = Color.FromArgb(0, 119, 115);
             linkEdit.Location = new Point(160, 362);
             linkEdit.Name = "linkEdit";
             linkEdit.Text = "Vorlage bearbeiten";
+            linkEdit.VisitedLinkColor = Color.FromArgb(0, 119, 115);
             linkEdit.LinkClicked += linkEdit_LinkClicked;
+            //
+            //ShiftTemplates
+            //
+            AutoScaleMode = AutoScaleMode.None;
+            BackColor = Color.White;
             ClientSize = new Size(644, 395);
             Controls.Add(panMainMenu);
+            Font = new Font("Microsoft Sans Serif", 9.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             KeyPreview = true;
             MaximizeBox = false;
