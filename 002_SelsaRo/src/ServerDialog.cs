@@ -66,13 +66,22 @@ namespace SelsaRo
         {
             lblWait = new Label();
             SuspendLayout();
+            //
+            //lblWait
+            //
             lblWait.Dock = DockStyle.Fill;
-            lblWait.Font = new Font("Segoe UI", 10F);
+            lblWait.Name = "lblWait";
             lblWait.Text = "Verbindung zum Server …";
             lblWait.TextAlign = ContentAlignment.MiddleCenter;
+            //
+            //ServerDialog
+            //
+            AutoScaleMode = AutoScaleMode.None;
+            BackColor = Color.White;
             ClientSize = new Size(260, 70);
             Controls.Add(lblWait);
             ControlBox = false;
+            Font = new Font("Microsoft Sans Serif", 9.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
