@@ -34,14 +34,25 @@ namespace SelsaRo
 
             Color textColor = BETRIEB.Setting_DarkMode ? BETRIEB.B_Color1 : BETRIEB.B_Color1_Dark;
             Color listColor = BETRIEB.Setting_DarkMode ? BETRIEB.B_Color1_Dark : BETRIEB.B_Color1;
-            foreach (Control control in panMainMenu.Controls)
-            {
-                control.ForeColor = textColor;
-            }
-            foreach (ListView list in new[] { listDamages, listShifts })
-            {
-                list.BackColor = listColor;
-            }
+            lblHead.ForeColor = textColor;
+            Label1.ForeColor = textColor;
+            lblTyp.ForeColor = textColor;
+            Label2.ForeColor = textColor;
+            lblVehType.ForeColor = textColor;
+            Label3.ForeColor = textColor;
+            lblWerbung.ForeColor = textColor;
+            Label4.ForeColor = textColor;
+            lblRegistered.ForeColor = textColor;
+            Label5.ForeColor = textColor;
+            lblStatus.ForeColor = textColor;
+            Label6.ForeColor = textColor;
+            txtDetails.ForeColor = textColor;
+            Label7.ForeColor = textColor;
+            listDamages.ForeColor = textColor;
+            Label8.ForeColor = textColor;
+            listShifts.ForeColor = textColor;
+            listDamages.BackColor = listColor;
+            listShifts.BackColor = listColor;
             txtDetails.BackColor = listColor;
 
             lblHead.Text = "Wagen " + CurrentVehicle.Wagennummer;
