@@ -181,10 +181,14 @@ namespace SelsaRo
 				panel1.Controls.Add(linkWorkshopLink);
 
 				LinkLabel linkEdit = new LinkLabel();
+				linkEdit.LinkColor = Color.FromArgb(255, 63, 167, 57);
+				linkEdit.VisitedLinkColor = Color.FromArgb(255, 63, 167, 57);
+				linkEdit.ActiveLinkColor = Color.DarkOrange;
 				linkEdit.Text = "Bearbeiten";
 				linkEdit.Tag = wsItem;
 				linkEdit.Location = new Point(280, lastPos + 60);
 				linkEdit.Size = new Size(100, 20);
+				linkEdit.LinkBehavior = LinkBehavior.HoverUnderline;
 				linkEdit.LinkClicked += EditWSItem;
 				panel1.Controls.Add(linkEdit);
 				
