@@ -194,6 +194,8 @@ namespace SelsaRo
                     }  
                     break;
             }
+            // The form is reused: old rows and their selection would meet the next plan on showing.
+            if (!e.Cancel) ListView1.Items.Clear();
         }
 
         private void CloseByEscape(object sender, KeyEventArgs e)

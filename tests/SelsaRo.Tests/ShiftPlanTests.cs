@@ -80,11 +80,12 @@ namespace SelsaRo.Tests
         }
 
         [Fact]
-        public void AComingPlanReopensWithItsDutiesTakesAChangeAndASecondPlanForItsDayIsRefused()
+        public void AComingPlanReopensWithItsDutiesTakesAChangeAndASecondPlanForItsDayIsRefusedButANewPlanAfterItShowsItsOwnDuties()
         {
-            DateTime day = DateTime.Today.AddDays(3);
+            DateTime day = DateTime.Today.AddDays(3), next = DateTime.Today.AddDays(1);
             int plansShown = 0;
             string duty = null;
+            string[] second = null;
             bool refused = false;
             Ui.Answer = DialogResult.Yes;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
@@ -108,6 +109,14 @@ namespace SelsaRo.Tests
                 {
                     Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = 2;
                     refused = !Ui.Find<LinkLabel>(form, "linkCreate").Enabled && Ui.Find<Label>(form, "lblPlanExists").Visible;
+                    Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = 0;
+                    Ui.Click(form, "Dienstplan erstellen");
+                }),
+                // The same editor again, for the new plan on the next day.
+                form => form is ShiftPlanEdit edit && edit.CurrentMode == ShiftPlanEdit.Modus.Create && Ui.Do(() =>
+                {
+                    Ui.Click(form, "Nach Wochenplan");
+                    second = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).ToArray();
                     form.Close();
                 }),
                 form => form is ShiftPlanEdit && Ui.Do(() =>
@@ -126,6 +135,8 @@ namespace SelsaRo.Tests
             Assert.Equal("Spätdienst Linie 5", duty);
             Assert.Equal("55", (string)PlanOn(day).Element("Shifts").Element("Shift").Element("Line"));
             Assert.True(refused);
+            Assert.Equal(Ui.Server.Db.Element("Templates").Elements("Template")
+                .Where(t => (string)t.Element("Active") == "1" && (string)t.Element("Auto" + next.DayOfWeek) == "1").Select(t => (string)t.Element("Description")), second);
         }
 
     }
