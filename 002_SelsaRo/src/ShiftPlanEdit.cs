@@ -496,6 +496,7 @@ namespace SelsaRo
         private void linkChangeBus_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             My.MyProject.Forms.ShiftSelectionVehicle.PresetID = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].Wagennummer;
+            My.MyProject.Forms.ShiftSelectionVehicle.DialogResult = DialogResult.None;
             My.MyProject.Forms.ShiftSelectionVehicle.ShowDialog();
             // The vehicle is only replaced when the selection dialog returns OK.
             if (My.MyProject.Forms.ShiftSelectionVehicle.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -510,6 +511,7 @@ namespace SelsaRo
         {
             My.MyProject.Forms.ShiftSelectionDriver.PresetID = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]].DriverID;
             My.MyProject.Forms.ShiftSelectionDriver.ShiftIndex = ListView1.SelectedIndices[0];
+            My.MyProject.Forms.ShiftSelectionDriver.DialogResult = DialogResult.None;
             My.MyProject.Forms.ShiftSelectionDriver.ShowDialog();
 
             if (My.MyProject.Forms.ShiftSelectionDriver.DialogResult == DialogResult.OK)

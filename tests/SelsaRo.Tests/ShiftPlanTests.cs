@@ -24,7 +24,7 @@ namespace SelsaRo.Tests
             int templates = Ui.Server.Db.Element("Templates").Elements("Template")
                 .Count(t => (string)t.Element("Active") == "1" && (string)t.Element("Auto" + day.DayOfWeek) == "1");
             bool outOfServiceRefused = false, struckDriverRefused = false;
-            int listed = -1, plansShown = 0;
+            int listed = -1, plansShown = 0, vehicleChoices = 0;
             Ui.Answer = DialogResult.Yes;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
                 form => form is ShiftPlans && plansShown++ == 0 && Ui.Do(() => Ui.Click(form, "Neuer Dienstplan")),
@@ -45,6 +45,8 @@ namespace SelsaRo.Tests
                     Ui.Select(form, "ListView1", r => true);
                     Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeBus"));
                     Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeDriver"));
+                    Ui.Select(form, "ListView1", r => r.Index == 1);
+                    Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeBus"));
                     form.Close();
                 }),
                 form => form is ShiftEdit && Ui.Do(() =>
@@ -54,13 +56,17 @@ namespace SelsaRo.Tests
                     Ui.Find<DateTimePicker>(form, "txtTimeTo").Value = day.AddHours(11);
                     Ui.Click(form, "Übernehmen");
                 }),
+                form => form is ShiftSelectionVehicle && vehicleChoices++ == 0 && Ui.Do(() =>
+                {
+                    Ui.Select(form, "ListView1", r => r.Text == "101");
+                    Ui.Click(form, "Markierten Wagen einsetzen");
+                }),
+                // The second duty's choice: a vehicle in the garage can't be set, so it is left.
                 form => form is ShiftSelectionVehicle && Ui.Do(() =>
                 {
                     Ui.Select(form, "ListView1", r => r.Text == "103");
                     outOfServiceRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
-                    Ui.Row(form, "ListView1", r => r.Text == "103").Selected = false;
-                    Ui.Select(form, "ListView1", r => r.Text == "101");
-                    Ui.Click(form, "Markierten Wagen einsetzen");
+                    form.Close();
                 }),
                 form => form is ShiftSelectionDriver && Ui.Do(() =>
                 {
@@ -74,8 +80,8 @@ namespace SelsaRo.Tests
             Assert.True(outOfServiceRefused);
             Assert.True(struckDriverRefused);
             Assert.Equal(templates + 1, listed);
-            XElement first = PlanOn(day).Element("Shifts").Elements("Shift").First();
-            Assert.Equal(new[] { "101", "1" }, new[] { (string)first.Element("AssignedWagennummer"), (string)first.Element("AssignedDriverID") });
+            XElement[] shifts = PlanOn(day).Element("Shifts").Elements("Shift").ToArray();
+            Assert.Equal(new[] { "101", "1", "" }, new[] { (string)shifts[0].Element("AssignedWagennummer"), (string)shifts[0].Element("AssignedDriverID"), (string)shifts[1].Element("AssignedWagennummer") });
             Assert.Contains(PlanOn(day).Descendants("Description"), d => d.Value == "Sonderfahrt");
         }
 
