@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
+using System.Web;
 using System.Windows.Forms;
 
 namespace SelsaRo
@@ -727,9 +728,9 @@ namespace SelsaRo
                 // value of "OK" means success; anything else is shown as the error text.
                 NewJob.Data = "action=new" +
                         "&map=" + My.MyProject.Forms.Form1.MapList[cboMap.SelectedIndex].ID +
-                        "&line=" + txtLine.Text.Trim() +
-                        "&description=" + txtDescription.Text.Trim() +
-                        "&details=" + txtDetails.Text.Trim() +
+                        "&line=" + HttpUtility.UrlEncode(txtLine.Text.Trim()) +
+                        "&description=" + HttpUtility.UrlEncode(txtDescription.Text.Trim()) +
+                        "&details=" + HttpUtility.UrlEncode(txtDetails.Text.Trim()) +
                         "&time_from=" + txtTimeFrom.Value.ToString("HH:mm") +
                         "&time_to=" + txtTimeTo.Value.ToString("HH:mm") +
                         "&active=" + Convert.ToString(Convert.ToInt32(chkActive.Checked)) +
@@ -783,9 +784,9 @@ namespace SelsaRo
                 NewJob.Data = "action=edit" +
                         "&id=" + CurrentShiftTemplate.ID +
                         "&map=" + My.MyProject.Forms.Form1.MapList[cboMap.SelectedIndex].ID +
-                        "&line=" + txtLine.Text.Trim() +
-                        "&description=" + txtDescription.Text.Trim() +
-                        "&details=" + txtDetails.Text.Trim() +
+                        "&line=" + HttpUtility.UrlEncode(txtLine.Text.Trim()) +
+                        "&description=" + HttpUtility.UrlEncode(txtDescription.Text.Trim()) +
+                        "&details=" + HttpUtility.UrlEncode(txtDetails.Text.Trim()) +
                         "&time_from=" + txtTimeFrom.Value.ToString("HH:mm") +
                         "&time_to=" + txtTimeTo.Value.ToString("HH:mm") +
                         "&active=" + Convert.ToString(Convert.ToInt32(chkActive.Checked)) +

@@ -45,14 +45,14 @@ namespace SelsaRo.Tests
                     Ui.Find<TextBox>(form, "txtDescription").Text = "Schulbus früh";
                     Ui.Find<CheckBox>(form, "chkKeepOpen").Checked = true;
                     Ui.Click(form, "Änderungen übernehmen");
-                    Ui.Find<TextBox>(form, "txtDescription").Text = "Schulbus spät";
+                    Ui.Find<TextBox>(form, "txtDescription").Text = "Bus & Bahn + Tram";
                     Ui.Find<CheckBox>(form, "chkKeepOpen").Checked = false;
                     Ui.Click(form, "Änderungen übernehmen");
                 }));
 
             Assert.Contains("Schulbus früh/Talheim", listed);
-            Assert.Contains("Schulbus spät/Talheim", listed);
-            Assert.Equal(new[] { "2", "61" }, new[] { (string)Stored("Schulbus spät").Element("MapID"), (string)Stored("Schulbus spät").Element("Line") });
+            Assert.Contains("Bus & Bahn + Tram/Talheim", listed);
+            Assert.Equal(new[] { "2", "61" }, new[] { (string)Stored("Bus & Bahn + Tram").Element("MapID"), (string)Stored("Bus & Bahn + Tram").Element("Line") });
         }
 
         [Fact]
