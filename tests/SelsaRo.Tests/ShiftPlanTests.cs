@@ -24,7 +24,7 @@ namespace SelsaRo.Tests
             int templates = Ui.Server.Db.Element("Templates").Elements("Template")
                 .Count(t => (string)t.Element("Active") == "1" && (string)t.Element("Auto" + day.DayOfWeek) == "1");
             bool outOfServiceRefused = false, struckDriverRefused = false;
-            int listed = -1, plansShown = 0;
+            int listed = -1, plansShown = 0, vehicleChoices = 0;
             Ui.Answer = DialogResult.Yes;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
                 form => form is ShiftPlans && plansShown++ == 0 && Ui.Do(() => Ui.Click(form, "Neuer Dienstplan")),
@@ -45,6 +45,8 @@ namespace SelsaRo.Tests
                     Ui.Select(form, "ListView1", r => true);
                     Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeBus"));
                     Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeDriver"));
+                    Ui.Select(form, "ListView1", r => r.Index == 1);
+                    Ui.Click(Ui.Find<LinkLabel>(form, "linkChangeBus"));
                     form.Close();
                 }),
                 form => form is ShiftEdit && Ui.Do(() =>
@@ -54,13 +56,17 @@ namespace SelsaRo.Tests
                     Ui.Find<DateTimePicker>(form, "txtTimeTo").Value = day.AddHours(11);
                     Ui.Click(form, "Übernehmen");
                 }),
+                form => form is ShiftSelectionVehicle && vehicleChoices++ == 0 && Ui.Do(() =>
+                {
+                    Ui.Select(form, "ListView1", r => r.Text == "101");
+                    Ui.Click(form, "Markierten Wagen einsetzen");
+                }),
+                // The second duty's choice: a vehicle in the garage can't be set, so it is left.
                 form => form is ShiftSelectionVehicle && Ui.Do(() =>
                 {
                     Ui.Select(form, "ListView1", r => r.Text == "103");
                     outOfServiceRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
-                    Ui.Row(form, "ListView1", r => r.Text == "103").Selected = false;
-                    Ui.Select(form, "ListView1", r => r.Text == "101");
-                    Ui.Click(form, "Markierten Wagen einsetzen");
+                    form.Close();
                 }),
                 form => form is ShiftSelectionDriver && Ui.Do(() =>
                 {
@@ -74,17 +80,18 @@ namespace SelsaRo.Tests
             Assert.True(outOfServiceRefused);
             Assert.True(struckDriverRefused);
             Assert.Equal(templates + 1, listed);
-            XElement first = PlanOn(day).Element("Shifts").Elements("Shift").First();
-            Assert.Equal(new[] { "101", "1" }, new[] { (string)first.Element("AssignedWagennummer"), (string)first.Element("AssignedDriverID") });
+            XElement[] shifts = PlanOn(day).Element("Shifts").Elements("Shift").ToArray();
+            Assert.Equal(new[] { "101", "1", "" }, new[] { (string)shifts[0].Element("AssignedWagennummer"), (string)shifts[0].Element("AssignedDriverID"), (string)shifts[1].Element("AssignedWagennummer") });
             Assert.Contains(PlanOn(day).Descendants("Description"), d => d.Value == "Sonderfahrt");
         }
 
         [Fact]
-        public void AComingPlanReopensWithItsDutiesTakesAChangeAndASecondPlanForItsDayIsRefused()
+        public void AComingPlanReopensWithItsDutiesTakesAChangeAndASecondPlanForItsDayIsRefusedButANewPlanAfterItShowsItsOwnDuties()
         {
-            DateTime day = DateTime.Today.AddDays(3);
+            DateTime day = DateTime.Today.AddDays(3), next = DateTime.Today.AddDays(1);
             int plansShown = 0;
             string duty = null;
+            string[] second = null;
             bool refused = false;
             Ui.Answer = DialogResult.Yes;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
@@ -108,6 +115,14 @@ namespace SelsaRo.Tests
                 {
                     Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = 2;
                     refused = !Ui.Find<LinkLabel>(form, "linkCreate").Enabled && Ui.Find<Label>(form, "lblPlanExists").Visible;
+                    Ui.Find<ComboBox>(form, "cboDates").SelectedIndex = 0;
+                    Ui.Click(form, "Dienstplan erstellen");
+                }),
+                // The same editor again, for the new plan on the next day.
+                form => form is ShiftPlanEdit edit && edit.CurrentMode == ShiftPlanEdit.Modus.Create && Ui.Do(() =>
+                {
+                    Ui.Click(form, "Nach Wochenplan");
+                    second = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.SubItems[2].Text).ToArray();
                     form.Close();
                 }),
                 form => form is ShiftPlanEdit && Ui.Do(() =>
@@ -126,6 +141,8 @@ namespace SelsaRo.Tests
             Assert.Equal("Spätdienst Linie 5", duty);
             Assert.Equal("55", (string)PlanOn(day).Element("Shifts").Element("Shift").Element("Line"));
             Assert.True(refused);
+            Assert.Equal(Ui.Server.Db.Element("Templates").Elements("Template")
+                .Where(t => (string)t.Element("Active") == "1" && (string)t.Element("Auto" + next.DayOfWeek) == "1").Select(t => (string)t.Element("Description")), second);
         }
 
     }
