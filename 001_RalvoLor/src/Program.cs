@@ -33,7 +33,7 @@ namespace RalvoLor
                     if (File.Exists(@".\New TalteTor Client Software.pdb")) { File.Delete(@".\New TalteTor Client Software.pdb"); }
                     if (File.Exists(@".\New TalteTor Client Software.exe")) { File.Delete(@".\New TalteTor Client Software.exe"); }
                 }
-                catch (Exception ex) { Console.WriteLine("Exception: " + ex.Message); Thread.Sleep(10000); }
+                catch (Exception ex) { Console.WriteLine("Exception: " + ex.Message); Thread.Sleep(10000); throw; }
 
 
                 client.DownloadFile(args.Length > 0 ? args[0] : "https://updates.example/updater/latest.zip", "_tmp.zip");
@@ -43,7 +43,7 @@ namespace RalvoLor
                 Process.Start(".\\New TalteTor Client Software.exe");
 
             }
-            catch (Exception) { Process.Start(".\\New TalteTor Client Software.exe"); Environment.Exit(-1); }
+            catch (Exception ex) { Console.WriteLine("Exception: " + ex.Message); Thread.Sleep(10000); if (File.Exists(@".\New TalteTor Client Software.exe")) { Process.Start(".\\New TalteTor Client Software.exe"); } Environment.Exit(-1); }
         }
     }
 }

@@ -47,6 +47,23 @@ namespace SelsaRo.Tests
             foreach (Process p in started) p.Kill();
         }
 
+        [Fact]
+        public void AFailedDownloadIsReportedAndEndsTheUpdate()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "update-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RalvoLor.exe"), Path.Combine(dir, "RalvoLor.exe"));
+            File.WriteAllText(Path.Combine(dir, Client), "old build");
+            var start = new ProcessStartInfo("mono", "RalvoLor.exe " + Ui.Server.Url + "updater/missing.zip") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process updater = Process.Start(start))
+            {
+                string output = updater.StandardOutput.ReadToEnd();
+                Assert.True(updater.WaitForExit(60000));
+                Assert.Contains("Exception: ", output);
+                Assert.Equal(255, updater.ExitCode);
+            }
+        }
+
         private static string ReadEnvironment(Process p)
         {
             try { return File.ReadAllText("/proc/" + p.Id + "/environ"); }
