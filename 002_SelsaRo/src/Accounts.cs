@@ -323,8 +323,8 @@ namespace SelsaRo
             if (MessageBox.Show("Möchtest du diesen Mitarbeiter wirklich fristlos entlassen? Der Mitarbeiter wird abschließend noch per E-Mail über seine Kündigung informiert. Bitte beachte, dass dieser Schritt üblicherweise nicht rückgängig gemacht werden kann!", "Fahrer entlassen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_staff.php", "post", "action=delete&id=" + StaffList[ListView1.SelectedIndices[0]].ID, 0) }, true);
-                // Only "PLANNED" and "HASVEHICLE" block the dismissal. Every other reply is
-                // reported as a completed dismissal and triggers a reload.
+                // "PLANNED" and "HASVEHICLE" block the dismissal. Only "OK" is reported as a
+                // completed dismissal and triggers a reload; any other reply means it failed.
                 if (Operators.CompareString(My.MyProject.Forms.ServerDialog.ReturningValues[0], "PLANNED", false) == 0)
                 {
                     MessageBox.Show("Dieser Fahrer ist noch für kommende Dienstpläne eingeteilt, er kann somit noch nicht entlassen werden. Bitte kontaktiere gegebenenfalls die Diensptlanung.", "Fahrer konnte nicht entlassen werden", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -333,10 +333,14 @@ namespace SelsaRo
                 {
                     MessageBox.Show("Dieser Fahrer ist derzeit noch mit einem der Betriebsfahrzeuge unterwegs, er kann somit noch nicht entlassen werden.", "Fahrer konnte nicht entlassen werden", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-                else
+                else if (Operators.CompareString(My.MyProject.Forms.ServerDialog.ReturningValues[0], "OK", false) == 0)
                 {
                     MessageBox.Show("Der Fahrer wurde entlassen. Die Kündigung wurde ihm per E-Mail zugestellt.", "Fahrer entlassen", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     FetchData();
+                }
+                else
+                {
+                    MessageBox.Show("Der Fahrer konnte nicht entlassen werden.", "Fahrer konnte nicht entlassen werden", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
         }

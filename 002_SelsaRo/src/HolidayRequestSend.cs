@@ -77,6 +77,7 @@ namespace SelsaRo
             }
             else
                 cboDriver.Enabled = false;
+            cboFrom.Items.Clear();
             // Start index i means today + i + 1 days: index 0 is tomorrow, index 59 is 60 days
             // ahead.
             for (int Index = 1, loopTo = 60; Index <= loopTo; Index++)

@@ -118,6 +118,12 @@ public class ShiftDetails : System.Windows.Forms.Form
             // Laid-off drivers are requested too, so the name of a former driver can still be
             // resolved.
             My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_drivers_get.php", "post", "namesonly=true&mode=full_and_laidoff_list", 0) }, true);
+            if (Operators.CompareString(My.MyProject.Forms.ServerDialog.ReturningValues[0], "DENIED", false) == 0 | !My.MyProject.Forms.ServerDialog.ReturningValues[0].StartsWith("<?xml "))
+            {
+                Interaction.MsgBox("Abruf der Daten gescheitert.", MsgBoxStyle.OkOnly, null);
+                this.Close();
+                return;
+            }
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
             XmlElement documentElement = xmlDocument.DocumentElement;

@@ -715,7 +715,11 @@ namespace SelsaRo
 			}
 			else
 			{
-				this.EditShift.MapID = My.MyProject.Forms.Form1.MapList[this.cboMap.SelectedIndex].ID;
+				// A map no longer in the list can't be shown, so the duty keeps it unless another is chosen.
+				if (this.cboMap.SelectedIndex > -1)
+				{
+					this.EditShift.MapID = My.MyProject.Forms.Form1.MapList[this.cboMap.SelectedIndex].ID;
+				}
 				this.EditShift.Line = this.txtLine.Text;
 				this.EditShift.Description = this.txtDescription.Text;
 				this.EditShift.Details = this.txtDetails.Text;

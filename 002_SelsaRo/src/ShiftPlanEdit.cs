@@ -152,7 +152,7 @@ namespace SelsaRo
                         {
                             TypeShiftPlanned ICal = CurrentPlan.ShiftList[i];
                             Jobs[i + 1] = new ServerContactJob("client_admin_shift.php", "post", "action=new_save&map_id=" + ICal.MapID +
-                                                                                                    "&line=" + ICal.Line +
+                                                                                                    "&line=" + HttpUtility.UrlEncode(ICal.Line) +
                                                                                                     "&description=" + HttpUtility.UrlEncode(ICal.Description) +
                                                                                                     "&details=" + HttpUtility.UrlEncode(ICal.Details) +
                                                                                                     "&time_from=" + ICal.TimeFrom +
@@ -180,11 +180,11 @@ namespace SelsaRo
                                 // updated by their ID.
                                 if (ICal.ID == "?????")
                                 {
-                                    Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=new_save&plan_id=" + CurrentPlan.ID + "&map_id=" + ICal.MapID + "&line=" + ICal.Line + "&description=" + HttpUtility.UrlEncode(ICal.Description) + "&details=" + HttpUtility.UrlEncode(ICal.Details) + "&time_from=" + ICal.TimeFrom + "&time_to=" + ICal.TimeTo + "&assigned_driver_id=" + ICal.DriverID + "&assigned_wagennummer=" + ICal.Wagennummer + "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
+                                    Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=new_save&plan_id=" + CurrentPlan.ID + "&map_id=" + ICal.MapID + "&line=" + HttpUtility.UrlEncode(ICal.Line) + "&description=" + HttpUtility.UrlEncode(ICal.Description) + "&details=" + HttpUtility.UrlEncode(ICal.Details) + "&time_from=" + ICal.TimeFrom + "&time_to=" + ICal.TimeTo + "&assigned_driver_id=" + ICal.DriverID + "&assigned_wagennummer=" + ICal.Wagennummer + "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
                                 }
                                 else
                                 {
-                                    Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=edit_save&id=" + ICal.ID + "&map_id=" + ICal.MapID + "&line=" + ICal.Line + "&description=" + HttpUtility.UrlEncode(ICal.Description) + "&details=" + HttpUtility.UrlEncode(ICal.Details) + "&time_from=" + ICal.TimeFrom + "&time_to=" + ICal.TimeTo + "&assigned_driver_id=" + ICal.DriverID + "&assigned_wagennummer=" + ICal.Wagennummer + "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
+                                    Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=edit_save&id=" + ICal.ID + "&map_id=" + ICal.MapID + "&line=" + HttpUtility.UrlEncode(ICal.Line) + "&description=" + HttpUtility.UrlEncode(ICal.Description) + "&details=" + HttpUtility.UrlEncode(ICal.Details) + "&time_from=" + ICal.TimeFrom + "&time_to=" + ICal.TimeTo + "&assigned_driver_id=" + ICal.DriverID + "&assigned_wagennummer=" + ICal.Wagennummer + "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
                                 }
                             }
                         }
@@ -242,6 +242,14 @@ namespace SelsaRo
 
             ListView1.Items.Clear();
             My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_drivers_get.php", "post", "namesonly=true", 0) }, true);
+            if (My.MyProject.Forms.ServerDialog.ReturningValues[0] == "DENIED" | !My.MyProject.Forms.ServerDialog.ReturningValues[0].StartsWith("<?xml "))
+            {
+                Interaction.MsgBox("Abruf der Daten gescheitert.", MsgBoxStyle.OkOnly, null);
+                // Nothing was loaded, so closing offers nothing to submit.
+                Changes = false;
+                Close();
+                return;
+            }
             XmlDocument xdoc = new XmlDocument();
             xdoc.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
             var xrootDrivers = xdoc.DocumentElement;

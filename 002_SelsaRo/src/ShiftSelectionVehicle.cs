@@ -378,6 +378,14 @@ namespace SelsaRo
 					// works because UpdateList adds exactly one row per vehicle, in list order.
 					// Sorting or filtering the rows would break the mapping.
 					int StatusInt = (VehicleList[ListView1.SelectedIndices[0]] as TypeVehicle).StatusInt;
+					// Every selected vehicle is set, so an unusable one among them blocks setting.
+					foreach (int Index in ListView1.SelectedIndices)
+					{
+						if (VehicleList[Index].StatusInt == 2 | VehicleList[Index].StatusInt == 3)
+						{
+							StatusInt = VehicleList[Index].StatusInt;
+						}
+					}
 
 					// Status 2 or 3 means the vehicle cannot be used. Keep this test in step with
 					// the greying in UpdateList.

@@ -743,8 +743,9 @@ namespace SelsaRo
                         "&auto_sunday=" + Convert.ToString(Convert.ToInt32(chkAutoSunday.Checked));
                 My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { NewJob }, true);
 
-                // The file just sent leaves the queue here, before the server answer is checked.
-                if (ImportList.Count > 0) //falls das hier der Import-Mode ist
+                // The file just sent leaves the queue only once the server has taken it, so a
+                // refused one stays shown for another try.
+                if (ImportList.Count > 0 & My.MyProject.Forms.ServerDialog.ReturningValues[0] == "OK") //falls das hier der Import-Mode ist
                 {
                     ImportList.RemoveAt(0);
                 }
@@ -836,6 +837,8 @@ namespace SelsaRo
                     if (iFolderBrowseDialog.ShowDialog() == DialogResult.OK)
                     {
                         chkKeepOpen.Visible = false;
+                        // Hidden, it must not reset the form instead of loading the next file.
+                        chkKeepOpen.Checked = false;
                         linkImport.Visible = false;
                         Text = "Vorlagen aus Datei-Import hinzufügen";
                         lblHead.Text = "Vorlagen aus Datei-Import hinzufügen";

@@ -240,6 +240,7 @@ namespace SelsaRo
 				else
 				{
 					MessageBox.Show("Die Änderungen am Eintrag konnten nicht gespeichert werden.", "edit_failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					return;
 				}
 				
 				Close();

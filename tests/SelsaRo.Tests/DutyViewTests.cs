@@ -144,6 +144,21 @@ namespace SelsaRo.Tests
         }
 
         [Fact]
+        public void ADutysDetailsWhoseDriversTheServerDeniesCloseWithAMessage()
+        {
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                OpenPlan(DateTime.Today),
+                form => form is ShiftPlanPastView && Ui.Do(() =>
+                {
+                    SelectDuty(form, "Bergdorf-Runde");
+                    Ui.LayOff("Admin", true);
+                    Ui.Click(form, "Details zum Dienst");
+                    form.Close();
+                }));
+            Assert.Equal("Abruf der Daten gescheitert.", Ui.Messages[0]);
+        }
+
+        [Fact]
         public void TheReportOfAFinishedDutyShowsItsTextDelaysAccidentsAndItsDamageReadOnly()
         {
             string text = null, delays = null, accidents = null;

@@ -61,9 +61,11 @@ namespace SelsaRo.Tests
                     Ui.Select(form, "ListView1", r => r.Text == "101");
                     Ui.Click(form, "Markierten Wagen einsetzen");
                 }),
-                // The second duty's choice: a vehicle in the garage can't be set, so it is left.
+                // The second duty's choice: a vehicle in the garage can't be set, not even beside
+                // a free one, so it is left.
                 form => form is ShiftSelectionVehicle && Ui.Do(() =>
                 {
+                    Ui.Select(form, "ListView1", r => r.Text == "101");
                     Ui.Select(form, "ListView1", r => r.Text == "103");
                     outOfServiceRefused = !Ui.Find<LinkLabel>(form, "linkSet").Enabled;
                     form.Close();
@@ -134,16 +136,70 @@ namespace SelsaRo.Tests
                 }),
                 form => form is ShiftEdit && Ui.Do(() =>
                 {
-                    Ui.Find<TextBox>(form, "txtLine").Text = "55";
+                    Ui.Find<TextBox>(form, "txtLine").Text = "55 & 56";
                     Ui.Click(form, "Übernehmen");
                 }));
 
             Assert.Equal("Spätdienst Linie 5", duty);
-            Assert.Equal("55", (string)PlanOn(day).Element("Shifts").Element("Shift").Element("Line"));
+            Assert.Equal("55 & 56", (string)PlanOn(day).Element("Shifts").Element("Shift").Element("Line"));
             Assert.True(refused);
             Assert.Equal(Ui.Server.Db.Element("Templates").Elements("Template")
                 .Where(t => (string)t.Element("Active") == "1" && (string)t.Element("Auto" + next.DayOfWeek) == "1").Select(t => (string)t.Element("Description")), second);
         }
 
+    
+
+        // Opens the plan three days ahead in the editor, right after beforeOpening, and closes the
+        // plans list when it shows again.
+        private static void OpenComingPlan(Action beforeOpening, params Func<Form, bool>[] handlers)
+        {
+            DateTime day = DateTime.Today.AddDays(3);
+            int plansShown = 0;
+            Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Dienstpläne"),
+                new Func<Form, bool>[]
+                {
+                    form => form is ShiftPlans && Ui.Do(() =>
+                    {
+                        if (plansShown++ == 0)
+                        {
+                            Ui.Select(form, "ListView1", r => r.Text.EndsWith(day.ToString("dd.MM.yyyy")));
+                            beforeOpening();
+                            Ui.Click(form, "Dienstplan öffnen");
+                        }
+                        else
+                        {
+                            form.Close();
+                        }
+                    })
+                }.Concat(handlers).ToArray());
+        }
+
+        [Fact]
+        public void ADutyOnAMapNoLongerListedKeepsItsMapWhenEdited()
+        {
+            XElement duty = PlanOn(DateTime.Today.AddDays(3)).Element("Shifts").Element("Shift");
+            lock (Ui.Server.Db) duty.SetElementValue("MapID", "9");
+            Ui.Answer = DialogResult.Yes;
+            OpenComingPlan(() => { },
+                form => form is ShiftPlanEdit && Ui.Do(() =>
+                {
+                    Ui.Select(form, "ListView1", r => true);
+                    Ui.Click(form, "Dienstinformationen");
+                    form.Close();
+                }),
+                form => form is ShiftEdit && Ui.Do(() =>
+                {
+                    Ui.Find<TextBox>(form, "txtLine").Text = "56";
+                    Ui.Click(form, "Übernehmen");
+                }));
+            Assert.Equal(new[] { "9", "56" }, new[] { (string)duty.Element("MapID"), (string)duty.Element("Line") });
+        }
+
+        [Fact]
+        public void APlanWhoseDriversTheServerDeniesClosesWithAMessage()
+        {
+            OpenComingPlan(() => Ui.LayOff("Admin", true));
+            Assert.Equal("Abruf der Daten gescheitert.", Ui.Messages[0]);
+        }
     }
 }

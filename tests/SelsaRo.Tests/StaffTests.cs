@@ -247,5 +247,30 @@ namespace SelsaRo.Tests
             Assert.Equal("Der Fahrer wurde entlassen. Die Kündigung wurde ihm per E-Mail zugestellt.", Ui.Messages.Last());
             Assert.DoesNotContain(rows, r => r.StartsWith(member.Name + "|"));
         }
+
+        [Fact]
+        public void ADismissalTheServerDeniesIsNotReportedAsDone()
+        {
+            var member = new Member();
+            member.Unplan();
+            bool asked = false;
+            Ui.Answer = DialogResult.Yes;
+            OpenAccounts(form =>
+            {
+                if (!asked)
+                {
+                    asked = true;
+                    Ui.Select(form, "ListView1", i => i.Text == member.Name);
+                    Ui.LayOff("Admin", true);
+                    Later(form, "Mitarbeiter entlassen");
+                }
+                else
+                {
+                    form.Close();
+                }
+                return true;
+            });
+            Assert.Equal("Der Fahrer konnte nicht entlassen werden.", Ui.Messages.Last());
+        }
     }
 }

@@ -123,7 +123,7 @@ namespace SelsaRo.Tests
         }
 
         [Fact]
-        public void AFolderOfTwoTemplateFilesIsImported()
+        public void AFolderOfTwoTemplateFilesIsImportedWithKeepOpenTickedAndASaveDeniedOnce()
         {
             string folder = Path.Combine(Path.GetTempPath(), "Vorlagen" + Guid.NewGuid().ToString("N").Substring(0, 6));
             Directory.CreateDirectory(folder);
@@ -139,9 +139,15 @@ namespace SelsaRo.Tests
                         listed = Ui.Find<ListView>(form, "ListView1").Items.Cast<ListViewItem>().Select(r => r.Text).ToArray();
                         form.Close();
                     }),
+                    // Keep-open, ticked before the import, is off during it; the first file's save
+                    // is denied once and then repeated.
                     form => form is ShiftTemplateEdit && Ui.Do(() =>
                     {
+                        Ui.Find<CheckBox>(form, "chkKeepOpen").Checked = true;
                         Ui.Click(form, "Import aus Datei");
+                        Ui.LayOff("Admin", true);
+                        Ui.Click(form, "Änderungen übernehmen");
+                        Ui.LayOff("Admin", false);
                         Ui.Click(form, "Änderungen übernehmen");
                         Ui.Click(form, "Änderungen übernehmen");
                     }),
@@ -151,7 +157,8 @@ namespace SelsaRo.Tests
                         Ui.All(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
                     }));
 
-                Assert.Single(Ui.Messages); // the question before the folder; no import hints
+                // The question before the folder and the denial; no import hints.
+                Assert.Equal(new[] { "Möchten Sie zunächst eine Vorlagendatei generieren lassen?", "DENIED" }, Ui.Messages);
                 Assert.Contains("Import Nord", listed);
                 Assert.Contains("Import Berg", listed);
                 XElement nord = Stored("Import Nord"), berg = Stored("Import Berg");

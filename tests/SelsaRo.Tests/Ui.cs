@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using SelsaRo;
 using StandIn;
 using Xunit;
@@ -179,6 +180,13 @@ namespace SelsaRo.Tests
                 yield return c;
                 foreach (Control d in All(c)) yield return d;
             }
+        }
+
+        // Lays the user off in the stand-in's data, or takes him back: while he is laid off,
+        // every script answers him DENIED.
+        public static void LayOff(string name, bool laidOff)
+        {
+            lock (Server.Db) Server.Db.Element("Users").Elements("User").First(u => (string)u.Element("Name") == name).SetElementValue("LaidOff", laidOff ? 1 : 0);
         }
 
         // Logs in through the login window and returns the main window.

@@ -57,7 +57,7 @@ namespace SelsaRo.Tests
         }
 
         [Fact]
-        public void EditingAnEntryFromTheListShowsTheChangeInTheReloadedList()
+        public void EditingAnEntryFromTheListShowsTheChangeInTheReloadedListAfterADeniedSave()
         {
             string name = "Addon " + Guid.NewGuid().ToString("N").Substring(0, 8);
             lock (Ui.Server.Db)
@@ -66,14 +66,16 @@ namespace SelsaRo.Tests
                     new XElement("Image", ""), new XElement("Type", "Karte"), new XElement("WSLink", "https://steamcommunity.com/sharedfiles/filedetails/?id=99"),
                     new XElement("WSID", "99"), new XElement("Author", "Tester"), new XElement("Hidden", "0")));
             }
-            bool opened = false, edited = false, shown = false;
+            bool opened = false, shown = false;
+            int saves = 0;
             Ui.Run(() => Ui.Click(Ui.Login("Admin", "admin123"), "Workshop"), form =>
             {
                 if (form is DriverChangePW) return false;
-                if (form is WorkshopEdit && !edited)
+                // The first save is denied and leaves the dialog open for the second.
+                if (form is WorkshopEdit && saves < 2)
                 {
-                    edited = true;
                     Ui.Find<TextBox>(form, "txtItemName").Text = name;
+                    Ui.LayOff("Admin", saves++ == 0);
                     form.BeginInvoke(new Action(() => Ui.Click(form, "Übernehmen")));
                 }
                 else if (form is WorkshopForm && !opened)
@@ -81,14 +83,14 @@ namespace SelsaRo.Tests
                     opened = true;
                     form.BeginInvoke(new Action(() => Ui.Click(form, "Bearbeiten")));
                 }
-                else if (form is WorkshopForm && edited)
+                else if (form is WorkshopForm && saves > 0)
                 {
                     shown = Ui.All(form).OfType<Label>().Any(l => l.Text == name);
                     form.Close();
                 }
                 return true;
             });
-            Assert.Equal(new[] { "Die Änderungen am Eintrag wurden gespeichert." }, Ui.Messages);
+            Assert.Equal(new[] { "Die Änderungen am Eintrag konnten nicht gespeichert werden.", "Die Änderungen am Eintrag wurden gespeichert." }, Ui.Messages);
             Assert.True(shown);
         }
     }
