@@ -63,8 +63,8 @@ namespace SelsaRo
         private void txtName_TextChanged(object sender, EventArgs e)
         {
             // Both text boxes share this handler. Saving is allowed only when both fields hold
-            // text.
-            if ((txtEMail.TextLength > 0) & (txtName.TextLength > 0))
+            // text besides spaces, as they are sent trimmed.
+            if ((txtEMail.Text.Trim().Length > 0) & (txtName.Text.Trim().Length > 0))
             {
                 // Speichern aktivieren
                 linkSave.Enabled = true;

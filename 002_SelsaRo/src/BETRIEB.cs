@@ -69,6 +69,7 @@ namespace SelsaRo
             {
                 var bru = new System.Drawing.Drawing2D.LinearGradientBrush(p, p2, B_Color3_Dark, B_Color1_Dark);
                 g.FillRectangle(bru, 0, 0, b.Width, b.Height);
+                bru.Dispose();
                 g.Dispose();
                 return b;                
             }
@@ -76,6 +77,7 @@ namespace SelsaRo
             {
                 var bru = new System.Drawing.Drawing2D.LinearGradientBrush(p, p2, B_Color1, B_Color2);
                 g.FillRectangle(bru, 0, 0, b.Width, b.Height);
+                bru.Dispose();
                 g.Dispose();
                 return b;
             }
@@ -93,6 +95,7 @@ namespace SelsaRo
             var p2 = new System.Drawing.Point(0, 1500);
             var bru = new System.Drawing.Drawing2D.LinearGradientBrush(p, p2, B_ColorBar1, B_ColorBar2);
             g.FillRectangle(bru, 0, 0, b.Width, b.Height);
+            bru.Dispose();
             g.Dispose();
             return b;
         }
@@ -109,6 +112,7 @@ namespace SelsaRo
             var p2 = new System.Drawing.Point(0, 1500);
             var bru = new System.Drawing.Drawing2D.LinearGradientBrush(p, p2, B_Color2, B_Color1);
             g.FillRectangle(bru, 0, 0, b.Width, b.Height);
+            bru.Dispose();
             g.Dispose();
             return b;
         }

@@ -153,6 +153,7 @@ namespace SelsaRo
 					frm.CurrentVehicle = ServerGetResultTemp;
 
 					frm.ShowDialog();
+					frm.Dispose();
 
 					LinkActionRunning = false;
 				}
@@ -179,6 +180,7 @@ namespace SelsaRo
 					frm.CurrentShift = ServerGetResultTemp;
 					frm.ShowReportOption = false;
 					frm.ShowDialog();
+					frm.Dispose();
 
 					LinkActionRunning = false;
 
@@ -291,7 +293,7 @@ namespace SelsaRo
 			this.Controls.Add(WebBrowser1);
 			this.DoubleBuffered = false;
 			this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-			this.KeyPreview = false;
+			this.KeyPreview = true;
 			this.MinimizeBox = false;
 			this.Name = "DriverShiftPlan";
 			this.ShowInTaskbar = false;

@@ -313,6 +313,7 @@ namespace SelsaRo
                     {
                         Interaction.MsgBox("Abruf der Daten gescheitert.");
                         Close();
+                        return;
                     }
 
                     var xmlDocument = new XmlDocument();

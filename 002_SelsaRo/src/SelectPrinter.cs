@@ -323,7 +323,9 @@ namespace SelsaRo
                     cbo_printers.Items.Add(printer);
                 }
                 // set last (or default) selected printer
-                cbo_printers.SelectedIndex = cbo_printers.FindString(Document.PrinterSettings.PrinterName);
+                cbo_printers.SelectedIndex = cbo_printers.FindStringExact(Document.PrinterSettings.PrinterName);
+                // Without a listed default printer nothing is chosen, and printing waits for a choice.
+                linkCreate.Enabled = cbo_printers.SelectedIndex > -1;
             }
             // ShiftToPrint must be assigned before the form loads. This line runs on both
             // branches.
@@ -352,10 +354,11 @@ namespace SelsaRo
             var FontPlanName = new Font("Arial", 12);
             var FontPlanNumber = new Font("Lucida Console", 13);
             var FontTripsText = new Font("Lucida Console", 11);
+            var FontTitle = new Font("Arial", 20, FontStyle.Bold);
 
             var n = e.MarginBounds.Y;
             // The title uses fixed page coordinates and does not follow the margins.
-            e.Graphics.DrawString("Dienstauftrag", new Font("Arial", 20, FontStyle.Bold), Brushes.Black, 550, 120);
+            e.Graphics.DrawString("Dienstauftrag", FontTitle, Brushes.Black, 550, 120);
             // Two lines one unit apart form a double rule. The right end mirrors the left margin
             // from the page width.
             e.Graphics.DrawLine(Pens.Black, e.MarginBounds.X, e.MarginBounds.Y + 65, e.PageBounds.Width - e.MarginBounds.X, e.MarginBounds.Y + 65);
@@ -402,12 +405,17 @@ namespace SelsaRo
             e.Graphics.DrawLine(Pens.DimGray, e.MarginBounds.X, n + 40, e.PageBounds.Width - e.MarginBounds.X, n + 40);
             
             n += 80;
-            // The box height is MarginBounds.Height − n, so the box ends at y =
-            // MarginBounds.Height. With 1-inch margins on A4 (827 × 1169), n is 615 here and the
-            // height is 969 − 615 = 354. Details text beyond the box is clipped.
-            e.Graphics.DrawString(ShiftToPrint.Details, FontTripsText, Brushes.Black, new RectangleF(e.MarginBounds.X, n, e.MarginBounds.Width, e.MarginBounds.Height - n));
+            // The box height is MarginBounds.Bottom − n, so the box ends at the bottom margin. With
+            // 1-inch margins on A4 (827 × 1169), n is 615 here and the height is 1069 − 615 = 454.
+            // Details text beyond the box is clipped.
+            e.Graphics.DrawString(ShiftToPrint.Details, FontTripsText, Brushes.Black, new RectangleF(e.MarginBounds.X, n, e.MarginBounds.Width, e.MarginBounds.Bottom - n));
             // The sheet is always a single page, and nothing carries over.
             e.HasMorePages = false;
+            FontText.Dispose();
+            FontPlanName.Dispose();
+            FontPlanNumber.Dispose();
+            FontTripsText.Dispose();
+            FontTitle.Dispose();
         }
 
         // Event: When the user clicks the link, print the shift and close the form.
@@ -425,6 +433,7 @@ namespace SelsaRo
             // The selected index is used directly as an index into InstalledPrinters. This needs
             // an index of 0 or more and the same printer order as when the list was filled.
             Document.PrinterSettings.PrinterName = PrinterSettings.InstalledPrinters[cboPrinters.SelectedIndex];
+            linkCreate.Enabled = true;
         }
     }
 }

@@ -227,6 +227,7 @@ public class ShiftDetails : System.Windows.Forms.Form
             VehicleDetails vehicleDetails = new VehicleDetails();
             vehicleDetails.CurrentVehicle = currentVehicle;
             vehicleDetails.ShowDialog();
+            vehicleDetails.Dispose();
         }
 
         private void linkStartShift_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -79,6 +79,7 @@ namespace SelsaRo
             {
                 Interaction.MsgBox("Abruf der Daten gescheitert.", MsgBoxStyle.OkOnly, null);
                 Close();
+                return;
             }
             try
             {
@@ -401,7 +402,7 @@ namespace SelsaRo
                     linkChangeDriver.Text = "<Auswählen>";
                 }
 
-                // Setting chkDrvANY raises CheckedChanged, which runs chkDrvANY_Click.
+                // Setting chkDrvANY here raises no Click, so showing a shift changes nothing.
                 if (CurrentPlan.ShiftList[i].DriverID == "ANY")
                 {
                     chkDrvANY.Checked = true;
@@ -533,8 +534,8 @@ namespace SelsaRo
         }
 
         /// <summary>
-        /// Wired to CheckedChanged. It only acts when becoming checked, because unchecking happens
-        /// when chkDriverThis is chosen in the same group. An open shift is never real-time.
+        /// Wired to Click, so only the user's choice runs it, not showing a shift. It only acts
+        /// when checked. An open shift is never real-time.
         /// </summary>
         private void chkDrvANY_Click(object sender, EventArgs e)
         {
@@ -803,7 +804,7 @@ namespace SelsaRo
             this.chkDrvANY.TabStop = true;
             this.chkDrvANY.Text = "Fahrer mit erweiterter Fahrerlizenz können diesen Dienst frei übernehmen";
             this.chkDrvANY.UseVisualStyleBackColor = true;
-            this.chkDrvANY.CheckedChanged += new System.EventHandler(this.chkDrvANY_Click);
+            this.chkDrvANY.Click += new System.EventHandler(this.chkDrvANY_Click);
             // 
             // chkDriverThis
             // 

@@ -212,6 +212,7 @@ namespace SelsaRo {
                         lblIncomplete.Visible = true;
                         lblNotDone.Visible = false;
                         lblInProgress.Visible = false;
+                        linkReport.Enabled = false;
                     }
                 } else {
                     linkDetails.Enabled = false;
@@ -230,10 +231,12 @@ namespace SelsaRo {
         private void linkDetails_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             if (ListView1.SelectedIndices.Count > 0) {
                 if (ListView1.SelectedIndices[0] > -1) {
-                    new ShiftDetails() {
+                    using (ShiftDetails details = new ShiftDetails() {
                         CurrentShift = CurrentPlan.ShiftList[ListView1.SelectedIndices[0]],
                         ShowReportOption = true
-                    }.ShowDialog();
+                    }) {
+                        details.ShowDialog();
+                    }
                 }
             }
         }

@@ -1297,11 +1297,14 @@ namespace SelsaRo
 				xmlDocument.XmlResolver = null;
 				xmlDocument.LoadXml(MyProject.Forms.ServerDialog.ReturningValues[0]);
 				XmlElement documentElement = xmlDocument.DocumentElement;
-				new DriverDetails
+				using (DriverDetails driverDetails = new DriverDetails
 				{
 					CurrentDriver = GetDriver.CreateVBDriverFromXMLNode((XmlElement)documentElement.ChildNodes[0], DateTime.MinValue),
 					AdminMode = true
-				}.ShowDialog();
+				})
+				{
+					driverDetails.ShowDialog();
+				}
 			}
 		}
 

@@ -444,6 +444,7 @@ namespace SelsaRo
 						VehicleDetails nVehicleDetails = new VehicleDetails();
 						nVehicleDetails.CurrentVehicle = (TypeVehicle)VehicleList[ListView1.SelectedIndices[0]];
 						nVehicleDetails.ShowDialog();
+						nVehicleDetails.Dispose();
 					}
 				}
 			}

@@ -68,7 +68,9 @@ namespace SelsaRo {
             foreach(string thumb in ThumbnailList) {
                 PictureBox thumb_image = new PictureBox();
                 try {
-                    thumb_image.Image = new Bitmap(new MemoryStream(new System.Net.WebClient().DownloadData(URL + "vehicle_images/" + thumb)));
+                    using(var webClient = new System.Net.WebClient()) {
+                        thumb_image.Image = new Bitmap(new MemoryStream(webClient.DownloadData(URL + "vehicle_images/" + thumb)));
+                    }
                 }
                 catch (Exception ex) {
                     thumb_image.Image = null;
@@ -132,7 +134,7 @@ namespace SelsaRo {
             string thumbName = Conversions.ToString(((LinkLabel)sender).Tag);
             DialogResult r = MessageBox.Show("Möchtest du das Vorschaubild \"" + thumbName + "\" vom Server löschen? Falls dieses bereits Fahrzeugen zugeordnet wurde, haben diese Fahrzeuge ab sofort kein Vorschaubild mehr.", "Vorschaubild löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if(r == DialogResult.Yes) {
-                MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_thumbnail.php", "post", "action=delete&file=" + thumbName) }, true);
+                MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_admin_thumbnail.php", "post", "action=delete&file=" + System.Web.HttpUtility.UrlEncode(thumbName)) }, true);
                 MessageBox.Show("Das Vorschaubild wurde gelöscht.", "Vorschaubild gelöscht", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 UpdateList();
             }

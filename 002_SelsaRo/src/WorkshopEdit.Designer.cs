@@ -130,6 +130,9 @@ namespace SelsaRo
 				try
 				{
 					cboItemType.SelectedItem = EditWorkshop.Type;
+					// A type not in the list selects nothing and throws nothing, so it is thrown here
+					// for the fallback below.
+					if (cboItemType.SelectedIndex < 0) throw new Exception();
 				}
 				catch (Exception ex)
 				{
@@ -457,6 +460,7 @@ namespace SelsaRo
 			this.Controls.Add(this.lblHead);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+			this.KeyPreview = true;
 			this.MaximizeBox = false;
 			this.Name = "WorkshopEdit";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

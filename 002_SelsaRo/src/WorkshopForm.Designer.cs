@@ -100,7 +100,10 @@ namespace SelsaRo
 				PictureBox pbox = new PictureBox();
 				try
 				{
-					pbox.Image = new Bitmap(new MemoryStream(new WebClient().DownloadData(wsItem.Image)));
+					using (WebClient webClient = new WebClient())
+					{
+						pbox.Image = new Bitmap(new MemoryStream(webClient.DownloadData(wsItem.Image)));
+					}
 				}
 				catch (Exception ex)
 				{
@@ -218,7 +221,7 @@ namespace SelsaRo
 			}
 			catch (Exception ex)
 			{
-				
+				MessageBox.Show("Der Eintrag konnte nicht abonniert werden.", "subscribe_failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			
 		}
