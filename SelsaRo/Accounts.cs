@@ -115,7 +115,7 @@ namespace SelsaRo
                 {
                     license = "Normal";
                     licensecol = Color.Green;
-                    if (staffmember.ExtendedLicsense == true)
+                    if (staffmember.ExtendedLicense == true)
                     {
                         license = "Erweitert";
                         licensecol = Color.Blue;

@@ -43,10 +43,10 @@ namespace SelsaRo
             Label3.ForeColor = BETRIEB.B_ColorLightText;
             lblStaffName.Text = CurrentStaff.Name;
             // The combo index encodes the licence level: 0 means not a driver, 1 means a driver,
-            // and 2 means a driver with ExtendedLicsense.
+            // and 2 means a driver with the extended licence.
             if (CurrentStaff.IsDriver)
             {
-                if (CurrentStaff.ExtendedLicsense)
+                if (CurrentStaff.ExtendedLicense)
                 {
                     cboLicense.SelectedItem = cboLicense.Items[2];
                 }

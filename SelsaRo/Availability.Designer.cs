@@ -26,15 +26,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.DaySelectionChanged);
+				EventHandler handler = new EventHandler(this.DaySelectionChanged);
 				if (this._rad0Yes != null)
 				{
-					this._rad0Yes.CheckedChanged -= value2;
+					this._rad0Yes.CheckedChanged -= handler;
 				}
 				this._rad0Yes = value;
 				if (this._rad0Yes != null)
 				{
-					this._rad0Yes.CheckedChanged += value2;
+					this._rad0Yes.CheckedChanged += handler;
 				}
 			}
 		}
@@ -49,15 +49,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.time0_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.time0_LinkClicked);
 				if (this._time0 != null)
 				{
-					this._time0.LinkClicked -= value2;
+					this._time0.LinkClicked -= handler;
 				}
 				this._time0 = value;
 				if (this._time0 != null)
 				{
-					this._time0.LinkClicked += value2;
+					this._time0.LinkClicked += handler;
 				}
 			}
 		}
@@ -170,15 +170,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.time1_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.time1_LinkClicked);
 				if (this._time1 != null)
 				{
-					this._time1.LinkClicked -= value2;
+					this._time1.LinkClicked -= handler;
 				}
 				this._time1 = value;
 				if (this._time1 != null)
 				{
-					this._time1.LinkClicked += value2;
+					this._time1.LinkClicked += handler;
 				}
 			}
 		}
@@ -193,15 +193,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.DaySelectionChanged);
+				EventHandler handler = new EventHandler(this.DaySelectionChanged);
 				if (this._rad1Yes != null)
 				{
-					this._rad1Yes.CheckedChanged -= value2;
+					this._rad1Yes.CheckedChanged -= handler;
 				}
 				this._rad1Yes = value;
 				if (this._rad1Yes != null)
 				{
-					this._rad1Yes.CheckedChanged += value2;
+					this._rad1Yes.CheckedChanged += handler;
 				}
 			}
 		}
@@ -216,15 +216,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.time2_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.time2_LinkClicked);
 				if (this._time2 != null)
 				{
-					this._time2.LinkClicked -= value2;
+					this._time2.LinkClicked -= handler;
 				}
 				this._time2 = value;
 				if (this._time2 != null)
 				{
-					this._time2.LinkClicked += value2;
+					this._time2.LinkClicked += handler;
 				}
 			}
 		}
@@ -239,15 +239,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.DaySelectionChanged);
+				EventHandler handler = new EventHandler(this.DaySelectionChanged);
 				if (this._rad2Yes != null)
 				{
-					this._rad2Yes.CheckedChanged -= value2;
+					this._rad2Yes.CheckedChanged -= handler;
 				}
 				this._rad2Yes = value;
 				if (this._rad2Yes != null)
 				{
-					this._rad2Yes.CheckedChanged += value2;
+					this._rad2Yes.CheckedChanged += handler;
 				}
 			}
 		}
@@ -262,15 +262,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.time3_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.time3_LinkClicked);
 				if (this._time3 != null)
 				{
-					this._time3.LinkClicked -= value2;
+					this._time3.LinkClicked -= handler;
 				}
 				this._time3 = value;
 				if (this._time3 != null)
 				{
-					this._time3.LinkClicked += value2;
+					this._time3.LinkClicked += handler;
 				}
 			}
 		}
@@ -285,15 +285,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.DaySelectionChanged);
+				EventHandler handler = new EventHandler(this.DaySelectionChanged);
 				if (this._rad3Yes != null)
 				{
-					this._rad3Yes.CheckedChanged -= value2;
+					this._rad3Yes.CheckedChanged -= handler;
 				}
 				this._rad3Yes = value;
 				if (this._rad3Yes != null)
 				{
-					this._rad3Yes.CheckedChanged += value2;
+					this._rad3Yes.CheckedChanged += handler;
 				}
 			}
 		}
@@ -308,15 +308,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.time4_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.time4_LinkClicked);
 				if (this._time4 != null)
 				{
-					this._time4.LinkClicked -= value2;
+					this._time4.LinkClicked -= handler;
 				}
 				this._time4 = value;
 				if (this._time4 != null)
 				{
-					this._time4.LinkClicked += value2;
+					this._time4.LinkClicked += handler;
 				}
 			}
 		}
@@ -331,15 +331,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.DaySelectionChanged);
+				EventHandler handler = new EventHandler(this.DaySelectionChanged);
 				if (this._rad4Yes != null)
 				{
-					this._rad4Yes.CheckedChanged -= value2;
+					this._rad4Yes.CheckedChanged -= handler;
 				}
 				this._rad4Yes = value;
 				if (this._rad4Yes != null)
 				{
-					this._rad4Yes.CheckedChanged += value2;
+					this._rad4Yes.CheckedChanged += handler;
 				}
 			}
 		}
@@ -354,15 +354,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.time5_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.time5_LinkClicked);
 				if (this._time5 != null)
 				{
-					this._time5.LinkClicked -= value2;
+					this._time5.LinkClicked -= handler;
 				}
 				this._time5 = value;
 				if (this._time5 != null)
 				{
-					this._time5.LinkClicked += value2;
+					this._time5.LinkClicked += handler;
 				}
 			}
 		}
@@ -377,15 +377,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.DaySelectionChanged);
+				EventHandler handler = new EventHandler(this.DaySelectionChanged);
 				if (this._rad5Yes != null)
 				{
-					this._rad5Yes.CheckedChanged -= value2;
+					this._rad5Yes.CheckedChanged -= handler;
 				}
 				this._rad5Yes = value;
 				if (this._rad5Yes != null)
 				{
-					this._rad5Yes.CheckedChanged += value2;
+					this._rad5Yes.CheckedChanged += handler;
 				}
 			}
 		}
@@ -400,15 +400,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.time6_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.time6_LinkClicked);
 				if (this._time6 != null)
 				{
-					this._time6.LinkClicked -= value2;
+					this._time6.LinkClicked -= handler;
 				}
 				this._time6 = value;
 				if (this._time6 != null)
 				{
-					this._time6.LinkClicked += value2;
+					this._time6.LinkClicked += handler;
 				}
 			}
 		}
@@ -423,15 +423,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.DaySelectionChanged);
+				EventHandler handler = new EventHandler(this.DaySelectionChanged);
 				if (this._rad6Yes != null)
 				{
-					this._rad6Yes.CheckedChanged -= value2;
+					this._rad6Yes.CheckedChanged -= handler;
 				}
 				this._rad6Yes = value;
 				if (this._rad6Yes != null)
 				{
-					this._rad6Yes.CheckedChanged += value2;
+					this._rad6Yes.CheckedChanged += handler;
 				}
 			}
 		}
@@ -446,15 +446,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.LinkLabel7_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.LinkLabel7_LinkClicked);
 				if (this._LinkLabel7 != null)
 				{
-					this._LinkLabel7.LinkClicked -= value2;
+					this._LinkLabel7.LinkClicked -= handler;
 				}
 				this._LinkLabel7 = value;
 				if (this._LinkLabel7 != null)
 				{
-					this._LinkLabel7.LinkClicked += value2;
+					this._LinkLabel7.LinkClicked += handler;
 				}
 			}
 		}
@@ -619,15 +619,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler mapsSelect_LinkClicked = new LinkLabelLinkClickedEventHandler(this.mapsSelect_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.mapsSelect_LinkClicked);
 				if (this._mapsSelect != null)
 				{
-					this._mapsSelect.LinkClicked -= mapsSelect_LinkClicked;
+					this._mapsSelect.LinkClicked -= handler;
 				}
 				this._mapsSelect = value;
 				if (this._mapsSelect != null)
 				{
-					this._mapsSelect.LinkClicked += mapsSelect_LinkClicked;
+					this._mapsSelect.LinkClicked += handler;
 				}
 			}
 		}

@@ -184,9 +184,8 @@ namespace SelsaRo
             // list.
             CurrentDriver.ExcludedMaps.Clear();
 
-            foreach (var RESULT_loopVariable in My.MyProject.Forms.AvailabilityMapSelect.RESULT)
+            foreach (int MapIndex in My.MyProject.Forms.AvailabilityMapSelect.RESULT)
             {
-                int MapIndex = RESULT_loopVariable;
                 CurrentDriver.ExcludedMaps.Add(MapIndex);
             }
         }

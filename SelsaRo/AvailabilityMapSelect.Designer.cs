@@ -154,16 +154,16 @@ namespace SelsaRo
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.Windows.Forms.LinkLabelLinkClickedEventHandler value_1 = new System.Windows.Forms.LinkLabelLinkClickedEventHandler(linkSave_LinkClicked);
+                System.Windows.Forms.LinkLabelLinkClickedEventHandler handler = new System.Windows.Forms.LinkLabelLinkClickedEventHandler(linkSave_LinkClicked);
                 if (_linkSave is not null)
                 {
-                    _linkSave.LinkClicked -= value_1;
+                    _linkSave.LinkClicked -= handler;
                 }
 
                 _linkSave = value;
                 if (_linkSave is not null)
                 {
-                    _linkSave.LinkClicked += value_1;
+                    _linkSave.LinkClicked += handler;
                 }
             }
         }

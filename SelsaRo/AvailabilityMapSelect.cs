@@ -34,16 +34,14 @@ namespace SelsaRo
             }
 
             listMaps.Items.Clear();
-            var loopTo = MyProject.Forms.Form1.MapList.Count - 1;
             int i;
-            for (i = 0; i <= loopTo; i = System.Convert.ToInt32(i + 1))
+            for (i = 0; i <= MyProject.Forms.Form1.MapList.Count - 1; i++)
             {
                 // A map starts checked unless its ID is in Driver.ExcludedMaps, so an empty list
                 // leaves every map checked.
                 bool Selection = true;
-                var loopTo1 = Driver.ExcludedMaps.Count - 1;
                 int j;
-                for (j = 0; j <= loopTo1; j = System.Convert.ToInt32(j + 1))
+                for (j = 0; j <= Driver.ExcludedMaps.Count - 1; j++)
                 {
                     if (Driver.ExcludedMaps[j] == System.Convert.ToDouble(MyProject.Forms.Form1.MapList[i].ID))
                         Selection = false;
@@ -58,20 +56,18 @@ namespace SelsaRo
             // RESULT ends up holding the IDs of the unchecked maps. This relies on the rows being
             // in MapList order, which is how Load adds them.
             RESULT.Clear();
-            var loopTo = MyProject.Forms.Form1.MapList.Count - 1;
             int i;
-            for (i = 0; i <= loopTo; i = System.Convert.ToInt32(i + 1))
+            for (i = 0; i <= MyProject.Forms.Form1.MapList.Count - 1; i++)
             {
                 RESULT.Add(System.Convert.ToInt32(MyProject.Forms.Form1.MapList[i].ID));
             }
 
-            var loopTo1 = listMaps.CheckedIndices.Count - 1;
             // Remove from the highest checked index down so earlier removals don't shift later
             // ones. With IDs 10, 20, 30 and rows 0 and 2 checked, 30 then 10 go and RESULT is
             // [20].
-            for (i = System.Convert.ToInt32(loopTo1); i >= 0; i = System.Convert.ToInt32(i + -1))
+            for (i = listMaps.CheckedIndices.Count - 1; i >= 0; i--)
             {
-                RESULT.RemoveAt(listMaps.CheckedIndices[System.Convert.ToInt32(i)]);
+                RESULT.RemoveAt(listMaps.CheckedIndices[i]);
             }
 
             DialogResult = System.Windows.Forms.DialogResult.OK;

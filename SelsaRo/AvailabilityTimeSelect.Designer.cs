@@ -175,16 +175,16 @@ namespace SelsaRo
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.Windows.Forms.LinkLabelLinkClickedEventHandler value_1 = new System.Windows.Forms.LinkLabelLinkClickedEventHandler(linkSave_LinkClicked);
+                System.Windows.Forms.LinkLabelLinkClickedEventHandler handler = new System.Windows.Forms.LinkLabelLinkClickedEventHandler(linkSave_LinkClicked);
                 if (_linkSave is not null)
                 {
-                    _linkSave.LinkClicked -= value_1;
+                    _linkSave.LinkClicked -= handler;
                 }
 
                 _linkSave = value;
                 if (_linkSave is not null)
                 {
-                    _linkSave.LinkClicked += value_1;
+                    _linkSave.LinkClicked += handler;
                 }
             }
         }
@@ -249,16 +249,16 @@ namespace SelsaRo
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = new EventHandler(cboFrom_SelectedIndexChanged);
+                EventHandler handler = new EventHandler(cboFrom_SelectedIndexChanged);
                 if (_cboFrom is not null)
                 {
-                    _cboFrom.SelectedIndexChanged -= value_1;
+                    _cboFrom.SelectedIndexChanged -= handler;
                 }
 
                 _cboFrom = value;
                 if (_cboFrom is not null)
                 {
-                    _cboFrom.SelectedIndexChanged += value_1;
+                    _cboFrom.SelectedIndexChanged += handler;
                 }
             }
         }
@@ -291,16 +291,16 @@ namespace SelsaRo
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_1 = new EventHandler(cboTo_SelectedIndexChanged);
+                EventHandler handler = new EventHandler(cboTo_SelectedIndexChanged);
                 if (_cboTo is not null)
                 {
-                    _cboTo.SelectedIndexChanged -= value_1;
+                    _cboTo.SelectedIndexChanged -= handler;
                 }
 
                 _cboTo = value;
                 if (_cboTo is not null)
                 {
-                    _cboTo.SelectedIndexChanged += value_1;
+                    _cboTo.SelectedIndexChanged += handler;
                 }
             }
         }

@@ -59,20 +59,17 @@ namespace SelsaRo
             cbo.Items.Clear();
             int i = 0;
             int CurrentIndex = 0;
-            var loopTo = MaxHour;
             // With the arguments from Load, this gives 0:00 to 23:50 in ten-minute steps, 144
             // entries. The index is hour × 6 + minute / 10, so 7:30 is index 45.
-            for (int h = StartHour, loopTo1 = System.Convert.ToInt32(loopTo); h <= loopTo1; h++)
+            for (int h = StartHour; h <= MaxHour; h++)
             {
-                var loopTo2 = MaxMinute;
-                int m;
-                for (m = StartMinute; m <= loopTo2; m = m + 10)
+                for (int m = StartMinute; m <= MaxMinute; m = m + 10)
                 {
                     cbo.Items.Add(System.Convert.ToString(h) + ":" + AddLeadingZero(m));
                     // & binds tighter than |, so this reads as a From match or a To match.
                     if (FromOrTo == 0 & h == CurrentDay.FromHour & m == CurrentDay.FromMinute | FromOrTo == 1 & h == CurrentDay.ToHour & m == CurrentDay.ToMinute)
                         CurrentIndex = i;
-                    i = System.Convert.ToInt32(i + 1);
+                    i++;
                 }
             }
 

@@ -147,10 +147,10 @@ namespace SelsaRo
 					XMLDoc.XmlResolver = null;
 					XMLDoc.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
 
-					TypeVehicle ServerGetResultTemp = GetVehicle.CreateVBVehicleFromXMLNode((System.Xml.XmlElement)XMLDoc.DocumentElement.ChildNodes[0]);
+					TypeVehicle Vehicle = GetVehicle.CreateVBVehicleFromXMLNode((System.Xml.XmlElement)XMLDoc.DocumentElement.ChildNodes[0]);
 
 					VehicleDetails frm = new VehicleDetails();
-					frm.CurrentVehicle = ServerGetResultTemp;
+					frm.CurrentVehicle = Vehicle;
 
 					frm.ShowDialog();
 					frm.Dispose();
@@ -174,10 +174,10 @@ namespace SelsaRo
 					XMLDoc.XmlResolver = null;
 					XMLDoc.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
 
-					TypeShiftPlanned ServerGetResultTemp = GetShift.CreateVBShiftFromXMLNode((System.Xml.XmlElement)XMLDoc.DocumentElement.ChildNodes[0]);
+					TypeShiftPlanned Shift = GetShift.CreateVBShiftFromXMLNode((System.Xml.XmlElement)XMLDoc.DocumentElement.ChildNodes[0]);
 
 					ShiftDetails frm = new ShiftDetails();
-					frm.CurrentShift = ServerGetResultTemp;
+					frm.CurrentShift = Shift;
 					frm.ShowReportOption = false;
 					frm.ShowDialog();
 					frm.Dispose();

@@ -3,9 +3,7 @@ using System.Xml;
 
 namespace SelsaRo
 {
-    #pragma warning disable CS0105 // Using directive for namespace 'Microsoft.VisualBasic.CompilerServices' appeared previously in this namespace
     using Microsoft.VisualBasic.CompilerServices;
-#pragma warning restore CS0105 // Using directive for namespace 'Microsoft.VisualBasic.CompilerServices' appeared previously in this namespace
 
     [StandardModule]
     sealed class GetDriver
@@ -43,16 +41,14 @@ namespace SelsaRo
                     newDriver.Available = false;
                 }
             }
-            foreach (var _crashnode in drivernode["Crashes"].ChildNodes)
+            foreach (XmlElement _crashnode in drivernode["Crashes"].ChildNodes)
             {
                 TypeCrash _crash = new TypeCrash();
-                // VB late binding matches member names regardless of case, so "InnerText" and
-                // "innertext" both read the same property.
-                _crash.DateString = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateIndexGet(_crashnode, new object[] { "Timestamp" }, null), null, "InnerText", new object[] { }, null, null, null));
+                _crash.DateString = _crashnode["Timestamp"].InnerText;
                 // Crash records carry no driver field of their own, so each one is attributed to
                 // this driver.
                 _crash.ResponsibleDriver = newDriver.ID;
-                _crash.Description = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateIndexGet(_crashnode, new object[] { "Description" }, null), null, "innertext", new object[] { }, null, null, null));
+                _crash.Description = _crashnode["Description"].InnerText;
                 newDriver.Accidents.Add(_crash);
             }
             // The count of listed records wins. The server's summary field is read only when the
@@ -154,11 +150,11 @@ namespace SelsaRo
             // least seven entries.
             do
             {
-                string _compare1 = drivernode["Drv" + Conversions.ToString(_index) + "From"].InnerText;
-                string _compare2 = drivernode["Drv" + Conversions.ToString(_index) + "To"].InnerText;
+                string _timeFrom = drivernode["Drv" + Conversions.ToString(_index) + "From"].InnerText;
+                string _timeTo = drivernode["Drv" + Conversions.ToString(_index) + "To"].InnerText;
                 newDriver.Availability[_index] = new TypeAvailableTimecouple();
                 // An empty or blank From leaves the slot unset, and To is then not read.
-                if (_compare1.Trim().Length < 1)
+                if (_timeFrom.Trim().Length < 1)
                 {
                     newDriver.Availability[_index].IsSet = false;
                 }
@@ -167,10 +163,10 @@ namespace SelsaRo
                     newDriver.Availability[_index].IsSet = true;
                     // Times are "HHMM": "0730" gives hour 7, minute 30. When From is set, To must
                     // also have at least four characters.
-                    newDriver.Availability[_index].FromHour = Convert.ToInt32(_compare1.Substring(0, 2));
-                    newDriver.Availability[_index].FromMinute = Convert.ToInt32(_compare1.Substring(2, 2));
-                    newDriver.Availability[_index].ToHour = Convert.ToInt32(_compare2.Substring(0, 2));
-                    newDriver.Availability[_index].ToMinute = Convert.ToInt32(_compare2.Substring(2, 2));
+                    newDriver.Availability[_index].FromHour = Convert.ToInt32(_timeFrom.Substring(0, 2));
+                    newDriver.Availability[_index].FromMinute = Convert.ToInt32(_timeFrom.Substring(2, 2));
+                    newDriver.Availability[_index].ToHour = Convert.ToInt32(_timeTo.Substring(0, 2));
+                    newDriver.Availability[_index].ToMinute = Convert.ToInt32(_timeTo.Substring(2, 2));
                 }
                 _index = checked(_index + 1);
             } while (_index <= 6);

@@ -2,9 +2,7 @@ using System.Xml;
 
 namespace SelsaRo
 {
-    #pragma warning disable CS0105 // Using directive for namespace 'Microsoft.VisualBasic.CompilerServices' appeared previously in this namespace
     using Microsoft.VisualBasic.CompilerServices;
-#pragma warning restore CS0105 // Using directive for namespace 'Microsoft.VisualBasic.CompilerServices' appeared previously in this namespace
 
     [StandardModule]
     sealed class GetHolidays

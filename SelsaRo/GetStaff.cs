@@ -4,9 +4,7 @@ using System.Xml;
 
 namespace SelsaRo
 {
-    #pragma warning disable CS0105 // Using directive for namespace 'Microsoft.VisualBasic.CompilerServices' appeared previously in this namespace
     using Microsoft.VisualBasic.CompilerServices;
-#pragma warning restore CS0105 // Using directive for namespace 'Microsoft.VisualBasic.CompilerServices' appeared previously in this namespace
 
     [StandardModule]
     sealed class GetStaff
@@ -23,7 +21,7 @@ namespace SelsaRo
             _staff.EMail = staffnode["EMail"].InnerText;
             _staff.IsDriver = Convert.ToBoolean(Convert.ToInt32(staffnode["IsDriver"].InnerText));
             _staff.IsSystemUser = Convert.ToBoolean(Convert.ToInt32(staffnode["IsSystemUser"].InnerText));
-            _staff.ExtendedLicsense = Convert.ToBoolean(Convert.ToInt32(staffnode["ExtendedLicense"].InnerText));
+            _staff.ExtendedLicense = Convert.ToBoolean(Convert.ToInt32(staffnode["ExtendedLicense"].InnerText));
             _staff.ShiftsStr = staffnode["ShiftAmount"].InnerText;
             // The dot decimal mark is swapped for a comma, as for drivers: "87.5" becomes "87,5".
             _staff.ShiftsPercentStr = staffnode["ShiftDonePercentage"].InnerText.Replace(".", ",");

@@ -54,17 +54,17 @@ namespace SelsaRo
             // Every child of the root must be an element with ID and Name children.
             foreach (XmlElement Entry in root.ChildNodes)
             {
-                var TypeIDNameConnect = new TypeIDNameConnect();
-                TypeIDNameConnect.ID = Entry["ID"].InnerText;
-                TypeIDNameConnect.Name = Entry["Name"].InnerText;
-                DriverList.Add(TypeIDNameConnect);
+                var Driver = new TypeIDNameConnect();
+                Driver.ID = Entry["ID"].InnerText;
+                Driver.Name = Entry["Name"].InnerText;
+                DriverList.Add(Driver);
             }
 
             cboDriver.Items.Clear();
-            foreach (TypeIDNameConnect TempCategory in DriverList)
+            foreach (TypeIDNameConnect Driver in DriverList)
             {
-                cboDriver.Items.Add(TempCategory.Name);
-                if ((DriverID ?? "") != "" & (TempCategory.ID ?? "") == (DriverID ?? ""))
+                cboDriver.Items.Add(Driver.Name);
+                if ((DriverID ?? "") != "" & (Driver.ID ?? "") == (DriverID ?? ""))
                 {
                     cboDriver.SelectedItem = cboDriver.Items[cboDriver.Items.Count - 1];
                 }

@@ -102,16 +102,16 @@ namespace SelsaRo
             {
                 // When the control is replaced, its handler moves from the old instance to the new
                 // one. This keeps a click from firing twice.
-                LinkLabelLinkClickedEventHandler value_LinkClicked = this.linkCreate_LinkClicked;
+                LinkLabelLinkClickedEventHandler handler = this.linkCreate_LinkClicked;
                 if (_linkCreate != null)
                 {
-                    _linkCreate.LinkClicked -= value_LinkClicked;
+                    _linkCreate.LinkClicked -= handler;
                 }
 
                 _linkCreate = value;
                 if (_linkCreate != null)
                 {
-                    _linkCreate.LinkClicked += value_LinkClicked;
+                    _linkCreate.LinkClicked += handler;
                 }
             }
         }
@@ -128,16 +128,16 @@ namespace SelsaRo
             [MethodImplAttribute(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value_SelectedIndexChanged = this.cboPrinters_SelectedIndexChanged;
+                EventHandler handler = this.cboPrinters_SelectedIndexChanged;
                 if (_cboPrinters != null)
                 {
-                    _cboPrinters.SelectedIndexChanged -= value_SelectedIndexChanged;
+                    _cboPrinters.SelectedIndexChanged -= handler;
                 }
 
                 _cboPrinters = value;
                 if (_cboPrinters != null)
                 {
-                    _cboPrinters.SelectedIndexChanged += value_SelectedIndexChanged;
+                    _cboPrinters.SelectedIndexChanged += handler;
                 }
             }
         }

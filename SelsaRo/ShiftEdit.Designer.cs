@@ -102,15 +102,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.linkSave_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.linkSave_LinkClicked);
 				if (this._linkSave != null)
 				{
-					this._linkSave.LinkClicked -= value2;
+					this._linkSave.LinkClicked -= handler;
 				}
 				this._linkSave = value;
 				if (this._linkSave != null)
 				{
-					this._linkSave.LinkClicked += value2;
+					this._linkSave.LinkClicked += handler;
 				}
 			}
 		}
@@ -215,15 +215,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.txtDescription_TextChanged);
+				EventHandler handler = new EventHandler(this.txtDescription_TextChanged);
 				if (this._txtDescription != null)
 				{
-					this._txtDescription.TextChanged -= value2;
+					this._txtDescription.TextChanged -= handler;
 				}
 				this._txtDescription = value;
 				if (this._txtDescription != null)
 				{
-					this._txtDescription.TextChanged += value2;
+					this._txtDescription.TextChanged += handler;
 				}
 			}
 		}

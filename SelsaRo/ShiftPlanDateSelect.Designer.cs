@@ -41,16 +41,16 @@ namespace SelsaRo
             [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                global::System.Windows.Forms.LinkLabelLinkClickedEventHandler value2 = linkCreate_LinkClicked;
+                global::System.Windows.Forms.LinkLabelLinkClickedEventHandler handler = linkCreate_LinkClicked;
                 if (_linkCreate != null)
                 {
-                    _linkCreate.LinkClicked -= value2;
+                    _linkCreate.LinkClicked -= handler;
                 }
 
                 _linkCreate = value;
                 if (_linkCreate != null)
                 {
-                    _linkCreate.LinkClicked += value2;
+                    _linkCreate.LinkClicked += handler;
                 }
             }
         }
@@ -61,16 +61,16 @@ namespace SelsaRo
             [global::System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = cboDates_SelectedIndexChanged;
+                EventHandler handler = cboDates_SelectedIndexChanged;
                 if (_cboDates != null)
                 {
-                    _cboDates.SelectedIndexChanged -= value2;
+                    _cboDates.SelectedIndexChanged -= handler;
                 }
 
                 _cboDates = value;
                 if (_cboDates != null)
                 {
-                    _cboDates.SelectedIndexChanged += value2;
+                    _cboDates.SelectedIndexChanged += handler;
                 }
             }
         }

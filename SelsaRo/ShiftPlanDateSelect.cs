@@ -131,12 +131,12 @@ namespace SelsaRo
 
             // This drops the placeholder items loaded from resources.
             cboDates.Items.Clear();
-            int num = 0;
+            int index = 0;
             do
             {
-                // The list starts tomorrow, not today. num runs 0 to 14, so index 0 is today + 1
+                // The list starts tomorrow, not today. index runs 0 to 14, so index 0 is today + 1
                 // and index 14 is today + 15, fifteen days in all.
-                DateTime dateTime = DateTime.Today.AddDays(checked(num + 1));
+                DateTime dateTime = DateTime.Today.AddDays(index + 1);
                 string item = "";
                 switch (dateTime.DayOfWeek)
                 {
@@ -166,10 +166,10 @@ namespace SelsaRo
                 // Weekday names are always German, but the month name in "dd. MMMM yyyy" follows
                 // the current culture.
                 cboDates.Items.Add(item + ", " + dateTime.ToString("dd. MMMM yyyy"));
-                num = checked(num + 1);
-            } while (num <= 14);
+                index++;
+            } while (index <= 14);
 
-            cboDates.SelectedItem = RuntimeHelpers.GetObjectValue(cboDates.Items[0]);
+            cboDates.SelectedItem = cboDates.Items[0];
             // The handler ignores sender and args, so null is passed.
             cboDates_SelectedIndexChanged(null, null);
         }
@@ -178,17 +178,17 @@ namespace SelsaRo
         {
             // The offset here must match the list built on load: day = index + 1. Only the date
             // part is compared, so the time of day in Now does not matter.
-            DateTime dateTime = DateTime.Now.AddDays(checked(cboDates.SelectedIndex + 1));
-            bool flag = false;
+            DateTime dateTime = DateTime.Now.AddDays(cboDates.SelectedIndex + 1);
+            bool planExists = false;
             foreach (DayShiftPlan dayShift in My.MyProject.Forms.ShiftPlans.DayShiftList)
             {
                 if (DateTime.Compare(dayShift.PlannedDate.Date, dateTime.Date) == 0)
                 {
-                    flag = true;
+                    planExists = true;
                 }
             }
 
-            if (flag)
+            if (planExists)
             {
                 lblPlanExists.Visible = true;
                 // The link is disabled so a second plan cannot be created for a day that already
@@ -206,10 +206,7 @@ namespace SelsaRo
 
         private void linkCreate_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string text = "";
-            DateTime dateTime = DateTime.Today;
-            dateTime = dateTime.Date;
-            DayShiftPlan currentPlan = new DayShiftPlan(text, dateTime.AddDays(checked(cboDates.SelectedIndex + 1)), false, false, false);
+            DayShiftPlan currentPlan = new DayShiftPlan("", DateTime.Today.AddDays(cboDates.SelectedIndex + 1), false, false, false);
             My.MyProject.Forms.ShiftPlanEdit.CurrentPlan = currentPlan;
             My.MyProject.Forms.ShiftPlanEdit.CurrentMode = ShiftPlanEdit.Modus.Create;
             My.MyProject.Forms.ShiftPlanEdit.ShowDialog();

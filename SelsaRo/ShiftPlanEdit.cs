@@ -151,16 +151,16 @@ namespace SelsaRo
                         Jobs[0] = new ServerContactJob("client_admin_dayshiftplan_new_save.php", "post", "&date_year=" + CurrentPlan.PlannedDate.Year + "&date_month=" + CurrentPlan.PlannedDate.Month + "&date_day=" + CurrentPlan.PlannedDate.Day, 0);
                         for (int i = 0; i <= CurrentPlan.ShiftList.Count - 1; i++)
                         {
-                            TypeShiftPlanned ICal = CurrentPlan.ShiftList[i];
-                            Jobs[i + 1] = new ServerContactJob("client_admin_shift.php", "post", "action=new_save&map_id=" + ICal.MapID +
-                                                                                                    "&line=" + HttpUtility.UrlEncode(ICal.Line) +
-                                                                                                    "&description=" + HttpUtility.UrlEncode(ICal.Description) +
-                                                                                                    "&details=" + HttpUtility.UrlEncode(ICal.Details) +
-                                                                                                    "&time_from=" + ICal.TimeFrom +
-                                                                                                    "&time_to=" + ICal.TimeTo +
-                                                                                                    "&assigned_driver_id=" + ICal.DriverID +
-                                                                                                    "&assigned_wagennummer=" + ICal.Wagennummer +
-                                                                                                    "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
+                            TypeShiftPlanned Shift = CurrentPlan.ShiftList[i];
+                            Jobs[i + 1] = new ServerContactJob("client_admin_shift.php", "post", "action=new_save&map_id=" + Shift.MapID +
+                                                                                                    "&line=" + HttpUtility.UrlEncode(Shift.Line) +
+                                                                                                    "&description=" + HttpUtility.UrlEncode(Shift.Description) +
+                                                                                                    "&details=" + HttpUtility.UrlEncode(Shift.Details) +
+                                                                                                    "&time_from=" + Shift.TimeFrom +
+                                                                                                    "&time_to=" + Shift.TimeTo +
+                                                                                                    "&assigned_driver_id=" + Shift.DriverID +
+                                                                                                    "&assigned_wagennummer=" + Shift.Wagennummer +
+                                                                                                    "&realtime=" + Convert.ToInt32(Shift.RealTime), 0);
                         }
 
                         My.MyProject.Forms.ServerDialog.ContactServer(Jobs, true);
@@ -170,23 +170,20 @@ namespace SelsaRo
                     {
                         // In edit mode there is one job per shift, in list order, and every shift
                         // is sent again whether it changed or not.
-                        ServerContactJob[] Jobs = new ServerContactJob[CurrentPlan.ShiftList.Count - 1 + 1];
+                        ServerContactJob[] Jobs = new ServerContactJob[CurrentPlan.ShiftList.Count];
+                        for (int i = 0; i <= CurrentPlan.ShiftList.Count - 1; i++)
                         {
-                            int loopTo = CurrentPlan.ShiftList.Count - 1;
-                            for (int i = 0; i <= loopTo; i++)
+                            TypeShiftPlanned Shift = CurrentPlan.ShiftList[i];
+                            // A "?????" ID means the shift was added on this client. It is
+                            // created under the existing plan via plan_id; all others are
+                            // updated by their ID.
+                            if (Shift.ID == "?????")
                             {
-                                TypeShiftPlanned ICal = CurrentPlan.ShiftList[i];
-                                // A "?????" ID means the shift was added on this client. It is
-                                // created under the existing plan via plan_id; all others are
-                                // updated by their ID.
-                                if (ICal.ID == "?????")
-                                {
-                                    Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=new_save&plan_id=" + CurrentPlan.ID + "&map_id=" + ICal.MapID + "&line=" + HttpUtility.UrlEncode(ICal.Line) + "&description=" + HttpUtility.UrlEncode(ICal.Description) + "&details=" + HttpUtility.UrlEncode(ICal.Details) + "&time_from=" + ICal.TimeFrom + "&time_to=" + ICal.TimeTo + "&assigned_driver_id=" + ICal.DriverID + "&assigned_wagennummer=" + ICal.Wagennummer + "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
-                                }
-                                else
-                                {
-                                    Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=edit_save&id=" + ICal.ID + "&map_id=" + ICal.MapID + "&line=" + HttpUtility.UrlEncode(ICal.Line) + "&description=" + HttpUtility.UrlEncode(ICal.Description) + "&details=" + HttpUtility.UrlEncode(ICal.Details) + "&time_from=" + ICal.TimeFrom + "&time_to=" + ICal.TimeTo + "&assigned_driver_id=" + ICal.DriverID + "&assigned_wagennummer=" + ICal.Wagennummer + "&realtime=" + Convert.ToInt32(ICal.RealTime), 0);
-                                }
+                                Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=new_save&plan_id=" + CurrentPlan.ID + "&map_id=" + Shift.MapID + "&line=" + HttpUtility.UrlEncode(Shift.Line) + "&description=" + HttpUtility.UrlEncode(Shift.Description) + "&details=" + HttpUtility.UrlEncode(Shift.Details) + "&time_from=" + Shift.TimeFrom + "&time_to=" + Shift.TimeTo + "&assigned_driver_id=" + Shift.DriverID + "&assigned_wagennummer=" + Shift.Wagennummer + "&realtime=" + Convert.ToInt32(Shift.RealTime), 0);
+                            }
+                            else
+                            {
+                                Jobs[i] = new ServerContactJob("client_admin_shift.php", "post", "action=edit_save&id=" + Shift.ID + "&map_id=" + Shift.MapID + "&line=" + HttpUtility.UrlEncode(Shift.Line) + "&description=" + HttpUtility.UrlEncode(Shift.Description) + "&details=" + HttpUtility.UrlEncode(Shift.Details) + "&time_from=" + Shift.TimeFrom + "&time_to=" + Shift.TimeTo + "&assigned_driver_id=" + Shift.DriverID + "&assigned_wagennummer=" + Shift.Wagennummer + "&realtime=" + Convert.ToInt32(Shift.RealTime), 0);
                             }
                         }
 
@@ -472,13 +469,7 @@ namespace SelsaRo
             }
             // With no server-side shifts among the indices this array is empty and ContactServer
             // gets zero jobs.
-            ServerContactJob[] Jobs2 = new ServerContactJob[Jobs.Count - 1 + 1];
-            {
-                int loopTo = Jobs2.Length - 1;
-                for (int i = 0; i <= loopTo; i++)
-                    Jobs2[i] = Jobs[i];
-            }
-            My.MyProject.Forms.ServerDialog.ContactServer(Jobs2, true);
+            My.MyProject.Forms.ServerDialog.ContactServer(Jobs.ToArray(), true);
 
         }
 

@@ -339,16 +339,16 @@ namespace SelsaRo {
             get { return this._ListView1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                System.EventHandler eventHandler = this.ListView1_SelectedIndexChanged;
-                System.EventHandler eventHandler1 = this.ListView1_DoubleClick;
+                System.EventHandler selectionHandler = this.ListView1_SelectedIndexChanged;
+                System.EventHandler doubleClickHandler = this.ListView1_DoubleClick;
                 if ((this._ListView1 != null)) {
-                    this._ListView1.SelectedIndexChanged -= eventHandler;
-                    this._ListView1.DoubleClick -= eventHandler1;
+                    this._ListView1.SelectedIndexChanged -= selectionHandler;
+                    this._ListView1.DoubleClick -= doubleClickHandler;
                 }
                 this._ListView1 = value;
                 if ((this._ListView1 != null)) {
-                    this._ListView1.SelectedIndexChanged += eventHandler;
-                    this._ListView1.DoubleClick += eventHandler1;
+                    this._ListView1.SelectedIndexChanged += selectionHandler;
+                    this._ListView1.DoubleClick += doubleClickHandler;
                 }
             }
         }

@@ -1,7 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -393,15 +392,15 @@ namespace SelsaRo
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(this.listDamages_DoubleClick);
+                EventHandler handler = new EventHandler(this.listDamages_DoubleClick);
                 if (this._listDamages != null)
                 {
-                    this._listDamages.DoubleClick -= value2;
+                    this._listDamages.DoubleClick -= handler;
                 }
                 this._listDamages = value;
                 if (this._listDamages != null)
                 {
-                    this._listDamages.DoubleClick += value2;
+                    this._listDamages.DoubleClick += handler;
                 }
             }
         }
@@ -623,15 +622,15 @@ namespace SelsaRo
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(this.listDelays_DoubleClick);
+                EventHandler handler = new EventHandler(this.listDelays_DoubleClick);
                 if (this._listDelays != null)
                 {
-                    this._listDelays.DoubleClick -= value2;
+                    this._listDelays.DoubleClick -= handler;
                 }
                 this._listDelays = value;
                 if (this._listDelays != null)
                 {
-                    this._listDelays.DoubleClick += value2;
+                    this._listDelays.DoubleClick += handler;
                 }
             }
         }
@@ -671,15 +670,15 @@ namespace SelsaRo
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(this.listAccidents_DoubleClick);
+                EventHandler handler = new EventHandler(this.listAccidents_DoubleClick);
                 if (this._listAccidents != null)
                 {
-                    this._listAccidents.DoubleClick -= value2;
+                    this._listAccidents.DoubleClick -= handler;
                 }
                 this._listAccidents = value;
                 if (this._listAccidents != null)
                 {
-                    this._listAccidents.DoubleClick += value2;
+                    this._listAccidents.DoubleClick += handler;
                 }
             }
         }
@@ -780,109 +779,47 @@ namespace SelsaRo
             xmlDocument.XmlResolver = null;
             xmlDocument.LoadXml(SelsaRo.My.MyProject.Forms.ServerDialog.ReturningValues[0]);
             XmlElement documentElement = xmlDocument.DocumentElement;
-            bool hasChildNodes = documentElement.HasChildNodes;
-            if (hasChildNodes)
+            if (documentElement.HasChildNodes)
             {
-                IEnumerator enumerator = documentElement.ChildNodes.GetEnumerator();
-                try
+                foreach (XmlElement delay in documentElement.ChildNodes)
                 {
-                    while (enumerator.MoveNext())
-                    {
-                        XmlElement xmlElement = (XmlElement)enumerator.Current;
-                        this.DelayList.Add(xmlElement.InnerText);
-                    }
-                }
-                finally
-                {
-                    IDisposable disposable = enumerator as IDisposable;
-                    bool flag = disposable != null;
-                    if (flag)
-                    {
-                        disposable.Dispose();
-                    }
+                    this.DelayList.Add(delay.InnerText);
                 }
             }
             xmlDocument.LoadXml(SelsaRo.My.MyProject.Forms.ServerDialog.ReturningValues[1]);
             documentElement = xmlDocument.DocumentElement;
-            hasChildNodes = documentElement.HasChildNodes;
-            if (hasChildNodes)
+            if (documentElement.HasChildNodes)
             {
-                IEnumerator enumerator2 = documentElement.ChildNodes.GetEnumerator();
-                try
+                foreach (XmlElement damage in documentElement.ChildNodes)
                 {
-                    while (enumerator2.MoveNext())
+                    this.DamageList.Add(new VehicleDamage
                     {
-                        XmlElement xmlElement2 = (XmlElement)enumerator2.Current;
-                        VehicleDamage item = new VehicleDamage
-                        {
-                            DamageDescription = xmlElement2["Description"].InnerText,
-                            Fixed = Convert.ToBoolean(Convert.ToInt32(xmlElement2["Fixed"].InnerText)),
-                            FixedComment = xmlElement2["FixedComment"].InnerText
-                        };
-                        this.DamageList.Add(item);
-                    }
-                }
-                finally
-                {
-                    IDisposable disposable2 = enumerator2 as IDisposable;
-                    bool flag = disposable2 != null;
-                    if (flag)
-                    {
-                        disposable2.Dispose();
-                    }
+                        DamageDescription = damage["Description"].InnerText,
+                        Fixed = Convert.ToBoolean(Convert.ToInt32(damage["Fixed"].InnerText)),
+                        FixedComment = damage["FixedComment"].InnerText
+                    });
                 }
             }
             xmlDocument.LoadXml(SelsaRo.My.MyProject.Forms.ServerDialog.ReturningValues[2]);
             documentElement = xmlDocument.DocumentElement;
-            hasChildNodes = documentElement.HasChildNodes;
-            if (hasChildNodes)
+            if (documentElement.HasChildNodes)
             {
-                IEnumerator enumerator3 = documentElement.ChildNodes.GetEnumerator();
-                try
+                foreach (XmlElement accident in documentElement.ChildNodes)
                 {
-                    while (enumerator3.MoveNext())
-                    {
-                        XmlElement xmlElement3 = (XmlElement)enumerator3.Current;
-                        this.AccidentList.Add(xmlElement3.InnerText);
-                    }
-                }
-                finally
-                {
-                    IDisposable disposable3 = enumerator3 as IDisposable;
-                    bool flag = disposable3 != null;
-                    if (flag)
-                    {
-                        disposable3.Dispose();
-                    }
+                    this.AccidentList.Add(accident.InnerText);
                 }
             }
             xmlDocument.LoadXml(SelsaRo.My.MyProject.Forms.ServerDialog.ReturningValues[3]);
             documentElement = xmlDocument.DocumentElement;
-            IEnumerator enumerator4 = documentElement.ChildNodes.GetEnumerator();
-            try
+            foreach (XmlElement driverNode in documentElement.ChildNodes)
             {
-                while (enumerator4.MoveNext())
+                this.DriverList.Add(new TypeIDNameConnect
                 {
-                    XmlElement xmlElement4 = (XmlElement)enumerator4.Current;
-                    TypeIDNameConnect item2 = new TypeIDNameConnect
-                    {
-                        ID = xmlElement4["ID"].InnerText,
-                        Name = xmlElement4["Name"].InnerText
-                    };
-                    this.DriverList.Add(item2);
-                }
+                    ID = driverNode["ID"].InnerText,
+                    Name = driverNode["Name"].InnerText
+                });
             }
-            finally
-            {
-                IDisposable disposable4 = enumerator4 as IDisposable;
-                bool flag = disposable4 != null;
-                if (flag)
-                {
-                    disposable4.Dispose();
-                }
-            }
-            bool flag2 = this.DelayList.Count > 0;
-            if (flag2)
+            if (this.DelayList.Count > 0)
             {
                 this.TabDelays.Text = "Verspätungen (" + Conversions.ToString(this.DelayList.Count) + ")";
             }
@@ -890,8 +827,7 @@ namespace SelsaRo
             {
                 this.TabDelays.Text = "Verspätungen";
             }
-            flag2 = (this.DamageList.Count > 0);
-            if (flag2)
+            if (this.DamageList.Count > 0)
             {
                 this.tabDamages.Text = "Schadensmeldungen (" + Conversions.ToString(this.DamageList.Count) + ")";
             }
@@ -899,8 +835,7 @@ namespace SelsaRo
             {
                 this.tabDamages.Text = "Schadensmeldungen";
             }
-            flag2 = (this.AccidentList.Count > 0);
-            if (flag2)
+            if (this.AccidentList.Count > 0)
             {
                 this.tabAccidents.Text = "Unfälle (" + Conversions.ToString(this.AccidentList.Count) + ")";
             }
@@ -915,8 +850,7 @@ namespace SelsaRo
             string driver = "";
             foreach (TypeIDNameConnect typeIDNameConnect in this.DriverList)
             {
-                flag2 = (Operators.CompareString(typeIDNameConnect.ID, this.CurrentShift.DriverID, false) == 0);
-                if (flag2)
+                if (Operators.CompareString(typeIDNameConnect.ID, this.CurrentShift.DriverID, false) == 0)
                 {
                     driver = typeIDNameConnect.Name;
                 }
@@ -931,10 +865,9 @@ namespace SelsaRo
         private void UpdateDelays()
         {
             this.listDelays.Items.Clear();
-            foreach (string text in this.DelayList)
+            foreach (string delay in this.DelayList)
             {
-                ListViewItem value = new ListViewItem(text);
-                this.listDelays.Items.Add(value);
+                this.listDelays.Items.Add(new ListViewItem(delay));
             }
         }
 
@@ -945,8 +878,7 @@ namespace SelsaRo
             {
                 ListViewItem listViewItem = new ListViewItem(vehicleDamage.DamageDescription);
                 listViewItem.UseItemStyleForSubItems = true;
-                bool isFixed = vehicleDamage.Fixed;
-                if (isFixed)
+                if (vehicleDamage.Fixed)
                 {
                     listViewItem.BackColor = Color.Chartreuse;
                     listViewItem.ForeColor = Color.Black;
@@ -963,17 +895,15 @@ namespace SelsaRo
         private void UpdateAccidents()
         {
             this.listAccidents.Items.Clear();
-            foreach (string text in this.AccidentList)
+            foreach (string accident in this.AccidentList)
             {
-                ListViewItem value = new ListViewItem(text);
-                this.listAccidents.Items.Add(value);
+                this.listAccidents.Items.Add(new ListViewItem(accident));
             }
         }
 
         private void listDelays_DoubleClick(object sender, EventArgs e)
         {
-            bool flag = this.listDelays.SelectedIndices.Count > 0 && this.listDelays.SelectedIndices[0] > -1;
-            if (flag)
+            if (this.listDelays.SelectedIndices.Count > 0 && this.listDelays.SelectedIndices[0] > -1)
             {
                 MessageBox.Show("Verspätungsmeldung:\r\n\r\n" + this.DelayList[this.listDelays.SelectedIndices[0]], "Details zur Verspätungsmeldung", MessageBoxButtons.OK);
             }
@@ -981,8 +911,7 @@ namespace SelsaRo
 
         private void listAccidents_DoubleClick(object sender, EventArgs e)
         {
-            bool flag = this.listAccidents.SelectedIndices.Count > 0 && this.listAccidents.SelectedIndices[0] > -1;
-            if (flag)
+            if (this.listAccidents.SelectedIndices.Count > 0 && this.listAccidents.SelectedIndices[0] > -1)
             {
                 MessageBox.Show("Unfallmeldung:\r\n\r\n" + this.AccidentList[this.listAccidents.SelectedIndices[0]], "Details zur Unfallmeldung", MessageBoxButtons.OK);
             }
@@ -990,8 +919,7 @@ namespace SelsaRo
 
         private void listDamages_DoubleClick(object sender, EventArgs e)
         {
-            bool flag = this.listDamages.SelectedIndices.Count > 0 && this.listDamages.SelectedIndices[0] > -1;
-            if (flag)
+            if (this.listDamages.SelectedIndices.Count > 0 && this.listDamages.SelectedIndices[0] > -1)
             {
                 VehicleDamage vehicleDamage = this.DamageList[this.listDamages.SelectedIndices[0]];
                 SelsaRo.My.MyProject.Forms.DamageRepair.DamageString = vehicleDamage.DamageDescription;

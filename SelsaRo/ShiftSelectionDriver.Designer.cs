@@ -161,18 +161,18 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.ListView1_SelectedIndexChanged);
-				EventHandler value3 = new EventHandler(this.ListView1_DoubleClick);
+				EventHandler selectionHandler = new EventHandler(this.ListView1_SelectedIndexChanged);
+				EventHandler doubleClickHandler = new EventHandler(this.ListView1_DoubleClick);
 				if (this._ListView1 != null)
 				{
-					this._ListView1.SelectedIndexChanged -= value2;
-					this._ListView1.DoubleClick -= value3;
+					this._ListView1.SelectedIndexChanged -= selectionHandler;
+					this._ListView1.DoubleClick -= doubleClickHandler;
 				}
 				this._ListView1 = value;
 				if (this._ListView1 != null)
 				{
-					this._ListView1.SelectedIndexChanged += value2;
-					this._ListView1.DoubleClick += value3;
+					this._ListView1.SelectedIndexChanged += selectionHandler;
+					this._ListView1.DoubleClick += doubleClickHandler;
 				}
 			}
 		}
@@ -225,15 +225,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.linkSet_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.linkSet_LinkClicked);
 				if (this._linkSet != null)
 				{
-					this._linkSet.LinkClicked -= value2;
+					this._linkSet.LinkClicked -= handler;
 				}
 				this._linkSet = value;
 				if (this._linkSet != null)
 				{
-					this._linkSet.LinkClicked += value2;
+					this._linkSet.LinkClicked += handler;
 				}
 			}
 		}
@@ -260,15 +260,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.linkDetails_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.linkDetails_LinkClicked);
 				if (this._linkDetails != null)
 				{
-					this._linkDetails.LinkClicked -= value2;
+					this._linkDetails.LinkClicked -= handler;
 				}
 				this._linkDetails = value;
 				if (this._linkDetails != null)
 				{
-					this._linkDetails.LinkClicked += value2;
+					this._linkDetails.LinkClicked += handler;
 				}
 			}
 		}
@@ -464,15 +464,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.chkAVOnly_CheckedChanged);
+				EventHandler handler = new EventHandler(this.chkAVOnly_CheckedChanged);
 				if (this._chkAVOnly != null)
 				{
-					this._chkAVOnly.CheckedChanged -= value2;
+					this._chkAVOnly.CheckedChanged -= handler;
 				}
 				this._chkAVOnly = value;
 				if (this._chkAVOnly != null)
 				{
-					this._chkAVOnly.CheckedChanged += value2;
+					this._chkAVOnly.CheckedChanged += handler;
 				}
 			}
 		}
@@ -486,15 +486,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.chkDevAccounts_CheckedChanged);
+				EventHandler handler = new EventHandler(this.chkDevAccounts_CheckedChanged);
 				if (this._chkDevAccounts != null)
 				{
-					this._chkDevAccounts.CheckedChanged -= value2;
+					this._chkDevAccounts.CheckedChanged -= handler;
 				}
 				this._chkDevAccounts = value;
 				if (this._chkDevAccounts != null)
 				{
-					this._chkDevAccounts.CheckedChanged += value2;
+					this._chkDevAccounts.CheckedChanged += handler;
 				}
 			}
 		}
@@ -534,15 +534,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.linkUpdate_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.linkUpdate_LinkClicked);
 				if (this._linkUpdate != null)
 				{
-					this._linkUpdate.LinkClicked -= value2;
+					this._linkUpdate.LinkClicked -= handler;
 				}
 				this._linkUpdate = value;
 				if (this._linkUpdate != null)
 				{
-					this._linkUpdate.LinkClicked += value2;
+					this._linkUpdate.LinkClicked += handler;
 				}
 			}
 		}
@@ -556,15 +556,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value2 = new EventHandler(this.chkPercentageLimit_CheckedChanged);
+				EventHandler handler = new EventHandler(this.chkPercentageLimit_CheckedChanged);
 				if (this._chkPercentageLimit != null)
 				{
-					this._chkPercentageLimit.CheckedChanged -= value2;
+					this._chkPercentageLimit.CheckedChanged -= handler;
 				}
 				this._chkPercentageLimit = value;
 				if (this._chkPercentageLimit != null)
 				{
-					this._chkPercentageLimit.CheckedChanged += value2;
+					this._chkPercentageLimit.CheckedChanged += handler;
 				}
 			}
 		}
@@ -604,15 +604,15 @@ namespace SelsaRo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.linkMaps_LinkClicked);
+				LinkLabelLinkClickedEventHandler handler = new LinkLabelLinkClickedEventHandler(this.linkMaps_LinkClicked);
 				if (this._linkMaps != null)
 				{
-					this._linkMaps.LinkClicked -= value2;
+					this._linkMaps.LinkClicked -= handler;
 				}
 				this._linkMaps = value;
 				if (this._linkMaps != null)
 				{
-					this._linkMaps.LinkClicked += value2;
+					this._linkMaps.LinkClicked += handler;
 				}
 			}
 		}
@@ -1073,9 +1073,8 @@ namespace SelsaRo
 			xmlDocument.XmlResolver = null;
 			xmlDocument.LoadXml(MyProject.Forms.ServerDialog.ReturningValues[0]);
 			XmlElement documentElement = xmlDocument.DocumentElement;
-			foreach (object obj in documentElement.ChildNodes)
+			foreach (XmlElement xmlElement in documentElement.ChildNodes)
 			{
-				XmlElement xmlElement = (XmlElement)obj;
 				this.DriverList.Add(GetDriver.CreateVBDriverFromXMLNode(xmlElement, MyProject.Forms.ShiftPlanEdit.CurrentPlan.PlannedDate));
 			}
 			this.UpdateList();
@@ -1085,110 +1084,109 @@ namespace SelsaRo
 		{
 			this.ListView1.Items.Clear();
 			this.lblNone.Visible = false;
-			foreach (TypeDriver current in this.DriverList)
+			foreach (TypeDriver driver in this.DriverList)
 			{
-				int num = 0;
-				foreach (TypeShiftPlanned current2 in MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList)
+				int plannedShifts = 0;
+				foreach (TypeShiftPlanned plannedShift in MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList)
 				{
-					if (Operators.CompareString(current2.DriverID, current.ID, false) == 0)
+					if (Operators.CompareString(plannedShift.DriverID, driver.ID, false) == 0)
 					{
-						num++;
+						plannedShifts++;
 					}
 				}
-				string value = "";
-				int num2 = num - 1;
-				for (int i = 0; i <= num2; i++)
+				string shiftMarks = "";
+				for (int i = 0; i <= plannedShifts - 1; i++)
 				{
-					value += "|";
+					shiftMarks += "|";
 				}
-				string text = "(keine)";
-				int num3 = (int)(MyProject.Forms.ShiftPlanEdit.CurrentPlan.PlannedDate.DayOfWeek - 1);
-				if (num3 < 0)
+				string availableTime = "(keine)";
+				int dayIndex = (int)(MyProject.Forms.ShiftPlanEdit.CurrentPlan.PlannedDate.DayOfWeek - 1);
+				if (dayIndex < 0)
 				{
-					num3 = 6;
+					dayIndex = 6;
 				}
-				if (current.Availability[num3].IsSet)
+				if (driver.Availability[dayIndex].IsSet)
 				{
-					TypeAvailableTimecouple typeAvailableTimecouple = current.Availability[num3];
-					text = this.AddLeadingZero(typeAvailableTimecouple.FromHour) + ":" + this.AddLeadingZero(typeAvailableTimecouple.FromMinute) + " - " + this.AddLeadingZero(typeAvailableTimecouple.ToHour) + ":" + this.AddLeadingZero(typeAvailableTimecouple.ToMinute);
+					TypeAvailableTimecouple dayAvailability = driver.Availability[dayIndex];
+					availableTime = this.AddLeadingZero(dayAvailability.FromHour) + ":" + this.AddLeadingZero(dayAvailability.FromMinute) + " - " + this.AddLeadingZero(dayAvailability.ToHour) + ":" + this.AddLeadingZero(dayAvailability.ToMinute);
 				}
-				string text2 = current.Name;
-				if (current.GearShift)
+				string name = driver.Name;
+				if (driver.GearShift)
 				{
-					text2 = "[S] " + text2;
+					name = "[S] " + name;
 				}
 				ListViewItem listViewItem = new ListViewItem(new string[]
 				{
-					current.ID,
-					text2,
-					text,
-					current.ShiftsPercentStr,
-					Conversions.ToString(current.DelayAmount),
-					Conversions.ToString(current.DamageAmount),
-					Conversions.ToString(current.AccidentAmount),
-					value
+					driver.ID,
+					name,
+					availableTime,
+					driver.ShiftsPercentStr,
+					Conversions.ToString(driver.DelayAmount),
+					Conversions.ToString(driver.DamageAmount),
+					Conversions.ToString(driver.AccidentAmount),
+					shiftMarks
 				});
 				listViewItem.UseItemStyleForSubItems = false;
-				if (!current.Available)
+				if (!driver.Available)
 				{
 					listViewItem.SubItems[1].ForeColor = BETRIEB.B_ColorLightText;
 					listViewItem.SubItems[1].Font = new Font(listViewItem.Font, FontStyle.Strikeout);
 				}
-				if (current.IsSystemUser)
+				if (driver.IsSystemUser)
 				{
 					listViewItem.SubItems[1].ForeColor = BETRIEB.B_ColorBar2;
 				}
-				bool flag = true;
-				bool flag2 = false;
-				if (current.Available)
+				bool inAvailableTime = true;
+				bool mapExcluded = false;
+				if (driver.Available)
 				{
-					TypeAvailableTimecouple typeAvailableTimecouple2 = current.Availability[num3];
-					int num4 = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeFrom.Split(new char[]
+					TypeAvailableTimecouple dayAvailability = driver.Availability[dayIndex];
+					int fromHour = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeFrom.Split(new char[]
 					{
 						':'
 					})[0]);
-					int num5 = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeFrom.Split(new char[]
+					int fromMinute = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeFrom.Split(new char[]
 					{
 						':'
 					})[1]);
-					int num6 = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeTo.Split(new char[]
+					int toHour = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeTo.Split(new char[]
 					{
 						':'
 					})[0]);
-					int num7 = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeTo.Split(new char[]
+					int toMinute = Convert.ToInt32(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].TimeTo.Split(new char[]
 					{
 						':'
 					})[1]);
-					if (checked(typeAvailableTimecouple2.FromHour * 100 + typeAvailableTimecouple2.FromMinute > num4 * 100 + num5 | typeAvailableTimecouple2.ToHour * 100 + typeAvailableTimecouple2.ToMinute < num6 * 100 + num7) | !typeAvailableTimecouple2.IsSet)
+					if ((dayAvailability.FromHour * 100 + dayAvailability.FromMinute > fromHour * 100 + fromMinute | dayAvailability.ToHour * 100 + dayAvailability.ToMinute < toHour * 100 + toMinute) | !dayAvailability.IsSet)
 					{
 						listViewItem.SubItems[1].Font = new Font(listViewItem.Font, FontStyle.Strikeout);
-						flag = false;
+						inAvailableTime = false;
 					}
-					foreach (int num8 in current.ExcludedMaps)
+					foreach (int excludedMapId in driver.ExcludedMaps)
 					{
-						if (num8 == Conversions.ToDouble(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].MapID))
+						if (excludedMapId == Conversions.ToDouble(MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList[this.ShiftIndex].MapID))
 						{
-							flag2 = true;
+							mapExcluded = true;
 						}
 					}
-					if (flag2)
+					if (mapExcluded)
 					{
 						listViewItem.SubItems[1].Font = new Font(listViewItem.Font, FontStyle.Strikeout);
 					}
-					if (current.RealTime)
+					if (driver.RealTime)
 					{
 						listViewItem.SubItems[1].ForeColor = Color.Blue;
 					}
 				}
-				if (Operators.CompareString(current.ShiftsPercentStr, "", false) != 0)
+				if (Operators.CompareString(driver.ShiftsPercentStr, "", false) != 0)
 				{
-					double num9 = Convert.ToDouble(current.ShiftsPercentStr);
-					if (num9 < 50.0 && num9 >= 20.0)
+					double percentage = Convert.ToDouble(driver.ShiftsPercentStr);
+					if (percentage < 50.0 && percentage >= 20.0)
 					{
 						listViewItem.SubItems[3].BackColor = Color.Yellow;
 						listViewItem.SubItems[3].ForeColor = Color.Black;
 					}
-					else if (num9 < 20.0)
+					else if (percentage < 20.0)
 					{
 						listViewItem.SubItems[3].BackColor = Color.Maroon;
 						listViewItem.SubItems[3].ForeColor = Color.White;
@@ -1199,9 +1197,9 @@ namespace SelsaRo
 						listViewItem.SubItems[3].ForeColor = Color.Black;
 					}
 				}
-				if ((this.chkAVOnly.Checked & current.Available & flag & !flag2) | !this.chkAVOnly.Checked)
+				if ((this.chkAVOnly.Checked & driver.Available & inAvailableTime & !mapExcluded) | !this.chkAVOnly.Checked)
 				{
-					if (Operators.CompareString(current.ID, this.PresetID, false) == 0)
+					if (Operators.CompareString(driver.ID, this.PresetID, false) == 0)
 					{
 						listViewItem.Selected = true;
 					}
@@ -1267,11 +1265,11 @@ namespace SelsaRo
 			{
 				this.RESULT_ID = this.ListView1.Items[this.ListView1.SelectedIndices[0]].SubItems[0].Text;
 				this.RESULT_REALTIME = false;
-				foreach (TypeDriver current in this.DriverList)
+				foreach (TypeDriver driver in this.DriverList)
 				{
-					if (Operators.CompareString(current.ID, this.RESULT_ID, false) == 0)
+					if (Operators.CompareString(driver.ID, this.RESULT_ID, false) == 0)
 					{
-						this.RESULT_REALTIME = current.RealTime;
+						this.RESULT_REALTIME = driver.RealTime;
 					}
 				}
 				base.DialogResult = DialogResult.OK;
@@ -1332,27 +1330,27 @@ namespace SelsaRo
 		private void linkMaps_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			string text = "Auf folgenden Maps hat der gewählte Fahrer seinen Dienst eingeschränkt bzw. aktiviert:\r\n\r\n";
-			foreach (TypeIDNameConnect current in MyProject.Forms.Form1.MapList)
+			foreach (TypeIDNameConnect map in MyProject.Forms.Form1.MapList)
 			{
 				text += "   ";
-				bool flag = false;
-				TypeDriver typeDriver = null;
-				foreach (TypeDriver current2 in this.DriverList)
+				bool excluded = false;
+				TypeDriver selectedDriver = null;
+				foreach (TypeDriver driver in this.DriverList)
 				{
-					if (Operators.CompareString(current2.ID, this.ListView1.Items[this.ListView1.SelectedIndices[0]].SubItems[0].Text, false) == 0)
+					if (Operators.CompareString(driver.ID, this.ListView1.Items[this.ListView1.SelectedIndices[0]].SubItems[0].Text, false) == 0)
 					{
-						typeDriver = current2;
+						selectedDriver = driver;
 						break;
 					}
 				}
-				foreach (int num in typeDriver.ExcludedMaps)
+				foreach (int excludedMapId in selectedDriver.ExcludedMaps)
 				{
-					if (num == Conversions.ToDouble(current.ID))
+					if (excludedMapId == Conversions.ToDouble(map.ID))
 					{
-						flag = true;
+						excluded = true;
 					}
 				}
-				if (!flag)
+				if (!excluded)
 				{
 					text += "JA        ";
 				}
@@ -1360,8 +1358,8 @@ namespace SelsaRo
 				{
 					text += "NEIN  ( ";
 				}
-				text = text + current.Name + " ";
-				if (flag)
+				text = text + map.Name + " ";
+				if (excluded)
 				{
 					text += ")";
 				}

@@ -10,7 +10,7 @@ namespace SelsaRo
         public string EMail;
         public bool IsDriver;
         public bool IsSystemUser;
-        public bool ExtendedLicsense;
+        public bool ExtendedLicense;
         public string ShiftsStr;
         public string ShiftsPercentStr;
         public string DelaysStr;

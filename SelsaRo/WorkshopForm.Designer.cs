@@ -37,7 +37,7 @@ namespace SelsaRo
 		//Wird vom Windows Form-Designer benötigt.
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Panel panel1;
-		List<TypeWorkshop> WorkshoplList;
+		List<TypeWorkshop> WorkshopList;
 
 		public WorkshopForm() : base()
 		{
@@ -46,7 +46,7 @@ namespace SelsaRo
 			InitializeComponent();
 
 			//Fügen Sie Initialisierungen nach dem InitializeComponent()-Aufruf hinzu
-			WorkshoplList = new List<TypeWorkshop>();
+			WorkshopList = new List<TypeWorkshop>();
 		}
 		
 		private void WorkshopForm_Load(object sender, EventArgs e)
@@ -70,7 +70,7 @@ namespace SelsaRo
 			Enabled = false;
 			Cursor = Cursors.WaitCursor;
 			
-			WorkshoplList.Clear();
+			WorkshopList.Clear();
 			
 			My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] {new ServerContactJob("client_workshop_get.php", "post", "", 0)}, true);
 
@@ -89,13 +89,13 @@ namespace SelsaRo
 
 			foreach (XmlElement xmlEntry in body.ChildNodes)
 			{
-				WorkshoplList.Add(GetWorkshop.CreateVBWorkshopFromXMLNode(xmlEntry));
+				WorkshopList.Add(GetWorkshop.CreateVBWorkshopFromXMLNode(xmlEntry));
 			}
 
 			panel1.Controls.Clear();
 			int lastPos = 20;
 
-			foreach (TypeWorkshop wsItem in WorkshoplList)
+			foreach (TypeWorkshop wsItem in WorkshopList)
 			{
 				PictureBox pbox = new PictureBox();
 				try
@@ -196,12 +196,12 @@ namespace SelsaRo
 				panel1.Controls.Add(linkEdit);
 				
 				
-				Label seperator1 = new Label();
-				seperator1.AutoSize = false;
-				seperator1.Size = new Size(380, 1);
-				seperator1.BackColor = BETRIEB.B_ColorLighter2;
-				seperator1.Location = new Point(10, lastPos + 80);
-				panel1.Controls.Add(seperator1);
+				Label separator = new Label();
+				separator.AutoSize = false;
+				separator.Size = new Size(380, 1);
+				separator.BackColor = BETRIEB.B_ColorLighter2;
+				separator.Location = new Point(10, lastPos + 80);
+				panel1.Controls.Add(separator);
 				
 				lastPos += 90;
 			}
