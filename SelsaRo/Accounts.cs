@@ -33,7 +33,7 @@ namespace SelsaRo
         private void Accounts_Load(object sender, EventArgs e)
         {
             this.Icon = SelsaRo.My.Resources.Resources.icon;
-            this.panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
+            this.panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             if (BETRIEB.Setting_DarkMode)
             {
                 this.chkPercentageLimit.ForeColor = BETRIEB.B_Color2;
@@ -94,12 +94,12 @@ namespace SelsaRo
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
             XmlElement root = xmldoc.DocumentElement;
-            foreach (XmlElement x in root.ChildNodes)
+            foreach (XmlElement staffnode in root.ChildNodes)
             {
                 // StaffList order must stay identical to the ListView row order, because handlers
                 // use the selected row index directly as a StaffList index. Sorting or filtering
                 // only one of them would break this.
-                StaffList.Add(GetStaff.CreateVBStaffFromXMLNode(x, System.DateTime.Today.Date));
+                StaffList.Add(GetStaff.CreateVBStaffFromXMLNode(staffnode, System.DateTime.Today));
             }
             UpdateList();
         }
@@ -185,14 +185,14 @@ namespace SelsaRo
                 if (Operators.CompareString(staffmember.ShiftsPercentStr, "", false) != 0)
                 {
                     double percentage = System.Convert.ToDouble(staffmember.ShiftsPercentStr);
-                    if (percentage < (double)50 & percentage >= (double)20)
+                    if (percentage < 50 & percentage >= 20)
                     {
                         newlvi.SubItems[4].BackColor = Color.Yellow;
                         newlvi.SubItems[4].ForeColor = Color.Black;
                     }
                     else
                     {
-                        if (percentage < (double)20)
+                        if (percentage < 20)
                         {
                             newlvi.SubItems[4].BackColor = Color.Maroon;
                             newlvi.SubItems[4].ForeColor = Color.White;

@@ -19,7 +19,7 @@ namespace SelsaRo
         public AccountsAdd()
         {
             KeyDown += CloseByEscape;
-            Load += ShiftTemplates_Load;
+            Load += AccountsAdd_Load;
             InitializeComponent();
             CustomizeComponent();
         }
@@ -38,7 +38,7 @@ namespace SelsaRo
         // Die Seite wird neu geladen
         // =================================
 
-        private void ShiftTemplates_Load(object sender, EventArgs e)
+        private void AccountsAdd_Load(object sender, EventArgs e)
         {
             // Icon setzen
             Icon = My.Resources.Resources.icon;

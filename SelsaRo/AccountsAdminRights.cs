@@ -15,7 +15,7 @@ namespace SelsaRo
         public AccountsAdminRights()
         {
             KeyDown += CloseByEscape;
-            Load += ShiftPlanning_Load;
+            Load += AccountsAdminRights_Load;
             InitializeComponent();
             CustomizeComponent();
         }
@@ -34,7 +34,7 @@ namespace SelsaRo
         // Die Seite wird neu geladen
         // =================================
 
-        private void ShiftPlanning_Load(object sender, EventArgs e)
+        private void AccountsAdminRights_Load(object sender, EventArgs e)
         {
             // Icon setzen
             Icon = My.Resources.Resources.icon;

@@ -14,7 +14,7 @@ namespace SelsaRo
             KeyDown += CloseByEscape;
             // CustomizeComponent fills the licence list in the constructor. Load runs later, so
             // the three items exist when it indexes them.
-            Load += ShiftPlanning_Load;
+            Load += AccountsDrivingLicense_Load;
             InitializeComponent();
             CustomizeComponent();
         }
@@ -33,7 +33,7 @@ namespace SelsaRo
         // Die Seite wird neu geladen
         // =================================
 
-        private void ShiftPlanning_Load(object sender, EventArgs e)
+        private void AccountsDrivingLicense_Load(object sender, EventArgs e)
         {
             // Icon setzen
             Icon = My.Resources.Resources.icon;

@@ -25,7 +25,7 @@ namespace SelsaRo
 		    this.KeyDown += CloseByEscape;
 
 		    //Für zusätzliche Reaktionen
-		    this.Load += ShiftTemplates_Load;
+		    this.Load += DriverChangePW_Load;
 
 		    //Komponenten erstellen und ggf. abändern
 		    InitializeComponent();
@@ -44,12 +44,12 @@ namespace SelsaRo
 	    }
 
 	    //Als nächstes werden diverse Komponenten formatiert und gefüllt
-	    private void ShiftTemplates_Load(object sender, EventArgs e)
+	    private void DriverChangePW_Load(object sender, EventArgs e)
 	    {
 		    //Eigenschaften des Hauptfensters
 		    this.Icon = Resources.icon;
 		    //Hintergrund
-		    panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
+		    panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
 		    //Farben
 		    Label2.ForeColor = BETRIEB.B_ColorLightText;
 		    Label5.ForeColor = BETRIEB.B_ColorLightText;

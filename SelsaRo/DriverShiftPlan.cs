@@ -66,9 +66,7 @@ namespace SelsaRo
 
 		public void UpdateNaviButtons()
 		{
-			System.DateTime CurrentDate = System.DateTime.Today;
-			CurrentDate = CurrentDate.AddDays(SelectedPlan_DaysFromToday);
-			CurrentDate = CurrentDate.Date;
+			System.DateTime CurrentDate = System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday);
 
 			lblDate.Text = CurrentDate.ToString("dddd, dd. MMMM yyyy");
 
@@ -78,7 +76,7 @@ namespace SelsaRo
 				linkNext.Visible = true;
 
 				linkBack.Text = "  Heute";
-				linkNext.Text = System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday + 1).Date.ToString("dd. MMMM") + "  ";
+				linkNext.Text = System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday + 1).ToString("dd. MMMM") + "  ";
 
 				lblDate.Text = "Morgen   :::   " + lblDate.Text;
 			}
@@ -96,15 +94,15 @@ namespace SelsaRo
 				linkBack.Visible = true;
 				linkNext.Visible = false;
 
-				linkBack.Text = "  " + System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday - 1).Date.ToString("dd. MMMM") + "  ";
+				linkBack.Text = "  " + System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday - 1).ToString("dd. MMMM") + "  ";
 			}
 			else
 			{
 				linkBack.Visible = true;
 				linkNext.Visible = true;
 
-				linkBack.Text = "  " + System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday - 1).Date.ToString("dd. MMMM");
-				linkNext.Text = System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday + 1).Date.ToString("dd. MMMM") + "  ";
+				linkBack.Text = "  " + System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday - 1).ToString("dd. MMMM");
+				linkNext.Text = System.DateTime.Today.AddDays(SelectedPlan_DaysFromToday + 1).ToString("dd. MMMM") + "  ";
 			}
 
 			WebBrowser1.Navigate(INISettings.GetConfiguration("ServerURL", "") + "client_shiftplans_get.php?username=" + System.Web.HttpUtility.UrlEncode(My.MyProject.Forms.Form1.ActiveUsername) + "&password=" + System.Web.HttpUtility.UrlEncode(My.MyProject.Forms.Form1.ActivePassword) + "&date=" + CurrentDate.ToString("dd-MM-yyyy"), false);

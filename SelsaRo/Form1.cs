@@ -29,7 +29,7 @@ namespace SelsaRo
         private void Form1_Load(object sender, EventArgs e)
         {
             this.Icon = My.Resources.Resources.icon;
-            this.panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
+            this.panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             Color textColor = BETRIEB.Setting_DarkMode ? BETRIEB.B_Color2 : BETRIEB.B_Color3_Dark;
             lblHead.ForeColor = textColor;
             lblUser.ForeColor = textColor;

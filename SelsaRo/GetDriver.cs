@@ -25,15 +25,14 @@ namespace SelsaRo
             // The server sends a dot as the decimal mark, and it is stored with a comma instead,
             // so "87.5" becomes "87,5".
             newDriver.ShiftsPercentStr = drivernode["ShiftDonePercentage"].InnerText.Replace(".", ",");
-            var _holidays = newDriver.Holidays;
-            _holidays.Clear();
+            newDriver.Holidays.Clear();
             // A driver is available unless some holiday covers ReferenceDate, with both ends
             // inclusive.
             newDriver.Available = true;
-            foreach (object _holidaynode in drivernode["Holidays"].ChildNodes)
+            foreach (XmlElement _holidaynode in drivernode["Holidays"].ChildNodes)
             {
-                TypeHoliday _holiday = GetHolidays.CreateVBHolidayFromXMLNode((XmlElement)_holidaynode);
-                _holidays.Add(_holiday);
+                TypeHoliday _holiday = GetHolidays.CreateVBHolidayFromXMLNode(_holidaynode);
+                newDriver.Holidays.Add(_holiday);
                 // `&` evaluates both comparisons. Once Available is false, no later holiday sets
                 // it back to true.
                 if (_holiday.DateFrom.CompareTo(ReferenceDate) <= 0 & _holiday.DateTo.CompareTo(ReferenceDate) >= 0)
@@ -168,15 +167,14 @@ namespace SelsaRo
                     newDriver.Availability[_index].ToHour = Convert.ToInt32(_timeTo.Substring(0, 2));
                     newDriver.Availability[_index].ToMinute = Convert.ToInt32(_timeTo.Substring(2, 2));
                 }
-                _index = checked(_index + 1);
+                _index++;
             } while (_index <= 6);
             newDriver.GearShift = Convert.ToBoolean(Convert.ToInt32(drivernode["GearShift"].InnerText));
-            var _excludedMaps = newDriver.ExcludedMaps;
             // Restrictions replace any existing list, and each entry must be an integer map ID.
-            _excludedMaps.Clear();
+            newDriver.ExcludedMaps.Clear();
             foreach (XmlElement _restrictionnode in drivernode["MapRestrictions"].ChildNodes)
             {
-                _excludedMaps.Add(Convert.ToInt32(_restrictionnode.InnerText));
+                newDriver.ExcludedMaps.Add(Convert.ToInt32(_restrictionnode.InnerText));
             }
             return newDriver;
         }

@@ -31,20 +31,18 @@ namespace SelsaRo
             // Rights are stored by child position. With no children the last index is -1 and the
             // loop is skipped. AdministrationRights needs at least as many slots as the server
             // sends.
-            int _lastIndex = checked(staffnode["AdministrationRights"].ChildNodes.Count - 1);
-            for (int _index = 0; _index <= _lastIndex; _index = checked(_index + 1))
+            for (int _index = 0; _index <= staffnode["AdministrationRights"].ChildNodes.Count - 1; _index++)
             {
                 _staff.AdministrationRights[_index] = Convert.ToBoolean(Convert.ToInt32(staffnode["AdministrationRights"].ChildNodes[_index].InnerText));
             }
-            var _holidays = _staff.Holidays;
-            _holidays.Clear();
+            _staff.Holidays.Clear();
             // Available becomes false only when a holiday covers ReferenceDate, with both ends
             // inclusive.
             _staff.Available = true;
-            foreach (object _holidaynode in staffnode["Holidays"].ChildNodes)
+            foreach (XmlElement _holidaynode in staffnode["Holidays"].ChildNodes)
             {
-                TypeHoliday _holiday = GetHolidays.CreateVBHolidayFromXMLNode((XmlElement)RuntimeHelpers.GetObjectValue(_holidaynode));
-                _holidays.Add(_holiday);
+                TypeHoliday _holiday = GetHolidays.CreateVBHolidayFromXMLNode(_holidaynode);
+                _staff.Holidays.Add(_holiday);
                 if (_holiday.DateFrom.CompareTo(ReferenceDate) <= 0 & _holiday.DateTo.CompareTo(ReferenceDate) >= 0)
                 {
                     _staff.Available = false;

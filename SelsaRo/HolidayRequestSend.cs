@@ -80,10 +80,10 @@ namespace SelsaRo
             cboFrom.Items.Clear();
             // Start index i means today + i + 1 days: index 0 is tomorrow, index 59 is 60 days
             // ahead.
-            for (int Index = 1, loopTo = 60; Index <= loopTo; Index++)
+            for (int Index = 1; Index <= 60; Index++)
             {
                 DateTime DateToAdd = DateTime.Today.AddDays(Index);
-                cboFrom.Items.Add(DateToAdd.Date.ToString("ddd, dd. MMMM yyyy"));
+                cboFrom.Items.Add(DateToAdd.ToString("ddd, dd. MMMM yyyy"));
             }
 
             cboFrom.SelectedItem = null;
@@ -103,10 +103,10 @@ namespace SelsaRo
                 // With start index 2 (today + 3), end index 5 is today + 8.
                 int StartIndex = cboFrom.SelectedIndex + 1;
                 int EndIndex = cboFrom.SelectedIndex + 1 + 60;
-                for (int Index = StartIndex, loopTo = EndIndex; Index <= loopTo; Index++)
+                for (int Index = StartIndex; Index <= EndIndex; Index++)
                 {
                     DateTime DateToAdd = DateTime.Today.AddDays(Index);
-                    cboTo.Items.Add(DateToAdd.Date.ToString("ddd, dd. MMMM yyyy"));
+                    cboTo.Items.Add(DateToAdd.ToString("ddd, dd. MMMM yyyy"));
                 }
             }
             else
@@ -159,7 +159,7 @@ namespace SelsaRo
                 // Dates are rebuilt from the indexes with the same offsets as the lists and sent
                 // as yyyyMMdd. The reason is URL-encoded so that & or = in it cannot split the
                 // form fields.
-                My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_register_holiday.php", "post", "user_id=" + DriverList[cboDriver.SelectedIndex].ID + "&date_from=" + DateTime.Today.Date.AddDays(cboFrom.SelectedIndex + 1).ToString("yyyyMMdd") + "&date_to=" + DateTime.Today.Date.AddDays(cboFrom.SelectedIndex + 1 + cboTo.SelectedIndex).ToString("yyyyMMdd") + "&reason=" + HttpUtility.UrlEncode(txtReasons.Text), 0) }, true);
+                My.MyProject.Forms.ServerDialog.ContactServer(new ServerContactJob[] { new ServerContactJob("client_register_holiday.php", "post", "user_id=" + DriverList[cboDriver.SelectedIndex].ID + "&date_from=" + DateTime.Today.AddDays(cboFrom.SelectedIndex + 1).ToString("yyyyMMdd") + "&date_to=" + DateTime.Today.AddDays(cboFrom.SelectedIndex + 1 + cboTo.SelectedIndex).ToString("yyyyMMdd") + "&reason=" + HttpUtility.UrlEncode(txtReasons.Text), 0) }, true);
                 string ServerAnswer = My.MyProject.Forms.ServerDialog.ReturningValues[0];
                 // 9 and 7 are the lengths of the "OVERLAPS:" and "SHIFTS:" prefixes; the rest is
                 // the count shown to the user.

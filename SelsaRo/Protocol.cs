@@ -81,10 +81,10 @@ namespace SelsaRo
             StaffList.Clear();
             foreach (XmlElement XMLNode in XML.ChildNodes)
             {
-                TypeIDNameConnect TD = new TypeIDNameConnect();
-                TD.ID = XMLNode["ID"].InnerText;
-                TD.Name = XMLNode["Name"].InnerText;
-                StaffList.Add(TD);
+                TypeIDNameConnect Staff = new TypeIDNameConnect();
+                Staff.ID = XMLNode["ID"].InnerText;
+                Staff.Name = XMLNode["Name"].InnerText;
+                StaffList.Add(Staff);
             }
 
             // The two fixed entries come first, so a staff member at combo index n is StaffList[n

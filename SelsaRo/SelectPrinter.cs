@@ -312,20 +312,19 @@ namespace SelsaRo
             } 
             else 
             {
-                var cbo_printers = cboPrinters;
                 // This removes the designer's single empty placeholder item, so the list holds
                 // nothing but installed printer names.
-                cbo_printers.Items.Clear();
+                cboPrinters.Items.Clear();
                 // Names are added in InstalledPrinters order, so a list index is also an index
                 // into InstalledPrinters. The selection handler depends on this.
                 foreach (var printer in PrinterSettings.InstalledPrinters)
                 {
-                    cbo_printers.Items.Add(printer);
+                    cboPrinters.Items.Add(printer);
                 }
                 // set last (or default) selected printer
-                cbo_printers.SelectedIndex = cbo_printers.FindStringExact(Document.PrinterSettings.PrinterName);
+                cboPrinters.SelectedIndex = cboPrinters.FindStringExact(Document.PrinterSettings.PrinterName);
                 // Without a listed default printer nothing is chosen, and printing waits for a choice.
-                linkCreate.Enabled = cbo_printers.SelectedIndex > -1;
+                linkCreate.Enabled = cboPrinters.SelectedIndex > -1;
             }
             // ShiftToPrint must be assigned before the form loads. This line runs on both
             // branches.
@@ -368,10 +367,10 @@ namespace SelsaRo
             // 166 and n becomes 205.
             n = e.MarginBounds.Y + 65 + 40;
             
-            const string mystring = "Halten Sie während der Fahrt die Regelungen der Betriebsordnung ein. Halten Sie sich an die untenstehenden Instruktionen, sofern Ihnen keine kurzfristigen Änderungen mitgeteilt wurden. Stellen Sie das Fahrzeug nach Beendigung des Dienstes unverzüglich wieder am zugeteilten Stellplatz ab. Melden Sie im Anschluss an Ihre Fahrt in Ihrem Fahrtbericht alle aufgetretenen Verspätungen, Schäden und Unfälle. Eine Unterschlagung dieser Informationen erfüllt den Tatbestand des Betruges.";
+            const string ConductText = "Halten Sie während der Fahrt die Regelungen der Betriebsordnung ein. Halten Sie sich an die untenstehenden Instruktionen, sofern Ihnen keine kurzfristigen Änderungen mitgeteilt wurden. Stellen Sie das Fahrzeug nach Beendigung des Dienstes unverzüglich wieder am zugeteilten Stellplatz ab. Melden Sie im Anschluss an Ihre Fahrt in Ihrem Fahrtbericht alle aufgetretenen Verspätungen, Schäden und Unfälle. Eine Unterschlagung dieser Informationen erfüllt den Tatbestand des Betruges.";
             // The box is only 100 units high, so conduct text beyond that is clipped. The rule
             // below it is placed 30 units under the box.
-            e.Graphics.DrawString(mystring, FontText, Brushes.DimGray, new RectangleF(e.MarginBounds.X, n, e.MarginBounds.Width, 100));
+            e.Graphics.DrawString(ConductText, FontText, Brushes.DimGray, new RectangleF(e.MarginBounds.X, n, e.MarginBounds.Width, 100));
             e.Graphics.DrawLine(Pens.DimGray, e.MarginBounds.X, n + 100 + 30, e.PageBounds.Width - e.MarginBounds.X, n + 100 + 30);
 
             // 150 = 100 for the box, 30 to the rule and 20 of spacing.

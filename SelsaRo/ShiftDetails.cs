@@ -36,7 +36,7 @@ public class ShiftDetails : System.Windows.Forms.Form
         private void CustomizeComponent()
         {
             this.Icon = My.Resources.Resources.icon;
-            this.panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
+            this.panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             this.panReport.BackColor = BETRIEB.B_ColorLighter;
             this.Label1.ForeColor = BETRIEB.B_ColorLightText;
             this.Label2.ForeColor = BETRIEB.B_ColorLightText;
@@ -129,26 +129,26 @@ public class ShiftDetails : System.Windows.Forms.Form
             XmlElement documentElement = xmlDocument.DocumentElement;
             // Cleared so that loading the form again does not append duplicates.
             this.DriverList.Clear();
-            foreach (XmlElement xmlElement in documentElement.ChildNodes)
+            foreach (XmlElement driverNode in documentElement.ChildNodes)
             {
-                TypeIDNameConnect typeIDNameConnect = new TypeIDNameConnect();
+                TypeIDNameConnect driver = new TypeIDNameConnect();
                 // Every child element must contain both ID and Name elements, or this line throws.
-                typeIDNameConnect.ID = xmlElement["ID"].InnerText;
-                typeIDNameConnect.Name = xmlElement["Name"].InnerText;
-                this.DriverList.Add(typeIDNameConnect);
+                driver.ID = driverNode["ID"].InnerText;
+                driver.Name = driverNode["Name"].InnerText;
+                this.DriverList.Add(driver);
             }
             this.lblID.Text = this.CurrentShift.ID;
             // Day and month are shown without leading zeros, and the year has two digits at most.
             this.lblDate.Text = this.CurrentShift.PlannedDate.ToString("d.M.y");
             // ReportReceived encodes the status: 0 means not yet run, 1 means completed, and any
             // other value is shown as currently being driven.
-            if (this.CurrentShift.ReportReceived == Conversions.ToDouble("0"))
+            if (this.CurrentShift.ReportReceived == 0)
             {
                 this.lblStatus.Text = "Noch nicht ausgeführt.";
                 this.lblStatus.BackColor = Color.Yellow;
                 this.lblStatus.ForeColor = Color.Black;
             }
-            else if (this.CurrentShift.ReportReceived == Conversions.ToDouble("1"))
+            else if (this.CurrentShift.ReportReceived == 1)
             {
                 this.lblStatus.Text = "Abgeschlossen.";
                 this.lblStatus.BackColor = Color.Chartreuse;
@@ -164,14 +164,14 @@ public class ShiftDetails : System.Windows.Forms.Form
             // "ANY" marks a duty that has not been given to a particular driver.
             if (Operators.CompareString(this.CurrentShift.DriverID, "ANY", false) != 0)
             {
-                foreach (TypeIDNameConnect typeIDNameConnect2 in this.DriverList)
+                foreach (TypeIDNameConnect driver in this.DriverList)
                 {
                     // The loop has no break, so if IDs repeat, the last match wins. With no match,
                     // the label keeps its designer text.
-                    if (Operators.CompareString(typeIDNameConnect2.ID, this.CurrentShift.DriverID, false) == 0)
+                    if (Operators.CompareString(driver.ID, this.CurrentShift.DriverID, false) == 0)
                     {
                         // The leading spaces leave room for the icon aligned left in the label.
-                        this.lblDriver.Text = "       " + typeIDNameConnect2.Name;
+                        this.lblDriver.Text = "       " + driver.Name;
                     }
                 }
                 // The start link is enabled only when four conditions hold: the duty is assigned

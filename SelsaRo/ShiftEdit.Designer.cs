@@ -361,7 +361,7 @@ namespace SelsaRo
 		public ShiftEdit()
 		{
 			base.KeyDown += new KeyEventHandler(this.CloseByEscape);
-			base.Load += new EventHandler(this.ShiftTemplates_Load);
+			base.Load += new EventHandler(this.ShiftEdit_Load);
 			this.InitializeComponent();
 		}
 
@@ -626,10 +626,10 @@ namespace SelsaRo
 			}
 		}
 
-		private void ShiftTemplates_Load(object sender, EventArgs e)
+		private void ShiftEdit_Load(object sender, EventArgs e)
 		{
 			base.Icon = My.Resources.Resources.icon;
-			this.panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
+			this.panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
 			this.Panel1.BackColor = BETRIEB.B_Color1;
 			this.Panel2.BackColor = BETRIEB.B_Color1;
 			this.Panel3.BackColor = BETRIEB.B_Color1;
@@ -651,15 +651,15 @@ namespace SelsaRo
 				this.txtDetails.BackColor = BETRIEB.B_Color2;
 			}
 			this.cboMap.Items.Clear();
-			foreach (TypeIDNameConnect typeIDNameConnect in My.MyProject.Forms.Form1.MapList)
+			foreach (TypeIDNameConnect map in My.MyProject.Forms.Form1.MapList)
 			{
-				this.cboMap.Items.Add(typeIDNameConnect.Name);
+				this.cboMap.Items.Add(map.Name);
 			}
 			if (this.CurrentMode == Modus.Create)
 			{
 				this.Text = "Außerplanmäßigen Dienst hinzufügen";
 				this.lblHead.Text = "Außerplanmäßigen Dienst hinzufügen";
-				this.cboMap.SelectedItem = RuntimeHelpers.GetObjectValue(this.cboMap.Items[0]);
+				this.cboMap.SelectedItem = this.cboMap.Items[0];
 				this.txtLine.Text = "";
 				this.txtDescription.Text = "";
 				this.txtTimeFrom.Value = new DateTime(DateAndTime.Today.Year, DateAndTime.Today.Month, DateAndTime.Today.Day, 0, 0, 0);
@@ -700,17 +700,17 @@ namespace SelsaRo
 		{
 			if (this.CurrentMode == Modus.Create)
 			{
-				TypeShiftPlanned typeShiftPlanned = new TypeShiftPlanned();
-				typeShiftPlanned.MapID = My.MyProject.Forms.Form1.MapList[this.cboMap.SelectedIndex].ID;
-				typeShiftPlanned.Line = this.txtLine.Text;
-				typeShiftPlanned.Description = this.txtDescription.Text;
-				typeShiftPlanned.Details = this.txtDetails.Text;
-				typeShiftPlanned.TimeFrom = this.txtTimeFrom.Value.ToString("HH:mm");
-				typeShiftPlanned.TimeTo = this.txtTimeTo.Value.ToString("HH:mm");
-				typeShiftPlanned.DriverID = "ANY";
-				typeShiftPlanned.Wagennummer = "";
-				typeShiftPlanned.ID = "?????";
-				My.MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList.Add(typeShiftPlanned);
+				TypeShiftPlanned newShift = new TypeShiftPlanned();
+				newShift.MapID = My.MyProject.Forms.Form1.MapList[this.cboMap.SelectedIndex].ID;
+				newShift.Line = this.txtLine.Text;
+				newShift.Description = this.txtDescription.Text;
+				newShift.Details = this.txtDetails.Text;
+				newShift.TimeFrom = this.txtTimeFrom.Value.ToString("HH:mm");
+				newShift.TimeTo = this.txtTimeTo.Value.ToString("HH:mm");
+				newShift.DriverID = "ANY";
+				newShift.Wagennummer = "";
+				newShift.ID = "?????";
+				My.MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList.Add(newShift);
 				base.Close();
 			}
 			else

@@ -18,7 +18,7 @@ namespace SelsaRo
             // This only works because KeyPreview is set in InitializeComponent, so the form sees
             // Escape before the focused control does.
             KeyDown += CloseByEscape;
-            Load += ShiftPlanning_Load;
+            Load += ShiftPlanDateSelect_Load;
             InitializeComponent();
         }
 
@@ -117,7 +117,7 @@ namespace SelsaRo
             }
         }
 
-        private void ShiftPlanning_Load(object sender, EventArgs e)
+        private void ShiftPlanDateSelect_Load(object sender, EventArgs e)
         {
             Icon = global::SelsaRo.My.Resources.Resources.icon;
             panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;

@@ -459,7 +459,7 @@ namespace SelsaRo
             List<ServerContactJob> Jobs = new List<ServerContactJob>();
             // Walks from the back so each RemoveAt leaves the smaller indices still pointing at
             // their rows. For rows 2 and 5, row 5 goes first and row 2 is still row 2.
-            for (int i = Indices.Length - 1; i >= 0; i += -1)
+            for (int i = Indices.Length - 1; i >= 0; i--)
             {
                 // The ID is read from column 7 before the list entry is removed. "?????" marks a
                 // shift that exists only on this client, so it gets no server job.
@@ -483,8 +483,8 @@ namespace SelsaRo
                 {
                     // Builds the indices 0..n-1 in ascending order, as DeleteShiftAtIndex
                     // requires, so the whole plan is removed.
-                    int[] Indices = new int[ListView1.Items.Count - 1 + 1];
-                    for (int i = ListView1.Items.Count - 1; i >= 0; i += -1)
+                    int[] Indices = new int[ListView1.Items.Count];
+                    for (int i = ListView1.Items.Count - 1; i >= 0; i--)
                         Indices[i] = i;
 
                     DeleteShiftAtIndex(Indices);

@@ -19,7 +19,7 @@ namespace SelsaRo {
         public Modus CurrentMode;
 
         public ShiftPlanPastView() {
-            this.Load += this.ShiftPlanEdit_Load;
+            this.Load += this.ShiftPlanPastView_Load;
             // KeyPreview is set on the form, so Escape and F5 arrive here even while the list has
             // focus. F5 refreshes in both modes, although the update link only shows in Current
             // mode.
@@ -56,10 +56,10 @@ namespace SelsaRo {
             this.DriverList.Clear();
             // Every child element must hold ID and Name elements, or the loop throws a
             // NullReferenceException.
-            foreach (XmlElement xn in docroot.ChildNodes) {
+            foreach (XmlElement driverNode in docroot.ChildNodes) {
                 TypeIDNameConnect driver = new TypeIDNameConnect();
-                driver.ID = xn["ID"].InnerText;
-                driver.Name = xn["Name"].InnerText;
+                driver.ID = driverNode["ID"].InnerText;
+                driver.Name = driverNode["Name"].InnerText;
                 this.DriverList.Add(driver);
             }
             // This plan as the server now has it, so that a refresh shows the duties' current states.
@@ -84,9 +84,9 @@ namespace SelsaRo {
             this.ListView1_SelectedIndexChanged(null, null);
         }
 
-        public void ShiftPlanEdit_Load(object sender, EventArgs e) {
+        public void ShiftPlanPastView_Load(object sender, EventArgs e) {
             this.Icon = SelsaRo.My.Resources.Resources.icon;
-            panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
+            panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             ListView1.BackColor = BETRIEB.B_Color1;
             Label9.ForeColor = BETRIEB.B_ColorLightText;
             Label2.ForeColor = BETRIEB.B_ColorLightText;
@@ -110,8 +110,8 @@ namespace SelsaRo {
         private void UpdateList() {
             this.ListView1.Items.Clear();
             this.ListView1_SelectedIndexChanged(null, null);
-            foreach (TypeShiftPlanned shiftplan in CurrentPlan.ShiftList) {
-                string drivername = shiftplan.DriverID;
+            foreach (TypeShiftPlanned shift in CurrentPlan.ShiftList) {
+                string drivername = shift.DriverID;
                 // "ANY" shows a placeholder instead of a name. An ID with no matching driver stays
                 // in the column as the raw ID.
                 if (drivername != "ANY") {
@@ -125,41 +125,41 @@ namespace SelsaRo {
                     drivername = "<Erweiterte Fahrerlizenz>";
                 }
 
-                var mapname = GetMapName.GetMapNameString(shiftplan.MapID);
+                var mapname = GetMapName.GetMapNameString(shift.MapID);
 
-                var ls = new ListViewItem(new[]{
+                var item = new ListViewItem(new[]{
                 mapname,
-                shiftplan.Line,
-                shiftplan.Description,
-                shiftplan.TimeFrom,
-                shiftplan.TimeTo,
-                shiftplan.Wagennummer,
+                shift.Line,
+                shift.Description,
+                shift.TimeFrom,
+                shift.TimeTo,
+                shift.Wagennummer,
                 drivername,
-                shiftplan.ID
+                shift.ID
             });
                 // This makes the row colours apply to every column, not just the first.
-                ls.UseItemStyleForSubItems = true;
-                ls.Selected = false;
-                ls.ForeColor = Color.Black;
+                item.UseItemStyleForSubItems = true;
+                item.Selected = false;
+                item.ForeColor = Color.Black;
                 // These colour rules must stay in step with the status labels in
                 // ListView1_SelectedIndexChanged. A shift missing its vehicle or driver is orange.
                 // Otherwise ReportReceived 1 is chartreuse (done), 2 is cyan (in progress), and
                 // any other value is yellow (not done).
-                if (shiftplan.Wagennummer != "" & shiftplan.DriverID != "") {
-                    if (shiftplan.ReportReceived == 1) {
-                        ls.BackColor = Color.Chartreuse;
-                    } else if (shiftplan.ReportReceived == 2) {
-                        ls.BackColor = Color.Cyan;
+                if (shift.Wagennummer != "" & shift.DriverID != "") {
+                    if (shift.ReportReceived == 1) {
+                        item.BackColor = Color.Chartreuse;
+                    } else if (shift.ReportReceived == 2) {
+                        item.BackColor = Color.Cyan;
                     } else {
-                        ls.BackColor = Color.Yellow;
+                        item.BackColor = Color.Yellow;
                     }
                 } else {
-                    ls.BackColor = Color.Orange;
+                    item.BackColor = Color.Orange;
                 }
-                if (shiftplan.RealTime) {
-                    ls.ForeColor = Color.Blue;
+                if (shift.RealTime) {
+                    item.ForeColor = Color.Blue;
                 }
-                ListView1.Items.Add(ls);
+                ListView1.Items.Add(item);
             }
         }
 

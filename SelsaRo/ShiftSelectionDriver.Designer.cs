@@ -620,7 +620,7 @@ namespace SelsaRo
 		public ShiftSelectionDriver()
 		{
 			base.KeyDown += new KeyEventHandler(this.CloseByEscape);
-			base.Load += new EventHandler(this.ShiftSelectionVehicle_Load);
+			base.Load += new EventHandler(this.ShiftSelectionDriver_Load);
 			this.DriverList = new List<TypeDriver>();
 			this.InitializeComponent();
 		}
@@ -1001,10 +1001,10 @@ namespace SelsaRo
 			}
 		}
 
-		private void ShiftSelectionVehicle_Load(object sender, EventArgs e)
+		private void ShiftSelectionDriver_Load(object sender, EventArgs e)
 		{
 			base.Icon = My.Resources.Resources.icon;
-			this.panMainMenu.BackgroundImage = (Image)BETRIEB.B_BackgroundImage;
+			this.panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
 			this.chkPercentageLimit.ForeColor = BETRIEB.B_ColorLightText;
 			this.chkAVOnly.ForeColor = BETRIEB.B_ColorLightText;
 			this.ListView1.BackColor = BETRIEB.B_Color1;

@@ -272,16 +272,16 @@ namespace SelsaRo
 			}
 
 			//Return value: XML-String of TypeVehicleListing!
-			XmlDocument Xml = new XmlDocument();
+			XmlDocument Doc = new XmlDocument();
 			// No resolver, so DTDs or external entities in the server reply are never fetched.
-			Xml.XmlResolver = null;
-			Xml.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
+			Doc.XmlResolver = null;
+			Doc.LoadXml(My.MyProject.Forms.ServerDialog.ReturningValues[0]);
 
-			var XmlRoot = Xml.DocumentElement;
+			var Root = Doc.DocumentElement;
 			// Every child of the root must be an element, or the cast throws.
-			foreach (XmlElement XmlNode in XmlRoot.ChildNodes)
+			foreach (XmlElement VehicleNode in Root.ChildNodes)
 			{
-				VehicleList.Add(GetVehicle.CreateVBVehicleFromXMLNode(XmlNode));
+				VehicleList.Add(GetVehicle.CreateVBVehicleFromXMLNode(VehicleNode));
 			}
 
 			//Update the list
@@ -294,26 +294,26 @@ namespace SelsaRo
 		{
 			ListView1.Items.Clear();
 
-			foreach (TypeVehicle VEHICLE in VehicleList)
+			foreach (TypeVehicle Vehicle in VehicleList)
 			{
 				string StatusText = "";
-				if (VEHICLE.UnrepairedDamages < 1)
+				if (Vehicle.UnrepairedDamages < 1)
 				{
 					StatusText = "O.K.";
 				}
-				else if (VEHICLE.UnrepairedDamages == 1)
+				else if (Vehicle.UnrepairedDamages == 1)
 				{
 					StatusText = "1 SCHADEN!";
 				}
 				else
 				{
-					StatusText = VEHICLE.UnrepairedDamages + " SCHÄDEN!";
+					StatusText = Vehicle.UnrepairedDamages + " SCHÄDEN!";
 				}
 
 				string WagenSchichten = "";
 				foreach (TypeShiftPlanned Shift in My.MyProject.Forms.ShiftPlanEdit.CurrentPlan.ShiftList)
 				{
-					if (Shift.Wagennummer == VEHICLE.Wagennummer)
+					if (Shift.Wagennummer == Vehicle.Wagennummer)
 					{
 						// Adds one "l" per planned shift using this vehicle, so a vehicle in three
 						// shifts shows "lll".
@@ -321,27 +321,27 @@ namespace SelsaRo
 					}
 				}
 
-				ListViewItem LISTVIEWITEM = new ListViewItem(new string[] {
-					VEHICLE.Wagennummer,
-					VEHICLE.Typ,
+				ListViewItem Item = new ListViewItem(new string[] {
+					Vehicle.Wagennummer,
+					Vehicle.Typ,
 					StatusText,
-					VEHICLE.Werbung,
+					Vehicle.Werbung,
 					WagenSchichten
 				});
-				LISTVIEWITEM.UseItemStyleForSubItems = true;
+				Item.UseItemStyleForSubItems = true;
 				// Status 2 or 3 greys the whole row, because UseItemStyleForSubItems applies the
 				// colour to every column.
-				if (VEHICLE.StatusInt == 2 | VEHICLE.StatusInt == 3)
+				if (Vehicle.StatusInt == 2 | Vehicle.StatusInt == 3)
 				{
-					LISTVIEWITEM.ForeColor = BETRIEB.B_ColorLightText;
+					Item.ForeColor = BETRIEB.B_ColorLightText;
 				}
 
-				if (VEHICLE.Wagennummer == PresetID)
+				if (Vehicle.Wagennummer == PresetID)
 				{
-					LISTVIEWITEM.Selected = true;
+					Item.Selected = true;
 				}
 
-				ListView1.Items.Add(LISTVIEWITEM);
+				ListView1.Items.Add(Item);
 			}
 
 			ListView1.Select();
@@ -377,7 +377,7 @@ namespace SelsaRo
 					// The ListView row index is used directly as the VehicleList index. This only
 					// works because UpdateList adds exactly one row per vehicle, in list order.
 					// Sorting or filtering the rows would break the mapping.
-					int StatusInt = (VehicleList[ListView1.SelectedIndices[0]] as TypeVehicle).StatusInt;
+					int StatusInt = VehicleList[ListView1.SelectedIndices[0]].StatusInt;
 					// Every selected vehicle is set, so an unusable one among them blocks setting.
 					foreach (int Index in ListView1.SelectedIndices)
 					{
@@ -420,7 +420,7 @@ namespace SelsaRo
 						// The first selected vehicle comes first, then the other selections from
 						// last to second. For selected rows 0, 2 and 5 with numbers A, C and F,
 						// the result is "A, F, C".
-						for (int i = ListView1.SelectedItems.Count - 1; i >= 1; i += -1)
+						for (int i = ListView1.SelectedItems.Count - 1; i >= 1; i--)
 						{
 							Wagen = Wagen + ", " + VehicleList[ListView1.SelectedIndices[i]].Wagennummer;
 						}
@@ -442,7 +442,7 @@ namespace SelsaRo
 					if (ListView1.SelectedIndices[0] > -1)
 					{
 						VehicleDetails nVehicleDetails = new VehicleDetails();
-						nVehicleDetails.CurrentVehicle = (TypeVehicle)VehicleList[ListView1.SelectedIndices[0]];
+						nVehicleDetails.CurrentVehicle = VehicleList[ListView1.SelectedIndices[0]];
 						nVehicleDetails.ShowDialog();
 						nVehicleDetails.Dispose();
 					}

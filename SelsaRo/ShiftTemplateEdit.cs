@@ -76,7 +76,7 @@ namespace SelsaRo
             // child control has focus.
             KeyDown += new KeyEventHandler(CloseByEscape);
             FormClosing += new FormClosingEventHandler(this.ShiftTemplateEdit_FormClosing);
-            Load += new EventHandler(this.ShiftTemplates_Load);
+            Load += new EventHandler(this.ShiftTemplateEdit_Load);
             InitializeComponent();
         }
 
@@ -565,7 +565,7 @@ namespace SelsaRo
         /// safe to repeat. It clears SavedChanges, so a later close asks again even though earlier
         /// templates were already stored.
         /// </summary>
-        private void ShiftTemplates_Load(object sender, EventArgs e)
+        private void ShiftTemplateEdit_Load(object sender, EventArgs e)
         {
             Icon = My.Resources.Resources.icon;
 
@@ -755,7 +755,7 @@ namespace SelsaRo
                     SavedChanges = true;
                     if (chkKeepOpen.Checked)
                     {
-                        ShiftTemplates_Load(null, null); //Fenster zurücksetzen
+                        ShiftTemplateEdit_Load(null, null); //Fenster zurücksetzen
                     }
                     else
                     {
@@ -805,7 +805,7 @@ namespace SelsaRo
                     SavedChanges = true;
                     if (chkKeepOpen.Checked)
                     {
-                        ShiftTemplates_Load(null, null); //Fenster zurücksetzen
+                        ShiftTemplateEdit_Load(null, null); //Fenster zurücksetzen
                     }
                     else
                     {

@@ -15,7 +15,7 @@ namespace SelsaRo {
     [DesignerGenerated()]
     public partial class VehicleImages : Form {
         public VehicleImages() {
-            Load += new EventHandler(ShiftSelectionVehicle_Load);
+            Load += new EventHandler(VehicleImages_Load);
             this.KeyDown += new KeyEventHandler(CloseByEscape);
             ThumbnailList = new List<string>();
             InitializeComponent();
@@ -29,7 +29,7 @@ namespace SelsaRo {
             }
         }
         
-        private void ShiftSelectionVehicle_Load(object sender, EventArgs e) {
+        private void VehicleImages_Load(object sender, EventArgs e) {
             Icon = Resources.icon;
             panMainMenu.BackgroundImage = BETRIEB.B_BackgroundImage;
             if(BETRIEB.Setting_DarkMode) {
@@ -64,65 +64,65 @@ namespace SelsaRo {
                 ThumbnailList.Add(node.InnerText);
             }
             panImages.Controls.Clear();
-            int locstatus = 10;
+            int rowTop = 10;
             foreach(string thumb in ThumbnailList) {
-                PictureBox thumb_image = new PictureBox();
+                PictureBox thumbnailBox = new PictureBox();
                 try {
                     using(var webClient = new System.Net.WebClient()) {
-                        thumb_image.Image = new Bitmap(new MemoryStream(webClient.DownloadData(URL + "vehicle_images/" + thumb)));
+                        thumbnailBox.Image = new Bitmap(new MemoryStream(webClient.DownloadData(URL + "vehicle_images/" + thumb)));
                     }
                 }
                 catch (Exception ex) {
-                    thumb_image.Image = null;
+                    thumbnailBox.Image = null;
                 }
-                thumb_image.Size = new Size(105, 70);
-                thumb_image.SizeMode = PictureBoxSizeMode.StretchImage;
-                thumb_image.Location = new Point(10, locstatus);
-                panImages.Controls.Add(thumb_image);
-                var t = new Label();
-                t.Font = new Font("Microsoft Sans Serif", 11);
+                thumbnailBox.Size = new Size(105, 70);
+                thumbnailBox.SizeMode = PictureBoxSizeMode.StretchImage;
+                thumbnailBox.Location = new Point(10, rowTop);
+                panImages.Controls.Add(thumbnailBox);
+                var nameLabel = new Label();
+                nameLabel.Font = new Font("Microsoft Sans Serif", 11);
                 if(BETRIEB.Setting_DarkMode) {
-                    t.ForeColor = BETRIEB.B_Color1;
+                    nameLabel.ForeColor = BETRIEB.B_Color1;
                 }
                 else {
-                    t.ForeColor = BETRIEB.B_Color1_Dark;
+                    nameLabel.ForeColor = BETRIEB.B_Color1_Dark;
                 }
-                t.Text = thumb;
-                t.Location = new Point(125, locstatus);
-                t.AutoSize = false;
-                t.Size = new Size(260, 20);
-                panImages.Controls.Add(t);
-                var t2 = new LinkLabel();
-                t2.LinkColor = Color.FromArgb(255, 63, 167, 57);
-                t2.VisitedLinkColor = Color.FromArgb(255, 63, 167, 57);
-                t2.ActiveLinkColor = Color.DarkOrange;
-                t2.Text = "Vorschau im Browser";
-                t2.Tag = thumb;
-                t2.Location = new Point(125, locstatus + 35);
-                t2.AutoSize = false;
-                t2.Size = new Size(150, 20);
-                t2.LinkBehavior = LinkBehavior.HoverUnderline;
-                t2.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenBrowserPreview);
-                panImages.Controls.Add(t2);
-                var t3 = new LinkLabel();
-                t3.LinkColor = Color.Maroon;
-                t3.VisitedLinkColor = Color.Maroon;
-                t3.ActiveLinkColor = Color.DarkOrange;
-                t3.Text = "Löschen";
-                t3.Tag = thumb;
-                t3.Location = new Point(125, locstatus + 52);
-                t3.AutoSize = false;
-                t3.Size = new Size(150, 20);
-                t3.LinkBehavior = LinkBehavior.HoverUnderline;
-                t3.LinkClicked += new LinkLabelLinkClickedEventHandler(DeleteLinkClicked);
-                panImages.Controls.Add(t3);
-                var t4 = new Label();
-                t4.AutoSize = false;
-                t4.Size = new Size(380, 1);
-                t4.BackColor = BETRIEB.B_ColorLighter2;
-                t4.Location = new Point(10, locstatus + 80);
-                panImages.Controls.Add(t4);
-                locstatus = locstatus + 90;
+                nameLabel.Text = thumb;
+                nameLabel.Location = new Point(125, rowTop);
+                nameLabel.AutoSize = false;
+                nameLabel.Size = new Size(260, 20);
+                panImages.Controls.Add(nameLabel);
+                var previewLink = new LinkLabel();
+                previewLink.LinkColor = Color.FromArgb(255, 63, 167, 57);
+                previewLink.VisitedLinkColor = Color.FromArgb(255, 63, 167, 57);
+                previewLink.ActiveLinkColor = Color.DarkOrange;
+                previewLink.Text = "Vorschau im Browser";
+                previewLink.Tag = thumb;
+                previewLink.Location = new Point(125, rowTop + 35);
+                previewLink.AutoSize = false;
+                previewLink.Size = new Size(150, 20);
+                previewLink.LinkBehavior = LinkBehavior.HoverUnderline;
+                previewLink.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenBrowserPreview);
+                panImages.Controls.Add(previewLink);
+                var deleteLink = new LinkLabel();
+                deleteLink.LinkColor = Color.Maroon;
+                deleteLink.VisitedLinkColor = Color.Maroon;
+                deleteLink.ActiveLinkColor = Color.DarkOrange;
+                deleteLink.Text = "Löschen";
+                deleteLink.Tag = thumb;
+                deleteLink.Location = new Point(125, rowTop + 52);
+                deleteLink.AutoSize = false;
+                deleteLink.Size = new Size(150, 20);
+                deleteLink.LinkBehavior = LinkBehavior.HoverUnderline;
+                deleteLink.LinkClicked += new LinkLabelLinkClickedEventHandler(DeleteLinkClicked);
+                panImages.Controls.Add(deleteLink);
+                var separator = new Label();
+                separator.AutoSize = false;
+                separator.Size = new Size(380, 1);
+                separator.BackColor = BETRIEB.B_ColorLighter2;
+                separator.Location = new Point(10, rowTop + 80);
+                panImages.Controls.Add(separator);
+                rowTop = rowTop + 90;
             }
             this.Enabled = true;
             this.Cursor = Cursors.Default;
@@ -143,7 +143,7 @@ namespace SelsaRo {
         private void OpenBrowserPreview(object sender, LinkLabelLinkClickedEventArgs e) {
             try {
                 string thumbName = Conversions.ToString(((LinkLabel)sender).Tag);
-                NewLateBinding.LateCall(null, typeof(Process), "Start", new object[] { INISettings.GetConfiguration("ServerURL", "") + "vehicle_images/" + Uri.EscapeDataString(thumbName) }, null, null, null, true);
+                Process.Start(INISettings.GetConfiguration("ServerURL", "") + "vehicle_images/" + Uri.EscapeDataString(thumbName));
             }
             catch(Exception ex) {
             }
@@ -161,13 +161,13 @@ namespace SelsaRo {
         }
 
         private void linkUpload_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            bool ex = false;
-            foreach(string filen in ThumbnailList) {
-                if(Operators.CompareString(filen, Path.GetFileName(lblFile.Text), false) == 0) {
-                    ex = true;
+            bool exists = false;
+            foreach(string file in ThumbnailList) {
+                if(Operators.CompareString(file, Path.GetFileName(lblFile.Text), false) == 0) {
+                    exists = true;
                 }
             }
-            if(ex == false || MessageBox.Show("Eine gleichnamige Datei ist bereits auf dem Server gespeichert.\r\nMöchtest du die neue Datei dennoch hochladen und die vorhandene Datei damit ersetzen?", "Datei vorhanden", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.No) {
+            if(exists == false || MessageBox.Show("Eine gleichnamige Datei ist bereits auf dem Server gespeichert.\r\nMöchtest du die neue Datei dennoch hochladen und die vorhandene Datei damit ersetzen?", "Datei vorhanden", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.No) {
                 MyProject.Computer.Network.UploadFile(lblFile.Text, INISettings.GetConfiguration("ServerURL", "") + "client_admin_thumbnail.php" + "?action=upload&username=" + System.Web.HttpUtility.UrlEncode(MyProject.Forms.Form1.ActiveUsername) + "&password=" + System.Web.HttpUtility.UrlEncode(MyProject.Forms.Form1.ActivePassword));
                 UpdateList();
             }

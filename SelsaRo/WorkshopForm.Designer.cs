@@ -116,24 +116,24 @@ namespace SelsaRo
 				panel1.Controls.Add(pbox);
 
 
-				Label lblHead = new Label();
-				lblHead.Font = new Font("Microsoft Sans Serif", 12);
+				Label lblName = new Label();
+				lblName.Font = new Font("Microsoft Sans Serif", 12);
 
 				if (BETRIEB.Setting_DarkMode)
 				{
-					lblHead.ForeColor = BETRIEB.B_Color1;
+					lblName.ForeColor = BETRIEB.B_Color1;
 				}
 				else
 				{
-					lblHead.ForeColor = BETRIEB.B_Color1_Dark;
+					lblName.ForeColor = BETRIEB.B_Color1_Dark;
 				}
 				
-				lblHead.Text = wsItem.Name;
-				lblHead.Location = new Point(125, lastPos);
-				lblHead.AutoSize = false;
-				lblHead.Size = new Size(260, 20);
-				lblHead.AutoEllipsis = true;
-				panel1.Controls.Add(lblHead);
+				lblName.Text = wsItem.Name;
+				lblName.Location = new Point(125, lastPos);
+				lblName.AutoSize = false;
+				lblName.Size = new Size(260, 20);
+				lblName.AutoEllipsis = true;
+				panel1.Controls.Add(lblName);
 
 
 				Label lblType = new Label();
@@ -170,18 +170,18 @@ namespace SelsaRo
 				panel1.Controls.Add(lblAuthor);
 
 
-				LinkLabel linkWorkshopLink = new LinkLabel();
-				linkWorkshopLink.LinkColor = Color.FromArgb(255, 63, 167, 57);
-				linkWorkshopLink.VisitedLinkColor = Color.FromArgb(255, 63, 167, 57);
-				linkWorkshopLink.ActiveLinkColor = Color.DarkOrange;
-				linkWorkshopLink.Text = "Abonnieren";
-				linkWorkshopLink.Tag = wsItem.WSID;
-				linkWorkshopLink.Location = new Point(125, lastPos+60);
-				linkWorkshopLink.AutoSize = false;
-				linkWorkshopLink.Size = new Size(150, 20);
-				linkWorkshopLink.LinkBehavior = LinkBehavior.HoverUnderline;
-				linkWorkshopLink.LinkClicked += SubscribeWSItem;
-				panel1.Controls.Add(linkWorkshopLink);
+				LinkLabel linkSubscribe = new LinkLabel();
+				linkSubscribe.LinkColor = Color.FromArgb(255, 63, 167, 57);
+				linkSubscribe.VisitedLinkColor = Color.FromArgb(255, 63, 167, 57);
+				linkSubscribe.ActiveLinkColor = Color.DarkOrange;
+				linkSubscribe.Text = "Abonnieren";
+				linkSubscribe.Tag = wsItem.WSID;
+				linkSubscribe.Location = new Point(125, lastPos+60);
+				linkSubscribe.AutoSize = false;
+				linkSubscribe.Size = new Size(150, 20);
+				linkSubscribe.LinkBehavior = LinkBehavior.HoverUnderline;
+				linkSubscribe.LinkClicked += SubscribeWSItem;
+				panel1.Controls.Add(linkSubscribe);
 
 				LinkLabel linkEdit = new LinkLabel();
 				linkEdit.LinkColor = Color.FromArgb(255, 63, 167, 57);
